@@ -1,0 +1,32 @@
+using System;
+
+
+using System.IO;
+using System.Windows.Forms;
+class ErrorManager
+{
+
+   
+    /// <summary>
+    /// Writes from the start of log.txt and creates the file if it is missing.
+    /// </summary>
+    public static void WriteMassage(String message)
+    {
+        StreamWriter writer1 = new StreamWriter(new FileStream(FilePath.Get("log.txt"), System.IO.FileMode.OpenOrCreate,
+     System.IO.FileAccess.Write));
+        writer1.WriteLine(message);
+        writer1.Close();
+    }
+    /// <summary>
+    /// Only e.Message is logged, without the exception type or stack trace.
+    /// </summary>
+    public static void WriteMassage(Exception e)
+    {
+
+            StreamWriter writer1 = new StreamWriter(new FileStream(FilePath.Get("log.txt"), System.IO.FileMode.OpenOrCreate,
+         System.IO.FileAccess.Write));
+            writer1.WriteLine(e.Message);
+            writer1.Close();
+   
+    }
+}

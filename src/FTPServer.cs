@@ -1,0 +1,639 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Threading;
+using System.Windows.Forms;
+using GUI;
+
+internal class FTPServer
+{
+	private static ProgressBar bar;
+
+	private static string Inventory;
+
+	public static Stream GetTicketData_net()
+	{
+		Stream responseStream;
+		try
+		{
+			FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/" + ConfigValue.Get_vendingMachine() + "database.txt");
+			global::System.Resources.ResourceManager rm = new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly());
+			ftpWebRequest.Credentials = new NetworkCredential(rm.GetString("ftpid"), rm.GetString("ftppass"));
+			rm.ReleaseAllResources();
+			ftpWebRequest.UsePassive = true;
+			ftpWebRequest.UseBinary = true;
+			ftpWebRequest.KeepAlive = false;
+			responseStream = ((FtpWebResponse)ftpWebRequest.GetResponse()).GetResponseStream();
+		}
+		catch (Exception)
+		{
+			responseStream = null;
+		}
+		return responseStream;
+	}
+
+	public static DateTime Check_For_Update(string filename, DateTime creationdate)
+	{
+		if (NetworkInterface.GetIsNetworkAvailable())
+		{
+			DateTime lastModified;
+			try
+			{
+				FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/Program/" + filename);
+				ftpWebRequest.Method = "MDTM";
+				global::System.Resources.ResourceManager rm = new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly());
+				ftpWebRequest.Credentials = new NetworkCredential(rm.GetString("ftpid"), rm.GetString("ftppass"));
+				rm.ReleaseAllResources();
+				ftpWebRequest.UsePassive = true;
+				ftpWebRequest.UseBinary = true;
+				ftpWebRequest.KeepAlive = false;
+				FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+				lastModified = ftpWebResponse.LastModified;
+				StreamReader streamReader = new StreamReader(ftpWebResponse.GetResponseStream());
+				streamReader.Close();
+				ftpWebResponse.Close();
+				if (streamReader != null)
+				{
+					streamReader.Dispose();
+				}
+				if (ftpWebResponse != null)
+				{
+					((IDisposable)ftpWebResponse).Dispose();
+				}
+			}
+			catch (Exception)
+			{
+				return creationdate;
+			}
+			return lastModified;
+		}
+		return creationdate;
+	}
+
+	public static long UpdateSize(string FileName)
+	{
+		if (NetworkInterface.GetIsNetworkAvailable())
+		{
+			try
+			{
+				FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/Program/" + FileName);
+				ftpWebRequest.Method = "SIZE";
+				ftpWebRequest.Credentials = new NetworkCredential(new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly()).GetString("ftpid"), new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly()).GetString("ftppass"));
+				ftpWebRequest.UsePassive = true;
+				ftpWebRequest.UseBinary = true;
+				ftpWebRequest.KeepAlive = false;
+				FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+				long contentLength = ftpWebResponse.ContentLength;
+				ftpWebResponse.Close();
+				if (ftpWebResponse != null)
+				{
+					((IDisposable)ftpWebResponse).Dispose();
+				}
+				return contentLength;
+			}
+			catch (Exception)
+			{
+				return 0L;
+			}
+		}
+		return 0L;
+	}
+
+	public static bool getupdatefile(string filename)
+	{
+		try
+		{
+			FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/Program/" + filename);
+			ftpWebRequest.Method = "SIZE";
+			global::System.Resources.ResourceManager rm = new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly());
+			ftpWebRequest.Credentials = new NetworkCredential(rm.GetString("ftpid"), rm.GetString("ftppass"));
+			ftpWebRequest.UsePassive = true;
+			ftpWebRequest.UseBinary = true;
+			ftpWebRequest.KeepAlive = true;
+			int num = (int)ftpWebRequest.GetResponse().ContentLength;
+			global::System.Windows.Forms.Application.DoEvents();
+			ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/Program/" + filename);
+			ftpWebRequest.Method = "RETR";
+			ftpWebRequest.Credentials = new NetworkCredential(rm.GetString("ftpid"), rm.GetString("ftppass"));
+			rm.ReleaseAllResources();
+			ftpWebRequest.UsePassive = true;
+			ftpWebRequest.UseBinary = true;
+			ftpWebRequest.KeepAlive = false;
+			FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+			Stream responseStream = ftpWebResponse.GetResponseStream();
+			DirectoryInfo directoryInfo = new DirectoryInfo(Path.Combine(global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.CommonApplicationData), "LT System\\LTS UPDATE"));
+			if (!directoryInfo.Exists)
+			{
+				directoryInfo.Create();
+			}
+			FileStream memStream = new FileStream(FilePath.Get("LTS UPDATE\\" + filename), FileMode.Create, FileAccess.Write);
+			FTPServer.downloadfile(new byte[1024], responseStream, memStream, num);
+			responseStream.Close();
+			memStream.Close();
+			ftpWebResponse.Close();
+		}
+		catch (Exception)
+		{
+			return false;
+		}
+		return true;
+	}
+
+	public static void downloadfile(byte[] buffer, Stream reader, FileStream memStream, int dataLength)
+	{
+		StreamWriter streamWriter = null;
+		int num = 0;
+		for (;;)
+		{
+			Thread.Sleep(1);
+			int num2 = reader.Read(buffer, 0, buffer.Length);
+			if (num2 == 0)
+			{
+				break;
+			}
+			memStream.Write(buffer, 0, num2);
+			if (num2 + num <= dataLength)
+			{
+				try
+				{
+					Processdata.processdata.SetFileLock();
+					streamWriter = new StreamWriter(new FileStream(FilePath.Get("progress.txt"), FileMode.Create, FileAccess.Write));
+					double num3 = Convert.ToDouble(num) / Convert.ToDouble(dataLength) * 100.0;
+					streamWriter.WriteLine("Updating... " + num3.ToString("N0") + "%");
+					streamWriter.Close();
+					if (streamWriter != null)
+					{
+						streamWriter.Dispose();
+					}
+					Processdata.processdata.FileLock = 0;
+				}
+				catch (Exception)
+				{
+					Processdata.processdata.FileLock = 0;
+				}
+				num = num2 + num;
+			}
+		}
+	}
+
+	public static bool UploadFile(byte[] Data, string FolderName, string FileName)
+	{
+		if (NetworkInterface.GetIsNetworkAvailable())
+		{
+			try
+			{
+				FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/" + FolderName.Trim() + "/" + FileName);
+				ftpWebRequest.Method = "STOR";
+				ftpWebRequest.Credentials = new NetworkCredential(new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly()).GetString("backupftp"), new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly()).GetString("backupftppass"));
+				ftpWebRequest.UsePassive = true;
+				ftpWebRequest.UseBinary = true;
+				ftpWebRequest.KeepAlive = false;
+				ftpWebRequest.ContentLength = (long)Data.Length;
+				Stream requestStream = ftpWebRequest.GetRequestStream();
+				requestStream.Write(Data, 0, Data.Length);
+				requestStream.Close();
+				FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+				ftpWebResponse.Close();
+				if (ftpWebResponse != null)
+				{
+					((IDisposable)ftpWebResponse).Dispose();
+				}
+				if (requestStream != null)
+				{
+					((IDisposable)requestStream).Dispose();
+				}
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+			return true;
+		}
+		return false;
+	}
+
+	public static bool CreateFTPDirectory(string directory)
+	{
+		if (NetworkInterface.GetIsNetworkAvailable())
+		{
+			try
+			{
+				FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/" + directory.Trim());
+				ftpWebRequest.Method = "MKD";
+				ftpWebRequest.Credentials = new NetworkCredential(new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly()).GetString("backupftp"), new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly()).GetString("backupftppass"));
+				ftpWebRequest.UsePassive = true;
+				ftpWebRequest.UseBinary = true;
+				ftpWebRequest.KeepAlive = false;
+				FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+				Stream responseStream = ftpWebResponse.GetResponseStream();
+				responseStream.Close();
+				ftpWebResponse.Close();
+				if (responseStream != null)
+				{
+					((IDisposable)responseStream).Dispose();
+				}
+				if (ftpWebResponse != null)
+				{
+					((IDisposable)ftpWebResponse).Dispose();
+				}
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+			return true;
+		}
+		return false;
+	}
+
+	public static bool Check_Directory(string FolderName)
+	{
+		if (NetworkInterface.GetIsNetworkAvailable())
+		{
+			try
+			{
+				FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/" + FolderName.Trim());
+				ftpWebRequest.Method = "NLST";
+				ftpWebRequest.Credentials = new NetworkCredential(new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly()).GetString("backupftp"), new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly()).GetString("backupftppass"));
+				ftpWebRequest.UsePassive = true;
+				ftpWebRequest.UseBinary = true;
+				ftpWebRequest.KeepAlive = false;
+				((FtpWebResponse)ftpWebRequest.GetResponse()).Close();
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+			return true;
+		}
+		return false;
+	}
+
+	public static long FileSize(string FolderName, string FileName)
+	{
+		if (NetworkInterface.GetIsNetworkAvailable())
+		{
+			try
+			{
+				FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/" + FolderName.Trim() + "/" + FileName);
+				ftpWebRequest.Method = "SIZE";
+				ftpWebRequest.Credentials = new NetworkCredential(new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly()).GetString("backupftp"), new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly()).GetString("backupftppass"));
+				ftpWebRequest.UsePassive = true;
+				ftpWebRequest.UseBinary = true;
+				ftpWebRequest.KeepAlive = false;
+				FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+				long contentLength = ftpWebResponse.ContentLength;
+				ftpWebResponse.Close();
+				if (ftpWebResponse != null)
+				{
+					((IDisposable)ftpWebResponse).Dispose();
+				}
+				return contentLength;
+			}
+			catch (Exception)
+			{
+				return 0L;
+			}
+		}
+		return 0L;
+	}
+
+	public static string FileWriteTime(string FolderName, string FileName)
+	{
+		if (NetworkInterface.GetIsNetworkAvailable())
+		{
+			try
+			{
+				FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/" + FolderName.Trim() + "/" + FileName);
+				ftpWebRequest.Method = "MDTM";
+				ftpWebRequest.Credentials = new NetworkCredential(new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly()).GetString("backupftp"), new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly()).GetString("backupftppass"));
+				ftpWebRequest.UsePassive = true;
+				ftpWebRequest.UseBinary = true;
+				ftpWebRequest.KeepAlive = false;
+				FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+				DateTime lastModified = ftpWebResponse.LastModified;
+				string result = lastModified.ToString();
+				ftpWebResponse.Close();
+				if (ftpWebResponse != null)
+				{
+					((IDisposable)ftpWebResponse).Dispose();
+				}
+				return result;
+			}
+			catch (Exception)
+			{
+				return "";
+			}
+		}
+		return "";
+	}
+
+	public static bool DownloadFile(string FolderName, string FileName, string Destination, ProgressBar bar1, object l2, FtpWebRequest request, global::System.Resources.ResourceManager rm)
+	{
+		if (NetworkInterface.GetIsNetworkAvailable())
+		{
+			try
+			{
+				string targetPath = Path.GetFullPath(Destination + "\\" + FileName);
+				if (!FTPServer.IsWithinFolder(Destination, targetPath))
+				{
+					return false;
+				}
+				request = (FtpWebRequest)WebRequest.Create("ftp://updates.example/" + FolderName.Trim() + "/" + FileName);
+				request.Method = "RETR";
+				request.Credentials = new NetworkCredential(rm.GetString("backupftp"), rm.GetString("backupftppass"));
+				request.UsePassive = true;
+				request.UseBinary = true;
+				request.KeepAlive = false;
+				FtpWebResponse ftpWebResponse = (FtpWebResponse)request.GetResponse();
+				int num = (int)ftpWebResponse.ContentLength;
+				if (num < 0)
+				{
+					num = 0;
+				}
+				FTPServer.SetMax(bar1, num);
+				FTPServer.SetValue(bar1, 0);
+				Stream responseStream = ftpWebResponse.GetResponseStream();
+				FileStream memStream = new FileStream(targetPath, FileMode.Create, FileAccess.Write);
+				byte[] buffer = new byte[1024];
+				int num2 = 0;
+				for (;;)
+				{
+					num2++;
+					if (num2 > 5)
+					{
+						Thread.Sleep(1);
+						num2 = 0;
+					}
+					int num3 = responseStream.Read(buffer, 0, buffer.Length);
+					if (num3 == 0)
+					{
+						break;
+					}
+					memStream.Write(buffer, 0, num3);
+					if (num3 + bar1.Value <= bar1.Maximum)
+					{
+						double num4 = Convert.ToDouble(bar1.Value) / Convert.ToDouble(bar1.Maximum) * 100.0;
+						FTPServer.SetLabel(l2, num4.ToString("N0") + "%");
+						FTPServer.SetValue(bar1, bar1.Value + num3);
+						FTPServer.Refresh(bar1);
+						global::System.Windows.Forms.Application.DoEvents();
+					}
+				}
+				FTPServer.SetMax(bar1, bar1.Maximum);
+				responseStream.Close();
+				memStream.Close();
+				ftpWebResponse.Close();
+				if (memStream != null)
+				{
+					((IDisposable)memStream).Dispose();
+				}
+				if (ftpWebResponse != null)
+				{
+					((IDisposable)ftpWebResponse).Dispose();
+				}
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+			return true;
+		}
+		return false;
+	}
+
+	private static bool IsWithinFolder(string folder, string fullPath)
+	{
+		string baseDir = Path.GetFullPath(folder + "\\");
+		if (!baseDir.EndsWith("\\"))
+		{
+			baseDir += "\\";
+		}
+		return fullPath.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase) && fullPath.Length > baseDir.Length;
+	}
+
+	private static List<string> GetDirectoryList(string FolderName, object request, global::System.Resources.ResourceManager rm)
+	{
+		FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/" + FolderName.Trim());
+		ftpWebRequest.Method = "NLST";
+		ftpWebRequest.Credentials = new NetworkCredential(rm.GetString("backupftp"), rm.GetString("backupftppass"));
+		ftpWebRequest.UsePassive = true;
+		ftpWebRequest.UseBinary = true;
+		ftpWebRequest.KeepAlive = false;
+		FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+		StreamReader streamReader = new StreamReader(ftpWebResponse.GetResponseStream());
+		List<string> list = new List<string>();
+		string text;
+		while (!string.IsNullOrEmpty(text = streamReader.ReadLine()))
+		{
+			if (!text.Contains("PDF"))
+			{
+				if (!text.Contains("Tickets"))
+				{
+					list.Add(text);
+				}
+			}
+		}
+		streamReader.Close();
+		ftpWebResponse.Close();
+		if (streamReader != null)
+		{
+			((IDisposable)streamReader).Dispose();
+		}
+		if (ftpWebResponse != null)
+		{
+			((IDisposable)ftpWebResponse).Dispose();
+		}
+		return list;
+	}
+
+	private static void DownloadDirectoryFiles(List<string> directories, string FolderName, string Destination, FtpWebRequest request, global::System.Resources.ResourceManager rm, ProgressBar bar1, Control bar2, object l1, object l2, object l3, object l4, int max)
+	{
+		for (int i = 0; i < directories.Count; i++)
+		{
+			FTPServer.SetLabel(l1, directories[i]);
+			if (!FTPServer.DownloadFile(FolderName, directories[i], Destination, FTPServer.bar, l2, request, rm) && !NetworkInterface.GetIsNetworkAvailable())
+			{
+				FTPServer.SetLabel(l4, "Connect to internet to continue");
+				if (!NetworkInterface.GetIsNetworkAvailable())
+				{
+					while (!NetworkInterface.GetIsNetworkAvailable())
+					{
+						Thread.Sleep(250);
+						FTPServer.SetLabel(l4, "Connect to internet to continue.");
+						Thread.Sleep(250);
+						FTPServer.SetLabel(l4, "Connect to internet to continue..");
+						Thread.Sleep(250);
+						FTPServer.SetLabel(l4, "Connect to internet to continue...");
+						global::System.Windows.Forms.Application.DoEvents();
+					}
+				}
+				FTPServer.SetLabel(l4, "Please Wait");
+				i--;
+				continue;
+			}
+			if (directories[i].Contains("Inventory.txt"))
+			{
+				FTPServer.Inventory = File.ReadAllText(FilePath.Get("Inventory.txt"));
+			}
+			FTPServer.SetValue(bar2, i + 1);
+			double num = Convert.ToDouble(i + 1) / Convert.ToDouble(directories.Count) * 100.0;
+			FTPServer.SetLabel(l3, num.ToString("N0") + "%");
+			FTPServer.Refresh(bar2);
+			FTPServer.SetValue(bar1, max + 1);
+			double num2 = Convert.ToDouble(i + 1) / (double)bar1.Maximum * 100.0;
+			FTPServer.SetLabel(l2, num2.ToString("N0") + "%");
+			FTPServer.Refresh(bar1);
+			max++;
+			global::System.Windows.Forms.Application.DoEvents();
+		}
+	}
+
+	public static void DownloadDirectory(string FolderName, string Destination, ProgressBar bar1, Control bar2, object l1, object l2, object l3, object l4)
+	{
+		if (NetworkInterface.GetIsNetworkAvailable())
+		{
+			try
+			{
+				global::System.Resources.ResourceManager rm = new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly());
+				FTPServer.bar = new ProgressBar();
+				FtpWebRequest request = null;
+				List<string> directoryList = FTPServer.GetDirectoryList(FolderName, request, rm);
+				List<string> directoryList2 = FTPServer.GetDirectoryList(FolderName + "/Tickets", request, rm);
+				List<string> directoryList3 = FTPServer.GetDirectoryList(FolderName + "/PDF", request, rm);
+				int num = directoryList2.Count + directoryList.Count;
+				FTPServer.SetValue(bar1, 0);
+				FTPServer.SetMax(bar1, num);
+				FTPServer.SetValue(bar2, 0);
+				FTPServer.SetMax(bar2, directoryList.Count);
+				num = 0;
+				FTPServer.DownloadDirectoryFiles(directoryList, FolderName, Destination, request, rm, bar1, bar2, l1, l2, l3, l4, 0);
+				FTPServer.SetValue(bar2, 0);
+				FTPServer.SetMax(bar2, 100);
+				if (FTPServer.Inventory.Length > 0)
+				{
+					FileTransfer.resetText();
+					string[] array = FTPServer.Inventory.Replace("\r", "").Split(new char[]
+					{
+						'\n'
+					});
+					FTPServer.Inventory = "";
+					for (int i = 0; i < array.Length; i += 2)
+					{
+						int num2 = i + 1;
+						if (num2 == array.Length)
+						{
+							break;
+						}
+						FTPServer.Inventory += array[i] + array[num2] + "-";
+					}
+					for (int j = 0; j < directoryList2.Count; j++)
+					{
+						if (!FTPServer.Inventory.Contains(directoryList2[j]))
+						{
+							FileTransfer.CreateInsertText(3, 2, directoryList2[j], FolderName + "/Tickets", Destination + "\\Tickets");
+							directoryList2.RemoveAt(j);
+							j--;
+						}
+						FTPServer.SetValue(bar2, j);
+						FTPServer.SetMax(bar2, directoryList2.Count);
+					}
+				}
+				FTPServer.SetMax(bar2, directoryList3.Count);
+				for (int k = 0; k < directoryList3.Count; k++)
+				{
+					FileTransfer.CreateInsertText(4, 2, directoryList3[k], FolderName + "/PDF", Destination + "\\PDF");
+					FTPServer.SetValue(bar2, k);
+				}
+				FileTransfer.SaveStatic();
+				num = directoryList2.Count + directoryList.Count;
+				FTPServer.SetMax(bar1, num);
+				FTPServer.SetValue(bar2, 0);
+				FTPServer.SetMax(bar2, directoryList2.Count);
+				num = directoryList.Count;
+				FTPServer.DownloadDirectoryFiles(directoryList2, FolderName + "/Tickets", Destination + "\\Tickets", request, rm, bar1, bar2, l1, l2, l3, l4, num);
+				FTPServer.SetValue(bar2, 0);
+			}
+			catch (Exception)
+			{
+			}
+		}
+	}
+
+	private static void SetValue(object cbar, int value)
+	{
+		if (value > -1)
+		{
+			if (((Control)cbar).InvokeRequired)
+			{
+				FTPServer.SetTextCallback2 method = new FTPServer.SetTextCallback2(FTPServer.SetValue);
+				object[] args = new object[]
+				{
+					cbar,
+					value
+				};
+				((Control)cbar).Invoke(method, args);
+				return;
+			}
+			((ProgressBar)cbar).Value = value;
+		}
+	}
+
+	private static void SetMax(object cbar, int value)
+	{
+		if (value > -1)
+		{
+			if (((Control)cbar).InvokeRequired)
+			{
+				FTPServer.SetTextCallback2 method = new FTPServer.SetTextCallback2(FTPServer.SetMax);
+				object[] args = new object[]
+				{
+					cbar,
+					value
+				};
+				((Control)cbar).Invoke(method, args);
+				return;
+			}
+			((ProgressBar)cbar).Maximum = value;
+		}
+	}
+
+	private static void SetLabel(object l, string value)
+	{
+		if (((Control)l).InvokeRequired)
+		{
+			FTPServer.SetTextCallback1 method = new FTPServer.SetTextCallback1(FTPServer.SetLabel);
+			object[] args = new object[]
+			{
+				l,
+				value
+			};
+			((Control)l).Invoke(method, args);
+			return;
+		}
+		((Label)l).Text = value;
+	}
+
+	private static void Refresh(Control cbar)
+	{
+		if (cbar.InvokeRequired)
+		{
+			FTPServer.SetTextCallback3 method = new FTPServer.SetTextCallback3(FTPServer.Refresh);
+			object[] args = new object[]
+			{
+				cbar
+			};
+			cbar.Invoke(method, args);
+			return;
+		}
+		cbar.Refresh();
+	}
+
+	private delegate void SetTextCallback1(Label l, string text);
+
+	private delegate void SetTextCallback2(ProgressBar cbar, int value);
+
+	private delegate void SetTextCallback3(ProgressBar cbar);
+}

@@ -1,0 +1,205 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace GUI
+{
+    public class SendEmail : Form
+    {
+        // Fields
+        private Button button1;
+        private Button button2;
+        private System.ComponentModel.Container components = null;
+        public int value;
+        private Label label1;
+        private Label label2;
+        private Label label3;
+        private Button button3;
+        public ComboBox txt_email;
+
+        // Methods
+        public SendEmail()
+        {
+            // Tracks whether InitializeComponent finished, so a half-built form is disposed
+            // instead of left holding controls.
+            bool initialized = false;
+            try
+            {
+                this.InitializeComponent();
+                this.value = 0;
+                initialized = true;
+            }
+            finally
+            {
+                if (!initialized)
+                {
+                    base.Dispose(true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Dispose runs the component container first; the finally makes sure the base form is
+        /// disposed even if that throws.
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    if (this.components != null)
+                    {
+                        this.components.Dispose();
+                    }
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            this.button1 = new Button();
+            this.button2 = new Button();
+            this.label1 = new Label();
+            this.label2 = new Label();
+            this.label3 = new Label();
+            this.button3 = new Button();
+            this.txt_email = new ComboBox();
+            this.SuspendLayout();
+            this.button1.BackColor = SystemColors.MenuHighlight;
+            this.button1.DialogResult = DialogResult.OK;
+            this.button1.FlatAppearance.MouseDownBackColor = Color.FromArgb(0x00, 0xc0, 0x00);
+            this.button1.FlatAppearance.MouseOverBackColor = Color.FromArgb(0xff, 0x80, 0x00);
+            this.button1.FlatStyle = FlatStyle.Flat;
+            this.button1.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.button1.ForeColor = Color.White;
+            Point point = new Point(0x153, 0x39);
+            this.button1.Location = point;
+            this.button1.Name = "button1";
+            Size size = new Size(0xcc, 0x24);
+            this.button1.Size = size;
+            this.button1.TabIndex = 8;
+            this.button1.Text = "Send";
+            this.button1.UseVisualStyleBackColor = false;
+            this.button1.Click += new EventHandler(button1_Click);
+            this.button2.BackColor = SystemColors.MenuHighlight;
+            this.button2.DialogResult = DialogResult.Yes;
+            this.button2.FlatAppearance.MouseDownBackColor = Color.FromArgb(0x00, 0xc0, 0x00);
+            this.button2.FlatAppearance.MouseOverBackColor = Color.FromArgb(0xff, 0x80, 0x00);
+            this.button2.FlatStyle = FlatStyle.Flat;
+            this.button2.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.button2.ForeColor = Color.White;
+            point = new Point(0x153, 0x93);
+            this.button2.Location = point;
+            this.button2.Name = "button2";
+            size = new Size(0xcc, 0x24);
+            this.button2.Size = size;
+            this.button2.TabIndex = 9;
+            this.button2.Text = "Send";
+            this.button2.UseVisualStyleBackColor = false;
+            this.button2.Click += new EventHandler(button2_Click);
+            this.label1.AutoSize = true;
+            this.label1.Font = new Font("Microsoft Sans Serif", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            point = new Point(0x1f, 0x3e);
+            this.label1.Location = point;
+            this.label1.Name = "label1";
+            size = new Size(0x108, 0x18);
+            this.label1.Size = size;
+            this.label1.TabIndex = 11;
+            this.label1.Text = "Send email to primary account";
+            this.label2.AutoSize = true;
+            this.label2.Font = new Font("Microsoft Sans Serif", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            point = new Point(0x1d, 0x81);
+            this.label2.Location = point;
+            this.label2.Name = "label2";
+            size = new Size(0x10a, 0x18);
+            this.label2.Size = size;
+            this.label2.TabIndex = 12;
+            this.label2.Text = "Send email to another account";
+            this.label3.AutoSize = true;
+            this.label3.Font = new Font("Microsoft Sans Serif", 15.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            point = new Point(12, 9);
+            this.label3.Location = point;
+            this.label3.Name = "label3";
+            size = new Size(0x18e, 0x19);
+            this.label3.Size = size;
+            this.label3.TabIndex = 13;
+            this.label3.Text = "Select where you want email to be sent?";
+            this.button3.BackColor = Color.FromArgb(0xff, 0x80, 0x80);
+            this.button3.DialogResult = DialogResult.Cancel;
+            this.button3.FlatAppearance.MouseDownBackColor = Color.FromArgb(0x00, 0xc0, 0x00);
+            this.button3.FlatAppearance.MouseOverBackColor = Color.FromArgb(0xff, 0x80, 0x00);
+            this.button3.FlatStyle = FlatStyle.Flat;
+            this.button3.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.button3.ForeColor = Color.White;
+            point = new Point(0x19f, 0xcd);
+            this.button3.Location = point;
+            this.button3.Name = "button3";
+            size = new Size(0x8d, 0x24);
+            this.button3.Size = size;
+            this.button3.TabIndex = 14;
+            this.button3.Text = "Cancel";
+            this.button3.UseVisualStyleBackColor = false;
+            this.txt_email.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.txt_email.FormattingEnabled = true;
+            point = new Point(0x21, 0x9c);
+            this.txt_email.Location = point;
+            this.txt_email.Name = "txt_email";
+            size = new Size(0x106, 0x1c);
+            this.txt_email.Size = size;
+            this.txt_email.TabIndex = 15;
+            SizeF ef = new SizeF(6f, 13f);
+            this.AutoScaleDimensions = ef;
+            this.AutoScaleMode = AutoScaleMode.Font;
+            size = new Size(0x238, 0xf7);
+            this.ClientSize = size;
+            this.Controls.Add(this.txt_email);
+            this.Controls.Add(this.button3);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button1);
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "SendEmail";
+            this.ShowIcon = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Send Email";
+            this.Load += new EventHandler(SendEmail_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private void SendEmail_Load(object sender, EventArgs e)
+        {
+            // The only entry in the address list is the configured secondary address, added each
+            // time the form loads.
+            this.txt_email.Items.Add(ConfigValue.Get_SecEmail());
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            // 1 means "another account"; this button also closes the dialog with DialogResult.Yes.
+            this.value = 1;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            // 2 means "primary account" (DialogResult.OK). Cancel leaves value at the 0 set in the
+            // constructor.
+            this.value = 2;
+        }
+    }
+}

@@ -1,0 +1,194 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace GUI
+{
+    class TableConverter
+    {
+        /// <summary>
+        /// Builds a table from a ListView. A column joins only when its index is above Start and
+        /// its index text is not in skips. Cell positions count only the kept columns, so skips
+        /// must list the same indices for headers and for cells.
+        /// </summary>
+        public static DataTable ListViewToDatatable(ListView lv, int TableLength, int Start, int End, List<string> skips)
+        {
+            int num;
+            int num2;
+            DataTable table = new DataTable();
+            IEnumerator enumerator = lv.Columns.GetEnumerator();
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    ColumnHeader item = (ColumnHeader)enumerator.Current;
+                    if (item.Index > Start)
+                    {
+                        int index = item.Index;
+                        if (!skips.Contains(index.ToString()))
+                        {
+                            table.Columns.Add(item.Text.ToString());
+                        }
+                    }
+                    // The test runs after the add, so the column that first passes End is still
+                    // added before the loop stops.
+                    if (item.Index > End)
+                    {
+                        break;
+                    }
+                }
+            }
+            finally
+            {
+                IDisposable disposable = enumerator as IDisposable;
+                if (disposable != null)
+                {
+                    disposable.Dispose();
+                }
+            }
+            int num3 = 0;
+            num2 = 0;
+            IEnumerator enumerator2 = lv.Items.GetEnumerator();
+            try
+            {
+                while (enumerator2.MoveNext())
+                {
+                    ListViewItem item2 = (ListViewItem)enumerator2.Current;
+                    // Each row starts with the item itself in the first cell; the subitem loop
+                    // then overwrites cells from column 0.
+                    object[] objArray1 = new object[] { item2 };
+                    table.Rows.Add(objArray1);
+                    for (num = 0; num < item2.SubItems.Count; num++)
+                    {
+                        if (num2 > TableLength)
+                        {
+                            break;
+                        }
+                        while (skips.Contains(num.ToString()))
+                        {
+                            num++;
+                        }
+                        string str = "";
+                        // SubItem.ToString() gives "ListViewSubItem: {text}". Stripping the
+                        // marker, braces and colons turns "ListViewSubItem: {12:30}" into " 1230",
+                        // so colons inside the text are lost too.
+                        table.Rows[num3][num2] = item2.SubItems[num].ToString().Replace("ListViewSubItem", str).Replace("{", str).Replace("}", str).Replace(":", str);
+                        num2++;
+                    }
+                    num2 = 0;
+                    num3++;
+                }
+            }
+            finally
+            {
+                IDisposable disposable2 = enumerator2 as IDisposable;
+                if (disposable2 != null)
+                {
+                    disposable2.Dispose();
+                }
+            }
+            return table;
+        }
+  
+        /// <summary>
+        /// Writes a title row, a header row, then one row per view entry. start is a 1-based data
+        /// column. Its sheet column is add + start + startcol, so add=0, start=1, startcol=1 writes
+        /// into column 2 ("B"). Returns the first row after the data.
+        /// </summary>
+        public static int Get_dgv_Data(CreateExcel excell_app, DataView table, int row, string tablename, int add, int start, int startcol)
+        {
+            excell_app.createHeaders(row, 2, tablename, GetColumnName(2) + row, GetColumnName(4) + row, 3, "GAINSBORO", true, 10, "n", 14);
+            row++;
+            int index = start;
+            if (start < (table.Table.Columns.Count + 1))
+            {
+                int sindex = add + start + startcol;
+                do
+                {
+                    excell_app.createHeaders(row, sindex, table.Table.Columns[index - 1].ColumnName, GetColumnName(sindex) + row, GetColumnName(sindex) + row, 1, "GAINSBORO", true, 0x10, "n", 14);
+                    index++;
+                    sindex++;
+                }
+                while (index < (table.Table.Columns.Count + 1));
+            }
+            row++;
+            int num3 = 0;
+            // An empty view writes headers only.
+            if (0 < table.Table.Rows.Count)
+            {
+                do
+                {
+                    index = start;
+                    if (start < (table.Table.Columns.Count + 1))
+                    {
+                        int num4 = add + start + startcol;
+                        do
+                        {
+                            excell_app.addData(row, num4, table[num3].Row[index - 1].ToString(), GetColumnName(num4) + row, GetColumnName(num4) + row, "Center", true);
+                            index++;
+                            num4++;
+                        }
+                        while (index < (table.Table.Columns.Count + 1));
+                    }
+                    row++;
+                    num3++;
+                }
+                while (num3 < table.Table.Rows.Count);
+            }
+            return row;
+        }
+
+        /// <summary>
+        /// Writes one sheet row per data column, with the column name as a label in columns
+        /// add+1..add+2 and the value at add+3. Each data row rewrites the same cells, so the last
+        /// row's values remain.
+        /// </summary>
+        public static int Get_dgv_DataByCol(CreateExcel excell_app, DataView table, int row, object tablename, int add, int start, int startcol)
+        {
+            row++;
+            if (start < (table.Table.Columns.Count + 1))
+            {
+                int index = start - 1;
+                do
+                {
+                    int num2 = add + 3;
+                    int num3 = 0;
+                    if (0 < table.Table.Rows.Count)
+                    {
+                        do
+                        {
+                            excell_app.createHeaders(row, add + 1, table.Table.Columns[index].ColumnName, GetColumnName(add + 1) + row, GetColumnName(add + 2) + row, 2, "LightGRAY", true, 0x10, "Black", 12);
+                            excell_app.addData(row, num2, table[num3].Row[index].ToString(), GetColumnName(add + 2) + row, GetColumnName(add + 2) + row, "Center", true);
+                            num3++;
+                        }
+                        while (num3 < table.Table.Rows.Count);
+                    }
+                    row++;
+                    index++;
+                }
+                while (index < table.Table.Columns.Count);
+            }
+            return row;
+        }
+
+        /// <summary>
+        /// Converts a 1-based column number to spreadsheet letters: 1 gives "A", 26 gives "Z", 27
+        /// gives "AA" (num=1, then 27-26=1), and 53 gives "BA" (num=2, then 53-52=1).
+        /// </summary>
+        public static string GetColumnName(int index)
+        {
+            if (index > 0x1a)
+            {
+                int num = (index - 1) / 0x1a;
+                return (GetColumnName(num) + GetColumnName(index - (num * 0x1a)));
+            }
+            // 0x40 is the code just before 'A', so 1..26 map onto 'A'..'Z'.
+            return Char.ConvertFromUtf32(index + 0x40);
+        }
+    }
+
+
+}
