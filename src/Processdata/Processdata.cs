@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Management;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Threading;
 using System.Net.Mail;
 using System.IO;
