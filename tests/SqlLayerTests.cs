@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using Xunit;
+
+public class SqlLayerTests : DataFolder
+{
+    [Fact]
+    public void ActivationRowsAreSavedCountedReadAndDeleted()
+    {
+        Activation.CreateTable();
+        Assert.False(Activation.Exist(123, "456789"));
+        string id1 = Activation.Save_StaticGETID(123, "456789", "2026-12-01", "10:00");
+        string id2 = Activation.Save_StaticGETID(124, "000111", "2026-12-01", "10:05");
+        Assert.Equal("1", id1);
+        Assert.Equal("2", id2);
+        Assert.True(Activation.Exist(123, "456789"));
+        Assert.True(File.Exists(PathOf("Reports")));
+
+        var table = Activation.Get_TableView();
+        Assert.Equal(2, table.Rows.Count);
+        Assert.Equal("000111", table.Rows[1]["packnumber"].ToString());
+
+        Activation.Delete(1);
+        Assert.False(Activation.Exist(123, "456789"));
+        Assert.Equal(1, Activation.Get_TableView().Rows.Count);
+    }
+
+    [Fact]
+    public void RemovedPackIdIsZeroUntilTheTableExists()
+    {
+        // A failed insert comes back as "0", never as an id.
+        Assert.Equal("0", Removed.Save_StaticGETID("123", "456789", "Lucky", 5, 300));
+        Removed.CreateTable();
+        Assert.Equal("1", Removed.Save_StaticGETID("123", "456789", "Lucky", 5, 300));
+        Assert.Equal("2", Removed.Save_StaticGETID("124", "000111", "Gold", 10, 300));
+        Assert.Equal(2, Removed.Get_TableView().Rows.Count);
+    }
+
+    [Fact]
+    public void TicketTrackerKeepsOneDatabasePerPack()
+    {
+        TicketTracker.CreateTable();
+        TicketTracker.CreateTable("123456789");
+        TicketTracker.SaveStatic("123", "456789", "master", "2026-12-01", "10:00", 5, 3, "Activated", "123456789");
+        TicketTracker.SaveStatic("123", "456789", "master", "2026-12-02", "11:00", 12, 3, "Sold", "123456789");
+        Assert.True(File.Exists(Path.Combine(Root, "Tickets", "123456789")));
+
+        var history = TicketTracker.Get_TableView("123", "456789");
+        Assert.Equal(2, history.Rows.Count);
+        Assert.Equal("Sold", history.Rows[0]["Type"].ToString());
+        Assert.Equal("12/01/2026", history.Rows[1]["Date"].ToString());
+        // Another pack has its own file, with its own rows.
+        TicketTracker.CreateTable("123000111");
+        TicketTracker.SaveStatic("123", "000111", "master", "2026-12-03", "09:00", 0, 4, "Activated", "123000111");
+        Assert.Equal(1, TicketTracker.Get_TableView("123", "000111").Rows.Count);
+        Assert.Equal(2, TicketTracker.Get_TableView("123", "456789").Rows.Count);
+    }
+}
