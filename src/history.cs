@@ -1,16 +1,9 @@
-using VB = Microsoft.VisualBasic;
-using excel = Microsoft.Office.Interop.Excel;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using System.Runtime.InteropServices;
-using Microsoft.VisualBasic.PowerPacks;
 using Microsoft.Win32;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using System.Windows.Forms.DataVisualization.Charting;
 
 [ComVisible(false)]
 public class history : IDisposable

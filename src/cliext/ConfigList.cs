@@ -1,0 +1,33 @@
+namespace cliext.impl
+{
+    /// <summary>
+    /// Vector of configuration strings. at(), which StringIterator reads through, comes from
+    /// VectorBase.
+    /// </summary>
+    public class ConfigList : VectorBase<string>
+    {	// vector of strings
+        protected ConfigList()
+        {	// construct empty vector
+        }
+
+        protected ConfigList(ConfigList _Right)
+            : base(_Right)
+        {	// construct by copying _Right
+        }
+
+        public void insert_n(int _Where, int _Count, string _Val)
+        {	// insert _Count * _Val at _Where
+            _Insert_n(_Where, _Count, _Val);
+        }
+
+        public void erase_n(int _First, int _Last)
+        {	// erase [_First, _Last)
+            _Erase(_First, _Last);
+        }
+
+        public void erase(DbpIterator _First, DbpIterator _Last)
+        {	// erase [_First, _Last)
+            _Erase(_First._Myoffset, _Last._Myoffset);
+        }
+    }
+}	// namespace cliext.impl

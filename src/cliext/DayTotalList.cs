@@ -1,0 +1,24 @@
+using cliext.impl;
+
+namespace cliext
+{
+    /// <summary>
+    /// Vector of day totals; copies share the history objects.
+    /// </summary>
+    public class DayTotalList : VectorBase<history>
+    {	// vector of day totals
+        public DayTotalList()
+        {	// construct empty vector
+        }
+
+        public DayTotalList(DayTotalList _Right)
+            : base(_Right)
+        {	// construct by copying _Right
+        }
+
+        public void insert_n(int _Where, int _Count, history _Val)
+        {	// insert _Count * _Val at _Where
+            _Insert_n(_Where, _Count, _Val);
+        }
+    }
+}	// namespace cliext
