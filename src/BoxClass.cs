@@ -4,6 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing;
+using cliext;
+using cliext.impl;
 
 /// <summary>
 /// Holds one box assignment: the box number a pack barcode is stored in. Box.txt keeps these as

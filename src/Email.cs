@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Resources;
 using System.Text;
-using LottoClassLibrary;
 using Processdata;
 
 /// <summary>

@@ -45,7 +45,7 @@ class FileManager : IDisposable
         FileManager.ClearFile(FilePath.Get("start.txt"));
         FileManager.ClearFile(FilePath.Get("end.txt"));
         FileManager.ClearFile(FilePath.Get("end2.txt"));
-        FileManager.ClearFile(FilePath.Get("inventory.txt"));
+        FileManager.ClearFile(FilePath.Get("Inventory.txt"));
         FileManager.ClearFile(FilePath.Get("begin.txt"));
         FileManager.ClearFile(FilePath.Get("first.txt"));
         FileManager.ClearFile(FilePath.Get("active.txt"));

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO;
 using System.Globalization;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Data;
 
 

@@ -9,6 +9,17 @@ using GUI;
 internal partial class Module1
 {
 	[STAThread]
+	internal static int Main(string[] args)
+	{
+		return main(args);
+	}
+
+	internal static void exit(int code)
+	{
+		Environment.Exit(code);
+	}
+
+	[STAThread]
 	internal static int main(string[] args)
 	{
 		try
@@ -76,9 +87,9 @@ internal partial class Module1
 			streamReader.Close();
 			for (int num = 0; num < vector._Mysize; num++)
 			{
-				// The request is matched against the body, not the title. Each body line keeps its
-				// trailing "\n".
-				if (vector[num].Contains("|") && vector[num].Split('|')[1].Equals(items))
+				// The request is matched against the title and the body is returned. Each body line
+				// keeps its trailing "\n".
+				if (vector[num].Contains("|") && vector[num].Split('|')[0].Equals(items))
 				{
 					text = vector[num].Split('|')[1];
 					break;

@@ -307,6 +307,44 @@ internal class Sorting
 	}
 
 	/// <summary>
+	/// Same as quickSort3, but on the text each ticket carries in name (get_activation_date puts
+	/// the activation date there).
+	/// </summary>
+	public static TicketCollection quickSort3_2(TicketList Ticket, int left, int right)
+	{
+		int i = left, j = right;
+		string pivot = Ticket[(left + right) / 2].name;
+
+
+		/* partition */
+		while (i <= j) {
+			while (pivot.CompareTo(Ticket[i].name) > 0)
+				i++;
+			while (Ticket[j].name.CompareTo(pivot) > 0)
+				j--;
+			if (i <= j) {
+				ticket tmp = Ticket[i];
+				Ticket[i] = Ticket[j];
+				Ticket[j] = tmp;
+
+
+				i++;
+				j--;
+			}
+		}
+
+
+		/* recursion */
+		if (left < j)
+			quickSort3_2(Ticket, left, j);
+		if (i < right)
+			quickSort3_2(Ticket, i, right);
+
+
+		return (TicketCollection)Ticket;
+	}
+
+	/// <summary>
 	/// Sorting is on getdata field 2, with the largest first, the reverse of quickSort.
 	/// </summary>
 	public static TicketCollection quickSort4(TicketList Ticket, int left, int right)

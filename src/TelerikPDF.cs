@@ -1,6 +1,3 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
 using System;
 using System.Windows.Forms;
 

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using cliext;
+using cliext.impl;
 
 #pragma warning disable 0436
 class lotto_Inventory
@@ -225,6 +227,69 @@ class lotto_Inventory
       MessageBox.Show("inventory.txt is not found");
      }
 
+	}
+
+   /// <summary>
+   /// Mode 1 adds the packs to Inventory.txt; mode 3 takes them out (sold-out packs), one
+   /// inventory record per listed pack. Other modes change nothing.
+   /// </summary>
+   public static void packs(InventoryPackList list, int mode)
+	{
+		 StreamWriter sw = null;
+
+		 try
+		 {
+		   if(mode == 1)
+		   {
+		     Processdata.processdata.SetFileLock();
+		     sw = new StreamWriter(new FileStream(FilePath.Get("Inventory.txt"), FileMode.Append, FileAccess.Write));
+		     for(int i=0;i<list._Mysize;i++)
+		     {
+		      sw.WriteLine(list[i].Bar);
+		      sw.WriteLine(list[i].Packnumber);
+		     }
+		     sw.Close(); sw.Dispose();
+		     Processdata.processdata.FileLock=0;
+		   }
+		   else if(mode == 3)
+		   {
+		     InventoryPackList listy=lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"));
+		     List<String> remove = new List<String>();
+		     for(int i=0;i<list._Mysize;i++)
+		       remove.Add(list[i].Bar+list[i].Packnumber);
+
+		     Processdata.processdata.SetFileLock();
+		     sw  = new StreamWriter(new FileStream(FilePath.Get("Inventory.txt"), FileMode.Create, FileAccess.Write));
+		     for(int i=0;i<listy._Mysize;i++)
+		     {
+		       if(remove.Remove(listy[i].Bar+listy[i].Packnumber))
+		         continue;
+		       sw.WriteLine(listy[i].Bar);
+		       sw.WriteLine(listy[i].Packnumber);
+		     }
+		     sw.Close(); sw.Dispose();
+		     Processdata.processdata.FileLock=0;
+		     ((IDisposable)listy).Dispose();
+		   }
+		   else
+		     return;
+
+		   InventoryPackList check=lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"));
+		   if(check._Mysize>0)
+		   {
+		     Processdata.processdata.SetFileLock();
+		     if(System.IO.File.ReadAllText(FilePath.Get("Inventory.txt")).Trim().Contains(check[0].Packnumber))
+		       System.IO.File.Copy(FilePath.Get("Inventory.txt"),FilePath.Get("Temp_inventory.txt"),true);
+		     Processdata.processdata.FileLock=0;
+		   }
+		   ((IDisposable)check).Dispose();
+		 }
+		 catch(Exception)
+		 {
+		   if(sw != null)
+		     sw.Dispose();
+		   Processdata.processdata.FileLock=0;
+		 }
 	}
 
    /// <summary>

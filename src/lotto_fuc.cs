@@ -460,7 +460,7 @@ internal class lotto_fuc
 		else
 		{
 			int start = retrieve(FilePath.Get("start.txt"))._Mysize;
-			return lotto_Inventory.getInventoryList(FilePath.Get("inventory.txt")).Count - start;
+			return lotto_Inventory.getInventoryList(FilePath.Get("Inventory.txt")).Count - start;
 		}
 	}
 
@@ -1032,13 +1032,11 @@ internal class lotto_fuc
 	/// not in active.txt. When the pack already has a saved closing position, an earlier backward
 	/// fix may be undone instead and the entry dropped.
 	/// </summary>
-	public static int ticketpositiondiffer(int position, cliext.impl.TicketList Ticket, string trak, bool backwards, bool boxnumber)
+	public static int ticketpositiondiffer(int position, cliext.impl.TicketList Ticket, ticket trak, bool backwards, bool boxnumber)
 	{
 		bool truth = true;
 		int value = -10;
-		// The string is cast through object to ticket, which throws unless the caller passes an
-		// actual ticket object typed as string.
-		ticket track = (ticket)(object)trak;
+		ticket track = trak;
 
 		if (!same(retrieve(FilePath.Get("NewPackPos.txt")), track.barcode + track.packnumber)) {
 			lotto_views.activepacks();
@@ -1558,16 +1556,15 @@ internal class lotto_fuc
 	}
 
 	/// <summary>
-	/// The string is cast to ticket just as in ticketpositiondiffer. The color strings are ARGB
-	/// integers, and only classes 1 to 3 change the background.
+	/// The color strings are ARGB integers, and only classes 1 to 3 change the background.
 	/// </summary>
-	public static void ColorControl(Control read, string Ticket, bool box, string color1, string color2, string color3)
+	public static void ColorControl(Control read, ticket Ticket, bool box, string color1, string color2, string color3)
 	{
 		try {
 			read.Text = "";
 			Color end1 = Color.Empty;
 			int value = 0;
-			value = direct_ahd(((ticket)(object)Ticket).barcode + ((ticket)(object)Ticket).packnumber);
+			value = direct_ahd(Ticket.barcode + Ticket.packnumber);
 			if (value == 3)
 				end1 = Color.FromArgb(Convert.ToInt32(color3));
 			else if (value == 2)

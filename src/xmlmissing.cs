@@ -19,6 +19,23 @@ public class xmlmissing
         return TicketTracker.Get_DateTime("Activated", barcode, packnumber);
     }
 
+    /// <summary>
+    /// True when the pack's last event of this status is dated before the cutoff day. A pack
+    /// with no such event counts as dated today.
+    /// </summary>
+    public static bool get_old_activation(string bar, string pack, string status, DateTime cutoff)
+    {
+        try
+        {
+            DateTime date = DateTime.ParseExact(TicketTracker.Get_RawDate(status, bar, pack).Trim(), "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+            return date < cutoff.Date;
+        }
+        catch (Exception)
+        {
+            return false;
+        }
+    }
+
     public static string get_stat_pos(string bar, string pack, string status)
     {
 
@@ -60,7 +77,7 @@ public class xmlmissing
     {
         
 
-        string cout = TicketTracker.Get_Count(bar, status);
+        string cout = TicketTracker.Get_Count(status, bar);
         if (cout.Length == 0)
             return 0;
         else

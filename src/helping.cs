@@ -1,0 +1,6 @@
+/// <summary>
+/// The instance type of Module1.sw; it carries no data.
+/// </summary>
+internal struct helping
+{
+}
