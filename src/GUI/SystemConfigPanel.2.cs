@@ -65,6 +65,22 @@ namespace GUI
 			this.txt_TicketRate.Text = config2[85];
 		}
 
+		//Ticket Type -> Get Default: the state's ticket type settings from the net
+		private void button28_Click(System.Object sender, System.EventArgs e)
+		{
+			String c_state = "";
+			if (System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable())
+				c_state = Locations.GET_PACKSTATS(state.Text);
+
+			if (c_state.Length > 0)
+			{
+				ConfigValue.Set_TicketType(c_state);
+				LoadTicketType();
+			}
+			else
+				MessageBox.Show("Ticket type settings are not set correctly\nPlease connect to the internet then try again", "Ticket type failed to set", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		}
+
 		void button13_Click(System.Object sender, System.EventArgs e)
 		{
 			this.DayTabControl.SelectedTab = tabPage1;
@@ -76,7 +92,7 @@ namespace GUI
 
 		void button14_Click(System.Object sender, System.EventArgs e)
 		{
-			DayTabControl.SelectedTab = tabPage_4;
+			DayTabControl.SelectedTab = PackTab;
 		}
 
 		void button21_Click(System.Object sender, System.EventArgs e)
@@ -98,7 +114,7 @@ namespace GUI
 		}
 		void button23_Click(System.Object sender, System.EventArgs e)
 		{
-			this.DayTabControl.SelectedTab = tabPage_1;
+			this.DayTabControl.SelectedTab = ColorTab;
 		}
 		void button17_Click(System.Object sender, System.EventArgs e)
 		{
@@ -106,7 +122,7 @@ namespace GUI
 		}
 		void button24_Click(System.Object sender, System.EventArgs e)
 		{
-			this.DayTabControl.SelectedTab = tabPage_2;
+			this.DayTabControl.SelectedTab = PasswordTab;
 		}
 		void button18_Click(System.Object sender, System.EventArgs e)
 		{
@@ -238,10 +254,10 @@ namespace GUI
 
 		private void day_1_CheckedChanged(System.Object sender, System.EventArgs e)
 		{
-			if (day_1.Checked == true)
+			if (DayOneBox.Checked == true)
 			{
-				day2.Checked = false;
-				day3.Checked = false;
+				DayTwoBox.Checked = false;
+				DayThreeBox.Checked = false;
 				midnight.Checked = false;
 				reminder.Checked = false;
 			}
@@ -249,10 +265,10 @@ namespace GUI
 
 		private void day2_CheckedChanged(System.Object sender, System.EventArgs e)
 		{
-			if (day2.Checked == true)
+			if (DayTwoBox.Checked == true)
 			{
-				day_1.Checked = false;
-				day3.Checked = false;
+				DayOneBox.Checked = false;
+				DayThreeBox.Checked = false;
 				midnight.Checked = false;
 				reminder.Checked = false;
 			}
@@ -260,10 +276,10 @@ namespace GUI
 
 		private void day3_CheckedChanged(System.Object sender, System.EventArgs e)
 		{
-			if (day3.Checked == true)
+			if (DayThreeBox.Checked == true)
 			{
-				day_1.Checked = false;
-				day2.Checked = false;
+				DayOneBox.Checked = false;
+				DayTwoBox.Checked = false;
 				midnight.Checked = false;
 				reminder.Checked = false;
 			}
@@ -273,9 +289,9 @@ namespace GUI
 		{
 			if (midnight.Checked == true)
 			{
-				day_1.Checked = false;
-				day3.Checked = false;
-				day2.Checked = false;
+				DayOneBox.Checked = false;
+				DayThreeBox.Checked = false;
+				DayTwoBox.Checked = false;
 				reminder.Checked = false;
 			}
 		}
@@ -689,7 +705,7 @@ namespace GUI
 		{
 			if (this.reminder.Checked == true)
 			{
-				if (this.day_1.Checked == true || this.day3.Checked == true || this.day2.Checked == true || this.midnight.Checked == true)
+				if (this.DayOneBox.Checked == true || this.DayThreeBox.Checked == true || this.DayTwoBox.Checked == true || this.midnight.Checked == true)
 				{
 					this.reminder.Checked = false;
 				}
