@@ -1,10 +1,10 @@
 namespace GUI
 {
     using AxAcroPDFLib;
-    using MigraDoc.DocumentObjectModel;
-    using MigraDoc.DocumentObjectModel.IO;
-    using MigraDoc.DocumentObjectModel.Tables;
-    using MigraDoc.Rendering;
+    using MigraDocCore.DocumentObjectModel;
+    using MigraDocCore.DocumentObjectModel.IO;
+    using MigraDocCore.DocumentObjectModel.Tables;
+    using MigraDocCore.Rendering;
     using MigraDoc.Rendering.Forms;
     using MigraDoc.Rendering.Printing;
     using System;
@@ -134,7 +134,7 @@ namespace GUI
             format2.Alignment = ParagraphAlignment.Center;
             this.document = new Document();
             this.document.FootnoteStartingNumber = 1;
-            this.document.FootnoteLocation = FootnoteLocation.PageBottom;
+            this.document.FootnoteLocation = FootnoteLocation.BottomOfPage;
             this.document.FootnoteNumberStyle = FootnoteNumberStyle.LowercaseLetter;
             Section item = this.document.AddSection();
             Paragraph paragraph2 = item.Footers.Primary.AddParagraph();
@@ -262,7 +262,7 @@ namespace GUI
             format2.Alignment = ParagraphAlignment.Center;
             this.document = new Document();
             this.document.FootnoteStartingNumber = 1;
-            this.document.FootnoteLocation = FootnoteLocation.PageBottom;
+            this.document.FootnoteLocation = FootnoteLocation.BottomOfPage;
             this.document.FootnoteNumberStyle = FootnoteNumberStyle.LowercaseLetter;
             Section item = this.document.AddSection();
             Paragraph paragraph2 = item.Footers.Primary.AddParagraph();
@@ -676,7 +676,7 @@ namespace GUI
             format2.Alignment = ParagraphAlignment.Center;
             this.document = new Document();
             this.document.FootnoteStartingNumber = 1;
-            this.document.FootnoteLocation = FootnoteLocation.PageBottom;
+            this.document.FootnoteLocation = FootnoteLocation.BottomOfPage;
             this.document.FootnoteNumberStyle = FootnoteNumberStyle.LowercaseLetter;
             Section item = this.document.AddSection();
             Paragraph paragraph2 = item.Footers.Primary.AddParagraph();
@@ -744,7 +744,7 @@ namespace GUI
             format2.Alignment = ParagraphAlignment.Center;
             this.document = new Document();
             this.document.FootnoteStartingNumber = 1;
-            this.document.FootnoteLocation = FootnoteLocation.PageBottom;
+            this.document.FootnoteLocation = FootnoteLocation.BottomOfPage;
             this.document.FootnoteNumberStyle = FootnoteNumberStyle.LowercaseLetter;
             Section item = this.document.AddSection();
             Paragraph paragraph2 = item.Footers.Primary.AddParagraph();
