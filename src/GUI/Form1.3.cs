@@ -4,39 +4,23 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 using Globals;
-using AxAcroPDFLib;
 
 
-using WindowsFormsApplication3;
 using System.Media;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
-using PDFs;
 using System.Resources;
-using GUI.Properties;
-using GUI.NotificationClass;
-using GUI.Configurations;
-using GUI.Create_Database;
-using GUI.Create_Database.Global;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
-using lotto_lib.Underline;
-using System.Deployment.Application;
 using System.Xml.Schema;
-using MigraDoc.Rendering;
 
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
 
-using PdfSharp.Pdf;
 
 
 using System.Management;
 using System.Data.SQLite;
 
-using Microsoft.Office .Interop.Excel;
 using System.Windows.Forms.DataVisualization.Charting;
 using cliext;
 

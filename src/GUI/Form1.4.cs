@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using lottoclass;
 using System.Diagnostics;
 using Globals;
-using Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices;
 
 namespace GUI {
