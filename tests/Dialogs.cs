@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+/// <summary>
+/// Answers the program's modal dialogs and message boxes while a test drives it, the way a user
+/// would, and keeps the texts of the message boxes it answered.
+/// </summary>
+public static class Dialogs
+{
+    public static readonly List<string> Messages = new List<string>();
+    static readonly List<Func<Form, bool>> answers = new List<Func<Form, bool>>();
+    static readonly FieldInfo messageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+        .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+    static bool hooked;
+
+    /// <summary>Message boxes are answered with this (Yes for Yes/No, OK for OK).</summary>
+    public static DialogResult MessageAnswer = DialogResult.Yes;
+
+    public static void Reset()
+    {
+        Messages.Clear();
+        answers.Clear();
+        MessageAnswer = DialogResult.Yes;
+        if (!hooked) { Application.Idle += OnIdle; hooked = true; }
+    }
+
+    /// <summary>The next modal form of type T gets this answer (fill its fields, click its button).</summary>
+    public static void Answer<T>(Action<T> act) where T : Form
+    {
+        answers.Add(f => { if (!(f is T t)) return false; act(t); return true; });
+    }
+
+    static void OnIdle(object sender, EventArgs e)
+    {
+        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+        {
+            if (!f.Modal || f.IsDisposed || !f.Visible) continue;
+            if (messageText.DeclaringType.IsInstanceOfType(f))
+            {
+                Messages.Add((string)messageText.GetValue(f));
+                f.DialogResult = MessageAnswer == DialogResult.Yes && !f.Controls.OfType<Button>().Any(b => b.Text.Contains("Yes"))
+                    ? DialogResult.OK : MessageAnswer;
+                continue;
+            }
+            Func<Form, bool> answer = answers.FirstOrDefault(a => a(f));
+            if (answer != null) answers.Remove(answer);
+            else f.DialogResult = DialogResult.Cancel;
+        }
+    }
+
+    /// <summary>Runs the message loop until the condition holds (worker threads report through it).</summary>
+    public static void Pump(Func<bool> until, int seconds = 30)
+    {
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        while (!until() && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+    }
+}
