@@ -437,7 +437,7 @@ namespace GUI
 
 		private void button3_Click(System.Object sender, System.EventArgs e)
 		{
-			for (int a = 0; a < pass.Count; a++)
+			for (int a = 0; a < pass.Count; a += 2)
 			{
 				if (pass[a].Equals(passwords.Text))
 				{
@@ -463,7 +463,7 @@ namespace GUI
 		{
 			int c = pass.Count;
 			if (pass.Count > 0)
-				for (int a = 0; a < pass.Count; a++)
+				for (int a = 0; a < pass.Count; a += 2)
 				{
 					if (pass[a].Equals(passwords.Text))
 					{

@@ -962,7 +962,7 @@ namespace GUI
 			catch (Exception e)
 			{
 				DateTime test3 = DateTime.Now;
-				String test4 = test3.ToShortTimeString();
+				String test4 = test3.ToString("HHmm");
 				this.config.insert_n(this.config._Mysize, 1, test4);
 			}
 
