@@ -759,7 +759,7 @@ int StartPosition, bool Demo)
                     }
                 }
 
-                if (trep != 10)
+                if (trep != 1 && trep != 10)
                     lotto_fuc.storeticket(Ticket7, FilePath.Get("tdis.txt"));
             }
         }

@@ -146,7 +146,7 @@ namespace GUI
         private void btn_activations_Click(object sender, EventArgs e)
         {
             SqlConnection mycon = new SqlConnection("Reports");
-            DataTable packs = mycon.Sql_datagrid("Select Rtda_Id AS 'Id',Rp_Date AS 'Date',Rtda_BoxNumber AS 'Box',(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number',Rtda_Name AS 'Name',Rtda_Price AS 'Price',Rtda_Value AS 'Value',Rtda_Rate AS 'Rate' From Reportdata,Reports Where Rtda_ReportID = Rp_Id AND Rtda_Type IN (1,3,4,5,6) Order by Rtda_Id");
+            DataTable packs = mycon.Sql_datagrid("Select Rtda_Id AS 'Id',Rp_Date AS 'Date',Rtda_BoxNumber AS 'Box',(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number',Rtda_Name AS 'Name',Rtda_Price AS 'Price',Rtda_Value AS 'Value',Rtda_Rate AS 'Rate' From Reportdata,Reports Where Rtda_ReportID = Rp_Id AND Rp_Type <> 'Day' AND Rtda_Type IN (1,3,4,5,6) Order by Rtda_Id");
             DataTable activations = packs.Clone();
             double eft = 0.0;
             foreach (DataRow row in packs.Rows)
