@@ -681,7 +681,6 @@ namespace GUI
                     if (grant == 1 && _user.Length > 0)
                     {
                         textBox1.Text = _user + " signed out";
-                        _user = "";
 
                         reset();
 
@@ -724,6 +723,7 @@ namespace GUI
                         ModSlot9 = 0;
 
                         storehistory(_user + " signed out");
+                        _user = "";
                         modifyToolStripMenuItem.Enabled = false;
                         saveToolStripMenuItem.Enabled = false;
                         // The shift number shown is one more than the stored counter.
