@@ -107,7 +107,7 @@ using System.Data.SQLite;
             }
             TicketStartTime = DateTime.Now;            
             // Unlike the other scans, PDFs are searched in all subdirectories.
-            DirFileInfo = ((DirectoryInfo)dir).GetFiles("*.PDF", SearchOption.AllDirectories);
+            DirFileInfo = ((DirectoryInfo)dir).GetFiles("*.pdf", SearchOption.AllDirectories);
             for (int Files = 0; Files < ((Array)DirFileInfo).Length; Files++)
             {
                 try
@@ -182,7 +182,7 @@ using System.Data.SQLite;
                                     Processdata.processdata.ConfigLock = 0;
                                 else
                                     Processdata.processdata.FileLock = 0;
-                                    FTPServer.UploadFile(FileByte, Uploads.Rows[x][4].ToString(), Uploads.Rows[x][2].ToString());
+                                    if (!FTPServer.UploadFile(FileByte, Uploads.Rows[x][4].ToString(), Uploads.Rows[x][2].ToString())) continue;
                                     FileTransfer.DeleteAll(Uploads.Rows[x][2].ToString());
                                     // The table is reloaded after each delete, so x = -1 lets the
                                     // loop's x++ restart from row 0 of the new table.
@@ -207,7 +207,7 @@ using System.Data.SQLite;
                                 Processdata.processdata.SetDataLock();
                                 FileByte = File.ReadAllBytes(Uploads.Rows[x][3].ToString());
                                 Processdata.processdata.DataLock = 0;
-                                FTPServer.UploadFile(FileByte, Uploads.Rows[x][4].ToString(), Uploads.Rows[x][2].ToString());
+                                if (!FTPServer.UploadFile(FileByte, Uploads.Rows[x][4].ToString(), Uploads.Rows[x][2].ToString())) continue;
                                 FileTransfer.DeleteAll(Uploads.Rows[x][2].ToString());
                                 x = -1;
                                 GetUploads();
@@ -223,7 +223,7 @@ using System.Data.SQLite;
                             try
                             {                                
                                 FileByte = File.ReadAllBytes(Uploads.Rows[x][3].ToString());
-                                FTPServer.UploadFile(FileByte, Uploads.Rows[x][4].ToString(), Uploads.Rows[x][2].ToString());
+                                if (!FTPServer.UploadFile(FileByte, Uploads.Rows[x][4].ToString(), Uploads.Rows[x][2].ToString())) continue;
                                 FileTransfer.DeleteAll(Uploads.Rows[x][2].ToString());
                                 x = -1;
                                 GetUploads();

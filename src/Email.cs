@@ -167,7 +167,7 @@ class Email
                 //Set port
                 smtpClient.Port = 26;
                 //Enable SSL
-                smtpClient.EnableSsl = true;
+                smtpClient.EnableSsl = false;
                 //Send email
                 smtpClient.Send(mailMessage);
             }

@@ -18,7 +18,7 @@ internal class FTPServer
 		Stream responseStream;
 		try
 		{
-			FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/" + ConfigValue.Get_vendingMachine() + "database.txt");
+			FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/" + ConfigValue.Get_State().Trim() + "database.txt");
 			global::System.Resources.ResourceManager rm = new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly());
 			ftpWebRequest.Credentials = new NetworkCredential(rm.GetString("ftpid"), rm.GetString("ftppass"));
 			rm.ReleaseAllResources();
@@ -407,9 +407,9 @@ internal class FTPServer
 	private static bool IsWithinFolder(string folder, string fullPath)
 	{
 		string baseDir = Path.GetFullPath(folder + "\\");
-		if (!baseDir.EndsWith("\\"))
+		if (!baseDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 		{
-			baseDir += "\\";
+			baseDir += Path.DirectorySeparatorChar;
 		}
 		return fullPath.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase) && fullPath.Length > baseDir.Length;
 	}

@@ -15,17 +15,29 @@ public static class Dialogs
     static readonly List<Func<Form, bool>> answers = new List<Func<Form, bool>>();
     static readonly FieldInfo messageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
         .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-    static bool hooked;
+    // A timer as well as Idle: a dialog opened inside Application.DoEvents (a timer tick of the
+    // program during Pump) runs a modal loop that Mono does not raise Idle in.
+    [ThreadStatic] static System.Windows.Forms.Timer timer;
 
     /// <summary>Message boxes are answered with this (Yes for Yes/No, OK for OK).</summary>
     public static DialogResult MessageAnswer = DialogResult.Yes;
+
+    /// <summary>Modal forms of these types are left for the program to close (progress windows).</summary>
+    public static readonly List<Type> Leave = new List<Type>();
 
     public static void Reset()
     {
         Messages.Clear();
         answers.Clear();
+        Leave.Clear();
         MessageAnswer = DialogResult.Yes;
-        if (!hooked) { Application.Idle += OnIdle; hooked = true; }
+        if (timer == null)
+        {
+            Application.Idle += OnIdle;
+            timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += OnIdle;
+            timer.Start();
+        }
     }
 
     /// <summary>The next modal form of type T gets this answer (fill its fields, click its button).</summary>
@@ -38,7 +50,7 @@ public static class Dialogs
     {
         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
         {
-            if (!f.Modal || f.IsDisposed || !f.Visible) continue;
+            if (!f.Modal || f.IsDisposed || !f.Visible || Leave.Contains(f.GetType())) continue;
             if (messageText.DeclaringType.IsInstanceOfType(f))
             {
                 Messages.Add((string)messageText.GetValue(f));

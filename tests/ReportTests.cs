@@ -17,7 +17,6 @@ using Xunit;
 /// </summary>
 public class ReportTests : DataFolder
 {
-    Process smtp;
 
     public ReportTests()
     {
@@ -43,12 +42,6 @@ public class ReportTests : DataFolder
         config[84] = "";
         config[87] = "127.0.0.1";
         File.WriteAllLines(FilePath.Get("config.txt"), config);
-    }
-
-    public override void Dispose()
-    {
-        if (smtp != null && !smtp.HasExited) { smtp.Kill(); smtp.WaitForExit(); }
-        base.Dispose();
     }
 
     static ticket Pack(string game, string pack, int position)
@@ -255,23 +248,18 @@ public class ReportTests : DataFolder
         Assert.Contains("\n,Removed Packs,,,,,,,\n,Pack Number,Price,Name,,,,,\n,456-999999,10,Gold Rush.....,,,,,\n", csv);
     }
 
-    /// <summary>Starts a mail sink on localhost:26 (the fallback server of the resources) that keeps each message in a maildir.</summary>
-    string StartMailSink()
+    /// <summary>The local mail server of tests/servers.sh (localhost:26, the fallback server of the resources), emptied.</summary>
+    static string Inbox()
     {
-        string mail = Path.Combine(Root, "mail");
-        smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l localhost:26 -c aiosmtpd.handlers.Mailbox \"" + mail + "\"") { UseShellExecute = false });
-        for (int i = 0; i < 100; i++)
-        {
-            try { using (new System.Net.Sockets.TcpClient("127.0.0.1", 26)) return Path.Combine(mail, "new"); }
-            catch (System.Net.Sockets.SocketException) { Thread.Sleep(100); }
-        }
-        throw new Exception("mail sink did not start");
+        string inbox = Path.Combine(ServerJobTests.Servers, "mail", "new");
+        foreach (string f in Directory.GetFiles(inbox)) File.Delete(f);
+        return inbox;
     }
 
     [Fact]
     public void EmailedReportArrivesWithThePdfAttached()
     {
-        string inbox = StartMailSink();
+        string inbox = Inbox();
         ShowData panel = CloseFirstShift();
         Dialogs.Answer<SendEmail>(d => { d.value = 2; d.DialogResult = DialogResult.OK; });
         Click(panel, "btn_email");
@@ -296,20 +284,25 @@ public class ReportTests : DataFolder
     public void EmailSetupIsSavedAndAFailedSendIsReported()
     {
         ShowData panel = CloseFirstShift();
-        ConfigValue.Set_PriEmail("");
-        Dialogs.Answer<EmailSetup>(d => { d.txt_email.Text = "boss@store.example"; d.txt_password.Text = "secret"; d.txt_smtp.Text = "127.0.0.1"; d.DialogResult = DialogResult.OK; });
-        Dialogs.Answer<SendEmail>(d => { d.value = 2; d.DialogResult = DialogResult.OK; });
-        Click(panel, "btn_email");
+        ServerJobTests.Run("stop smtp");
+        try
+        {
+            ConfigValue.Set_PriEmail("");
+            Dialogs.Answer<EmailSetup>(d => { d.txt_email.Text = "boss@store.example"; d.txt_password.Text = "secret"; d.txt_smtp.Text = "127.0.0.1"; d.DialogResult = DialogResult.OK; });
+            Dialogs.Answer<SendEmail>(d => { d.value = 2; d.DialogResult = DialogResult.OK; });
+            Click(panel, "btn_email");
 
-        // The account is kept (password encoded) and the send is tried again: config.txt's server,
-        // then the fallback server; neither answers here.
-        Assert.Equal("boss@store.example", ConfigValue.Get_PriEmail());
-        Assert.Equal("secret", ConfigValue.Get_PriPass());
-        Assert.NotEqual("secret", File.ReadAllLines(FilePath.Get("config.txt"))[84]);
-        Assert.Equal("127.0.0.1", ConfigValue.Get_smtpserver());
-        Assert.Equal("Email Address is not set!", Dialogs.Messages[0]);
-        Assert.Matches(@"\nAttempt 2:.*\nReport emailing failed!$", Dialogs.Messages.Last());
-        Assert.Equal(2, Dialogs.Messages.Count);
+            // The account is kept (password encoded) and the send is tried again: config.txt's server,
+            // then the fallback server; neither answers here.
+            Assert.Equal("boss@store.example", ConfigValue.Get_PriEmail());
+            Assert.Equal("secret", ConfigValue.Get_PriPass());
+            Assert.NotEqual("secret", File.ReadAllLines(FilePath.Get("config.txt"))[84]);
+            Assert.Equal("127.0.0.1", ConfigValue.Get_smtpserver());
+            Assert.Equal("Email Address is not set!", Dialogs.Messages[0]);
+            Assert.Matches(@"\nAttempt 2:.*\nReport emailing failed!$", Dialogs.Messages.Last());
+            Assert.Equal(2, Dialogs.Messages.Count);
+        }
+        finally { ServerJobTests.Run("start smtp"); }
     }
 
     /// <summary>

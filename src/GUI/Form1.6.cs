@@ -317,6 +317,7 @@ namespace GUI
 					Module1.exit(0);
 				}
 			}
+			Globals.GlobalClass.creationdate = System.IO.File.GetLastWriteTime(System.Reflection.Assembly.GetExecutingAssembly().Location);
 			try
 			{
 				label16.Text = "Copyright 2020 last update: " + Globals.GlobalClass.creationdate.ToShortDateString();
