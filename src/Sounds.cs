@@ -27,6 +27,7 @@ class Sounds
             SoundPlayer play = new SoundPlayer(stream);
 
             // audio will play asynchronosly without freezing the application
+            play.Load();
             play.Play();
 
             play.Dispose();

@@ -239,9 +239,9 @@ public class ReportTests : DataFolder
         Assert.Contains("\n,,Shift Report,", csv);
         Assert.Contains("\n,Report,,,,,,,\n,#,Pack Number,Name,Open,Close,Price,Total,Type\n,1,123-456789,Lucky 7.......,5,12,5,35,0\n"
             + ",2,456-000111,Gold Rush.....,3,8,10,50,0\n,3,123-777777,Lucky 7.......,0,4,5,20,1\n,4,321-555555,Bingo.........,10,15,2,10,7\n"
-            + ",5,789-222333,Cash Ball.....,140,150,1,10,2\n,,,,,Total,,$125.0,\n", csv);
-        Assert.Contains("\n,Opening Count,,5,,Online Cashes,,$0.0,\n,Ending Count,,3,,Total Sales,,$125.0,\n", csv);
-        Assert.Contains("\n,Discontinued,,1,,Actual Drop,,$120.0,\n,Removed,,1,,Over/Short,,-5,\n,Back Inventory,,0,,Scratch Profit,,$6.75,\n", csv);
+            + ",5,789-222333,Cash Ball.....,140,150,1,10,2\n,Opening Count,,5,,Total,,$125.0,\n,Ending Count,,3,,Cashes,,$0.0,\n", csv);
+        Assert.Contains("\n,Discontinued,,1,,Total Sales,,$125.0,\n,Removed,,1,,Total Cashes,,$0.0,\n,Back Inventory,,0,,Total Drop,,$125.0,\n", csv);
+        Assert.Contains("\n,Active Value,,640,,Over/Short,,-5,\n,,,,,Scratch Profit,,$6.75,\n,Activations,", csv);
         Assert.Matches(@"\n,Activations,,,,,,,\n,#,Time,Pack Number,Price,Name,,,\n,3,\d+:\d\d [AP]M,123-777777,5,Lucky 7.......,,,\n", csv);
         Assert.Contains("\n,Sold,,,,,,,\n,#,Pack Number,Price,Name,,,,\n,5,789-222333,1,Cash Ball.....,,,,\n", csv);
         Assert.Contains("\n,Discontinued,,,,,,,\n,#,Pack Number,Price,Name,,,,\n,4,321-555555,2,Bingo.........,,,,\n", csv);

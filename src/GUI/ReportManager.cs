@@ -100,6 +100,10 @@ namespace GUI
 
         private void btn_excel_Click(object sender, EventArgs e)
         {
+            if (this.SelectedReport() == 0)
+            {
+                return;
+            }
             this.reportView.LoadView(this.SelectedReport());
         }
 

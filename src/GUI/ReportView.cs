@@ -1526,10 +1526,11 @@ namespace GUI
                 excel.createHeaders(1, 7, table.Rows[0][0].ToString() + "  " + table.Rows[0][1].ToString(), "G1", "H1", 2, "", false, 12, "Black", 1);
             }
             // The offsets pull the next block up toward the previous one. showOnExcel and
-            // showOnExcel2 add 3 again, so each net gap is -1, -8 or 0 rows.
+            // showOnExcel2 add 3 again, so the totals and, beside them, the stats start on the row
+            // after the last pack; the next block follows the longer of the two.
             int disrow = this.showOnExcel(excel, 6, rpid.ToString(), table6, "Report") - 4;
-            disrow = this.showOnExcel2(excel, disrow, rpid.ToString(), table4, 5, "Center") - 11;
-            disrow = this.showOnExcel2(excel, disrow, rpid.ToString(), table7, 1, "Center") - 3;
+            disrow = Math.Max(this.showOnExcel2(excel, disrow, rpid.ToString(), table4, 5, "Center"),
+                this.showOnExcel2(excel, disrow, rpid.ToString(), table7, 1, "Center")) - 3;
             if (table3.Rows.Count > 0)
             {
                 if (ConfigValue.Get_vendingMachine() && !table.Rows[0][3].ToString().Equals("Day"))

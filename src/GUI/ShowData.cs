@@ -46,12 +46,18 @@ namespace GUI
         /// Builds the newest report with ReportView.LoadView(id, type): type 1 shows viewer.pdf,
         /// type 2 viewer1.pdf, any other type only builds it. save=true (the worker, right after
         /// the report was stored) also writes viewer.pdf, marks the report as performed and makes
-        /// that file the e-mail attachment.
+        /// that file the e-mail attachment. With no report stored yet (a so-far report stores
+        /// none) there is nothing to build.
         /// </summary>
         public void ShowReport(bool save, int type)
         {
             this.IntializeReportView();
-            int rpid = Convert.ToInt32(Reports.GetLastRow());
+            string last = Reports.GetLastRow();
+            if (last.Length == 0)
+            {
+                return;
+            }
+            int rpid = Convert.ToInt32(last);
             this.reportView.LoadView(rpid, type);
             if (save)
             {
