@@ -50,7 +50,7 @@ public static class Dialogs
     {
         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
         {
-            if (!f.Modal || f.IsDisposed || !f.Visible || f.DialogResult != DialogResult.None || Leave.Contains(f.GetType())) continue;
+            if (!f.Modal || f.IsDisposed || !f.Visible || Leave.Contains(f.GetType())) continue;
             if (messageText.DeclaringType.IsInstanceOfType(f))
             {
                 Messages.Add((string)messageText.GetValue(f));

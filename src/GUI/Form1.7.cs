@@ -478,7 +478,7 @@ namespace GUI
                         string str = "";
                         storehistory(_user + " Pack removed from shift\n" + box.l_id.Text + "-" + box.l_pack.Text + "\t\t$" + Lotto_Data.getdata(shift[j].barcode, str, str, 2, 0) + " " + Lotto_Data.getdata(shift[j].barcode, str, str, 1, 0));
                         saveTicketstats("Removed from shift", shift[j].position + "", shift[j].barcode, shift[j].packnumber);
-                        shift.erase_n(j, 1);
+                        shift.erase_n(j, j + 1);
                         lotto_fuc.storeticket(shift, FilePath.Get(file));
                         if (Convert.ToBoolean(configs[32]))
                         {
