@@ -126,6 +126,30 @@ public class PackEditJobTests : DataFolder
     }
 
     [Fact]
+    public void EditBoxesRenumbersThePacksSkippingEmptySlots()
+    {
+        using (var w = Shift(true, A1, A2, B1))
+        {
+            Dialogs.Answer<Editallboxes>(d =>
+            {
+                // The "Reset boxes" page: box 2 is empty, then Set renumbers (answered Yes).
+                d.Controls.OfType<TabControl>().Single().SelectedIndex = 1;
+                d.nbox_boxnumber.Value = 2;
+                Press(d, "button3");
+                Press(d, "button4");
+                Press(d, "button1");
+            });
+            // Box mode as the settings store it shows the Edit Boxes item.
+            ConfigValue.Set_ConfigValue(23, "True");
+            ConfigValue.Set_ConfigValue(36, "True");
+            w.Call("reloadconfig");
+            w.Click("editBoxToolStripMenuItem");
+            Assert.Equal(new[] { 1, 3, 4 }, new[] { A1, A2, B1 }.Select(BoxClass.getbox));
+            Assert.Equal("3", Tile(w, A2).l_box.Text);
+        }
+    }
+
+    [Fact]
     public void DiscontinueStopAndCancelDiscontinueFromTheTiles()
     {
         using (var w = Shift(false, A1, A2, B1))

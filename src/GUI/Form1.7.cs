@@ -638,6 +638,28 @@ namespace GUI
         }
 
         /// <summary>
+        /// Edit Boxes / Edit Activated Boxes: the shift's packs (or today's activations) in
+        /// Editallboxes; on OK each pack gets the box number set there.
+        /// </summary>
+        private void editBoxToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TicketCollection packs = sender == editActivatedBoxToolStripMenuItem ? lotto_fuc.retrieve(FilePath.Get("active.txt")) : Ticket;
+            Editallboxes edit = new Editallboxes();
+            edit.minBox = 1;
+            edit.maxBox = Convert.ToInt32(configs[17]);
+            for (int i = 0; i < packs._Mysize; i++)
+                edit.ticketcollection.Items.Add(new ListViewItem(new string[] { BoxClass.getbox(packs[i].barcode + packs[i].packnumber).ToString(), packs[i].name, packs[i].barcode + packs[i].packnumber }));
+            if (edit.ShowDialog() == DialogResult.OK)
+            {
+                foreach (ListViewItem item in edit.ticketcollection.Items)
+                    BoxClass.saveboxnumber(item.SubItems[0].Text, item.SubItems[2].Text);
+                ClearShiftControls();
+                ShowShiftControls();
+            }
+            edit.Dispose();
+        }
+
+        /// <summary>
         /// "Add User" of the system panel: the login panel then takes the new name and password
         /// and acceptpass stores them (add = 1).
         /// </summary>

@@ -266,6 +266,7 @@ namespace GUI
             this.editBoxToolStripMenuItem.Name = "editBoxToolStripMenuItem";
             this.editBoxToolStripMenuItem.Size = new Size(250, 24);
             this.editBoxToolStripMenuItem.Text = "Edit Boxes";
+            this.editBoxToolStripMenuItem.Click += new EventHandler(this.editBoxToolStripMenuItem_Click);
             // 
             // editActivatedBoxToolStripMenuItem
             // 
@@ -273,6 +274,7 @@ namespace GUI
             this.editActivatedBoxToolStripMenuItem.Name = "editActivatedBoxToolStripMenuItem";
             this.editActivatedBoxToolStripMenuItem.Size = new Size(250, 24);
             this.editActivatedBoxToolStripMenuItem.Text = "Edit Activated Boxes";
+            this.editActivatedBoxToolStripMenuItem.Click += new EventHandler(this.editBoxToolStripMenuItem_Click);
             // 
             // viewDiscontinuedActivePacksToolStripMenuItem
             // 
