@@ -18,6 +18,9 @@ public static class Dialogs
     // A timer as well as Idle: a dialog opened inside Application.DoEvents (a timer tick of the
     // program during Pump) runs a modal loop that Mono does not raise Idle in.
     [ThreadStatic] static System.Windows.Forms.Timer timer;
+    // Dialogs answered in their present showing: one closes only at its loop's next message, and
+    // a reused one (the box number) keeps its last DialogResult when shown again.
+    static readonly List<Form> answered = new List<Form>();
 
     /// <summary>Message boxes are answered with this (Yes for Yes/No, OK for OK).</summary>
     public static DialogResult MessageAnswer = DialogResult.Yes;
@@ -48,19 +51,25 @@ public static class Dialogs
 
     static void OnIdle(object sender, EventArgs e)
     {
-        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+        // A worker thread's dialog (the report's drop amount) is answered by that thread's own loop.
+        lock (answers)
         {
-            if (!f.Modal || f.IsDisposed || !f.Visible || Leave.Contains(f.GetType())) continue;
-            if (messageText.DeclaringType.IsInstanceOfType(f))
+            answered.RemoveAll(f => f.IsDisposed || !f.Visible);
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
             {
-                Messages.Add((string)messageText.GetValue(f));
-                f.DialogResult = MessageAnswer == DialogResult.Yes && !f.Controls.OfType<Button>().Any(b => b.Text.Contains("Yes"))
-                    ? DialogResult.OK : MessageAnswer;
-                continue;
+                if (!f.Modal || f.IsDisposed || !f.Visible || f.InvokeRequired || answered.Contains(f) || Leave.Contains(f.GetType())) continue;
+                answered.Add(f);
+                if (messageText.DeclaringType.IsInstanceOfType(f))
+                {
+                    Messages.Add((string)messageText.GetValue(f));
+                    f.DialogResult = MessageAnswer == DialogResult.Yes && !f.Controls.OfType<Button>().Any(b => b.Text.Contains("Yes"))
+                        ? DialogResult.OK : MessageAnswer;
+                    continue;
+                }
+                Func<Form, bool> answer = answers.FirstOrDefault(a => a(f));
+                if (answer != null) answers.Remove(answer);
+                else f.DialogResult = DialogResult.Cancel;
             }
-            Func<Form, bool> answer = answers.FirstOrDefault(a => a(f));
-            if (answer != null) answers.Remove(answer);
-            else f.DialogResult = DialogResult.Cancel;
         }
     }
 

@@ -2,7 +2,7 @@ namespace GUI
 {
     /// <summary>
     /// The values Calculatereport hands to the report worker thread: the number of end-shift
-    /// tickets and the online sale, scratch-off cash and online cash entered for this report.
+    /// tickets and the online sale, online cash and scratch-off cash entered for this report.
     /// </summary>
     public class InternalCalculations
     {
@@ -11,7 +11,7 @@ namespace GUI
         public double SCRATCHCASH;
         public double LINECASH;
 
-        public InternalCalculations(int T2SIZE, double LINESALE, double SCRATCHCASH, double LINECASH)
+        public InternalCalculations(int T2SIZE, double LINESALE, double LINECASH, double SCRATCHCASH)
         {
             this.T2SIZE = T2SIZE;
             this.LINESALE = LINESALE;
