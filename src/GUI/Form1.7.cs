@@ -679,48 +679,34 @@ namespace GUI
         // Each edit button sets the mode the next scan is taken for, closes the panel and shows
         // the prompt. clearmodes keeps that scan from being activated or closed first.
 
-        private void ChangePackNameClick(object sender, EventArgs e)
+        private void EnterEditMode(Action setMode)
         {
             Clearmods();
             clearmodes();
-            ModSlot3 = 1;
-            select = 5;
+            setMode();
             Dispose(p_Central);
             currentstatus();
             richTextBox1.Focus();
+        }
+
+        private void ChangePackNameClick(object sender, EventArgs e)
+        {
+            EnterEditMode(() => { ModSlot3 = 1; select = 5; });
         }
 
         private void ChangePackPriceClick(object sender, EventArgs e)
         {
-            Clearmods();
-            clearmodes();
-            ModSlot2 = 1;
-            select = 6;
-            Dispose(p_Central);
-            currentstatus();
-            richTextBox1.Focus();
+            EnterEditMode(() => { ModSlot2 = 1; select = 6; });
         }
 
         private void ChangePackRateClick(object sender, EventArgs e)
         {
-            Clearmods();
-            clearmodes();
-            ModSlot1 = 1;
-            select = 8;
-            Dispose(p_Central);
-            currentstatus();
-            richTextBox1.Focus();
+            EnterEditMode(() => { ModSlot1 = 1; select = 8; });
         }
 
         private void ChangePackValueClick(object sender, EventArgs e)
         {
-            Clearmods();
-            clearmodes();
-            ModSlot9 = 1;
-            select = 9;
-            Dispose(p_Central);
-            currentstatus();
-            richTextBox1.Focus();
+            EnterEditMode(() => { ModSlot9 = 1; select = 9; });
         }
 
         /// <summary>
@@ -746,13 +732,8 @@ namespace GUI
 
         private void ChangePackClosingPositionClick(object sender, EventArgs e)
         {
-            Clearmods();
-            clearmodes();
-            ModFlag = true;
-            Dispose(p_Central);
-            currentstatus();
+            EnterEditMode(() => ModFlag = true);
             textBox1.Text = "Scan a Ticket to set its closing position";
-            richTextBox1.Focus();
         }
 
         private void ChangeAllPackRateClick(object sender, EventArgs e)
@@ -785,12 +766,7 @@ namespace GUI
 
         private void RemovePackFromInventoryClick(object sender, EventArgs e)
         {
-            Clearmods();
-            clearmodes();
-            ModSlot5 = 1;
-            Dispose(p_Central);
-            currentstatus();
-            richTextBox1.Focus();
+            EnterEditMode(() => ModSlot5 = 1);
         }
 
         #endregion
