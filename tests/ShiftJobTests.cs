@@ -144,9 +144,15 @@ public class ShiftJobTests : DataFolder
             w.Key('w');
             w.Scan("123456789020" + Z);
             w.Scan("456111111030" + Z);
+            // With typed confirmation the counts must match: no activations, 28 of 30 boxes empty.
+            Config(w, 72, true);
+            Dialogs.Answer<Scancheck>(s => { s.txt_active.Text = "1"; s.txt_slots.Text = "28"; s.button1.PerformClick(); });
+            w.Key('e');
+            Assert.StartsWith("You are missing tickets", w.Status);
+            Assert.Equal(1, new SqlConnection("Reports").Sql_datagrid("SELECT Rp_Id FROM Reports").Rows.Count);
             Config(w, 0, true);
             Config(w, 4, true);
-            Dialogs.Answer<Scancheck>(s => s.button1.PerformClick());
+            Dialogs.Answer<Scancheck>(s => { s.txt_active.Text = "0"; s.txt_slots.Text = "28"; s.button1.PerformClick(); });
             Dialogs.Answer<onlinegames>(o => { o.onlinesale.Text = "40"; o.onlinecash.Text = "30"; o.scratchoffcash.Text = "20"; o.AcceptButton.PerformClick(); });
             Dialogs.Answer<ActualLottoTotal>(d => { d.txt_amount.Text = "85"; d.AcceptButton.PerformClick(); });
             w.Key('e');
