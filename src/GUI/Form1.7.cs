@@ -503,22 +503,22 @@ namespace GUI
         #region Box menu
 
         /// <summary>
+        /// The tile whose menu the item belongs to: the menu was opened on the Box or on a control
+        /// inside it (as in DiscontinueFromMenu).
+        /// </summary>
+        private static Box MenuTile(object sender)
+        {
+            Control c = ((ContextMenuStrip)((ToolStripMenuItem)sender).Owner).SourceControl;
+            return c.Name.Equals("Box") ? (Box)c : (Box)c.Parent;
+        }
+
+        /// <summary>
         /// Like DiscontinueFromMenu, but the pack is stopped: the discontinue branch of
         /// ProcessScannedBarcode sends a "Stopped" tile to stopped.txt and keeps it in inventory.
         /// </summary>
         private void Pro_Stop(object sender, EventArgs e)
         {
-            Control c = ((ContextMenuStrip)((ToolStripMenuItem)sender).Owner).SourceControl;
-
-            Box target;
-            if (c.Name.Equals("Box"))
-            {
-                target = (Box)c;
-            }
-            else
-            {
-                target = (Box)c.Parent;
-            }
+            Box target = MenuTile(sender);
 
             target.l_stats.Text = "Stopped";
 
@@ -531,17 +531,7 @@ namespace GUI
         /// </summary>
         private void pro_Autopos_Click(object sender, EventArgs e)
         {
-            Control c = ((ContextMenuStrip)((ToolStripMenuItem)sender).Owner).SourceControl;
-
-            Box target;
-            if (c.Name.Equals("Box"))
-            {
-                target = (Box)c;
-            }
-            else
-            {
-                target = (Box)c.Parent;
-            }
+            Box target = MenuTile(sender);
 
             string lastpos = lotto_fuc.Get_DirectPosValue(target.l_id.Text, target.l_pack.Text);
             if (lastpos != null && !lastpos.Equals("none"))
@@ -561,17 +551,7 @@ namespace GUI
         /// </summary>
         private void pro_Backwards_Click(object sender, EventArgs e)
         {
-            Control c = ((ContextMenuStrip)((ToolStripMenuItem)sender).Owner).SourceControl;
-
-            Box target;
-            if (c.Name.Equals("Box"))
-            {
-                target = (Box)c;
-            }
-            else
-            {
-                target = (Box)c.Parent;
-            }
+            Box target = MenuTile(sender);
 
             string key = target.l_id.Text + target.l_pack.Text;
             if (lotto_fuc.same(Ticket, key))
@@ -610,17 +590,7 @@ namespace GUI
         /// </summary>
         private void pro_packHistoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Control c = ((ContextMenuStrip)((ToolStripMenuItem)sender).Owner).SourceControl;
-
-            Box target;
-            if (c.Name.Equals("Box"))
-            {
-                target = (Box)c;
-            }
-            else
-            {
-                target = (Box)c.Parent;
-            }
+            Box target = MenuTile(sender);
 
             Form view = new Form();
             view.Text = "Pack History " + target.l_id.Text + "-" + target.l_pack.Text;
