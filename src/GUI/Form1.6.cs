@@ -530,7 +530,8 @@ namespace GUI
 
 					System.Threading.Thread Backup_Thread1 = new System.Threading.Thread(new System.Threading.ThreadStart(update_alldata));
 					Backup_service = Backup_Thread1;
-					Backup_Thread1.Start();
+					// Started once the wait bar is shown, so that CloseWb always finds its handle.
+					wb.Shown += delegate { Backup_Thread1.Start(); };
 
 					wb.ShowDialog();
 
