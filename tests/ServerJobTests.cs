@@ -135,6 +135,38 @@ public class ServerJobTests : DataFolder
 	}
 
 	[Fact]
+	public void BackupLoopSendsWhatChangesAfterItsFirstPass()
+	{
+		using (var w = Open())
+		{
+			ReceivePacks(w);
+			w.Key('q');
+			w.Scan(Bar("123", "456789", 5));
+			// A store past its first start: backup.txt holds the shift's packs, so nothing is pulled.
+			File.Copy(PathOf("start.txt"), PathOf("backup.txt"), true);
+			// A report dated ahead, so the first pass sends it.
+			Directory.CreateDirectory(PathOf("PDF"));
+			File.WriteAllText(PathOf("PDF/2024-01-02-00001.pdf"), "%PDF-1.4 report");
+			File.SetLastWriteTime(PathOf("PDF/2024-01-02-00001.pdf"), DateTime.Now.AddHours(1));
+			string remote = Path.Combine(Ftp, Account);
+
+			w.Call("MonthlyCustomerBackup", 0L, 0L);
+			Thread loop = w.Get<Thread>("Backup_service");
+			// Queued, or already sent by the upload loop.
+			Func<string, string, bool> sent = (name, file) => File.Exists(Path.Combine(remote, file))
+				|| FileTransfer.Get_Table(1).Rows.Cast<System.Data.DataRow>().Any(r => r[2].ToString() == name);
+			// The report is the first pass's last file; the loop then sleeps until the next pass.
+			Dialogs.Pump(() => sent("2024-01-02-00001.pdf", "PDF/2024-01-02-00001.pdf") && (loop.ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0, 120);
+			Assert.True(sent("2024-01-02-00001.pdf", "PDF/2024-01-02-00001.pdf"));
+
+			w.Scan(Bar("123", "456790", 10));
+			Dialogs.Pump(() => FileTransfer.Get_Table(1).Rows.Cast<System.Data.DataRow>().Any(r => r[2].ToString() == "start.txt"), 60);
+			Backup.UpLoadFileList(null);
+			Assert.Contains("456790", File.ReadAllText(Path.Combine(remote, "start.txt")));
+		}
+	}
+
+	[Fact]
 	public void RestoreBringsTheBackedUpStoreIntoAnEmptyDataFolder()
 	{
 		string remote = Path.Combine(Ftp, Account);

@@ -187,14 +187,14 @@ public partial class Form1
                 if (!backup)
                 {
                     Backup.Service(info, info2, files, localFileDateTime1, localFileDateTime2, localFileDateTime3, localFileDateTime4, objBytes, Backup_dir);
-                    // One backup pass every 25 seconds. The timestamps are refreshed after each
-                    // pass so that the next pass sees a new reference time.
-                    Thread.Sleep(25000);
-                    Application.DoEvents();
+                    // One backup pass every 25 seconds. The timestamps are refreshed right after
+                    // each pass, so that the next pass queues what changed while this one slept.
                     localFileDateTime1 = DateTime.Now;
                     localFileDateTime2 = DateTime.Now;
                     localFileDateTime3 = DateTime.Now;
                     localFileDateTime4 = DateTime.Now;
+                    Thread.Sleep(25000);
+                    Application.DoEvents();
                 }
             }
         }
