@@ -164,14 +164,14 @@ namespace GUI
 
 		/// <summary>
 		/// Colouring applies only when configs[50] is true. The number is the button text without
-		/// "Activated". Text that does not parse throws, the exception is swallowed, and the button
+		/// "Today". Text that does not parse throws, the exception is swallowed, and the button
 		/// keeps its current look.
 		/// </summary>
 		private void changeButton13Color()
 		{
 			bool TRUE = true;
 			if (Convert.ToBoolean(configs[50]) == TRUE) {
-				string buttontext = button13.Text.Replace("Activated", "").Trim();
+				string buttontext = button13.Text.Replace("Today", "").Trim();
 				if (buttontext.Trim().Length > 0)
 				{
 					try
