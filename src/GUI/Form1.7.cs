@@ -251,7 +251,9 @@ namespace GUI
             {
                 lotto_fuc.storeticket(Ticket, Path.Combine(configs[34].Trim(), "LT System\\" + Environment.MachineName.ToLower() + "_start.txt"));
             }
-            saveTicketstats("Activated", t.position.ToString(), t.barcode, t.packnumber);
+            // A pack is recorded as activated once, not at every shift it is opened in.
+            if (!TicketTracker.Get_ExistPack("Activated", t.barcode, t.packnumber))
+                saveTicketstats("Activated", t.position.ToString(), t.barcode, t.packnumber);
             button13.Text = "Today\n" + lotto_fuc.getactivatedcount();
             changeButton13Color();
             currentstatus();
