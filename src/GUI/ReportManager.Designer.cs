@@ -127,6 +127,7 @@ namespace GUI
             this.p_reportbuttons.Controls.Add(this.btn_print);
             this.p_reportbuttons.Controls.Add(this.btn_email);
             this.p_reportbuttons.Controls.Add(this.btn_excel);
+            this.p_reportbuttons.AutoSize = true;
             this.p_reportbuttons.Dock = System.Windows.Forms.DockStyle.Top;
             this.p_reportbuttons.Name = "p_reportbuttons";
             this.p_reportbuttons.Size = new System.Drawing.Size(472, 36);
