@@ -272,4 +272,53 @@ public class ReportJobTests : DataFolder
 			Assert.Equal(",Opening Count,,2,,Total,,$160.0,", sheet[head + 3]);
 		}
 	}
+
+	[Fact]
+	public void TodayTakesTheLimitsColourAtTheDailyActivationLimit()
+	{
+		using (var w = Open())
+		{
+			ConfigValue.Set_ConfigValue(50, "True");
+			ConfigValue.Set_ConfigValue(51, "1");
+			w.Call("reloadconfig");
+			RunShift(w, report: false);
+			Assert.Equal("Today\n2", w.Get<Button>("button13").Text);
+			Assert.Equal(System.Drawing.Color.Red, w.Get<Button>("button13").BackColor);
+		}
+	}
+
+	[Fact]
+	public void APackOpenedAgainInTheNextShiftCountsOnceInThisWeek()
+	{
+		using (var w = Open())
+		{
+			RunShift(w);
+			CloseView(w);
+			Press(w.Find<DayRReminder>(), "button2");
+			w.Key('q');
+			w.Scan(Bar("123", "456789", 12));
+			w.Scan(Bar("200", "111111", 10));
+			w.Click("button25");
+			Assert.StartsWith("Total activations:  2  \n", w.Get<RichTextBox>("richTextBox2").Text);
+		}
+	}
+
+	[Fact]
+	public void ReportManagerShowsAllFourButtonsOfItsRow()
+	{
+		using (var w = Open())
+		{
+			foreach (var size in new[] { w.Form.Size, new System.Drawing.Size(1024, 768) })
+			{
+				w.Form.Size = size;
+				w.Key('d');
+				ReportManager m = w.Find<ReportManager>();
+				var row = Field<FlowLayoutPanel>(m, "p_reportbuttons");
+				Assert.Equal(4, row.Controls.Count);
+				foreach (Control button in row.Controls)
+					Assert.True(row.ClientRectangle.Contains(button.Bounds), button.Text + " " + button.Bounds + " outside " + row.ClientRectangle);
+				Press(m, "btn_done");
+			}
+		}
+	}
 }
