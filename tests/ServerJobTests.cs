@@ -152,15 +152,15 @@ public class ServerJobTests : DataFolder
 
 			w.Call("MonthlyCustomerBackup", 0L, 0L);
 			Thread loop = w.Get<Thread>("Backup_service");
+			Func<string, bool> queued = name => FileTransfer.Get_Table(1).Rows.Cast<System.Data.DataRow>().Any(r => r[2].ToString() == name);
 			// Queued, or already sent by the upload loop.
-			Func<string, string, bool> sent = (name, file) => File.Exists(Path.Combine(remote, file))
-				|| FileTransfer.Get_Table(1).Rows.Cast<System.Data.DataRow>().Any(r => r[2].ToString() == name);
+			Func<string, string, bool> sent = (name, file) => queued(name) || File.Exists(Path.Combine(remote, file));
 			// The report is the first pass's last file; the loop then sleeps until the next pass.
 			Dialogs.Pump(() => sent("2024-01-02-00001.pdf", "PDF/2024-01-02-00001.pdf") && (loop.ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0, 120);
 			Assert.True(sent("2024-01-02-00001.pdf", "PDF/2024-01-02-00001.pdf"));
 
 			w.Scan(Bar("123", "456790", 10));
-			Dialogs.Pump(() => FileTransfer.Get_Table(1).Rows.Cast<System.Data.DataRow>().Any(r => r[2].ToString() == "start.txt"), 60);
+			Dialogs.Pump(() => queued("start.txt"), 60);
 			Backup.UpLoadFileList(null);
 			Assert.Contains("456790", File.ReadAllText(Path.Combine(remote, "start.txt")));
 		}
