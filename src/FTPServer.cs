@@ -11,7 +11,7 @@ internal class FTPServer
 {
 	private static ProgressBar bar;
 
-	private static string Inventory;
+	private static string Inventory = "";
 
 	public static Stream GetTicketData_net()
 	{

@@ -20,6 +20,9 @@ public class ServerJobTests : DataFolder
 	internal static readonly string Servers = Environment.GetEnvironmentVariable("LTS_SERVERS") ?? "/srv/lts";
 	static readonly string Ftp = Path.Combine(Servers, "ftp");
 	static readonly string Repo = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+	// The inventory a restore reads (FTPServer.Inventory) as a new start of the program finds it.
+	static readonly FieldInfo Inventory = typeof(Form1).Assembly.GetType("FTPServer").GetField("Inventory", BindingFlags.NonPublic | BindingFlags.Static);
+	static readonly object NewStartInventory = Inventory.GetValue(null);
 
 	public ServerJobTests() { CleanServer(); }
 
@@ -166,10 +169,13 @@ public class ServerJobTests : DataFolder
 		}
 	}
 
-	[Fact]
-	public void RestoreBringsTheBackedUpStoreIntoAnEmptyDataFolder()
+	[Theory]
+	[InlineData(true)]
+	[InlineData(false)]
+	public void RestoreBringsTheBackedUpStoreIntoAnEmptyDataFolder(bool withInventory)
 	{
 		string remote = Path.Combine(Ftp, Account);
+		Inventory.SetValue(null, NewStartInventory);
 		using (var w = Open())
 		{
 			// The store's backup on the server: settings, catalogue, inventory, one pack database of
@@ -180,7 +186,8 @@ public class ServerJobTests : DataFolder
 			config[6] = "Corner Store";
 			File.WriteAllLines(Path.Combine(remote, "config.txt"), config);
 			File.WriteAllLines(Path.Combine(remote, "Database.txt"), new[] { "123", "Lucky Seven...", "5", "0.05", "300" });
-			File.WriteAllLines(Path.Combine(remote, "Inventory.txt"), new[] { "123", "456789" });
+			// (A backup that never sent Inventory.txt still brings back its pack databases and reports.)
+			if (withInventory) File.WriteAllLines(Path.Combine(remote, "Inventory.txt"), new[] { "123", "456789" });
 			File.WriteAllText(Path.Combine(remote, "Tickets", "123456789"), "pack in inventory");
 			File.WriteAllText(Path.Combine(remote, "Tickets", "123111111"), "pack sold earlier");
 			File.WriteAllText(Path.Combine(remote, "PDF", "2024-01-02-00001.pdf"), "%PDF-1.4 report");
@@ -193,7 +200,7 @@ public class ServerJobTests : DataFolder
 
 			Assert.Equal("100%", w.Get<WaitBar>("wb").l_overall.Text);
 			Assert.Equal("Corner Store", w.Configs[6]);
-			Assert.Equal("123\n456789\n", File.ReadAllText(PathOf("Inventory.txt")).Replace("\r", ""));
+			if (withInventory) Assert.Equal("123\n456789\n", File.ReadAllText(PathOf("Inventory.txt")).Replace("\r", ""));
 			Assert.Equal("Lucky Seven...", File.ReadAllLines(PathOf("Database.txt"))[1]);
 			Assert.Equal("pack in inventory", File.ReadAllText(PathOf("Tickets/123456789")));
 			Assert.Equal("pack sold earlier", File.ReadAllText(PathOf("Tickets/123111111")));
