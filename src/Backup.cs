@@ -265,7 +265,7 @@ using System.Data.SQLite;
                   }
                   else
                   {
-                      if (NetworkInterface.GetIsNetworkAvailable())
+                      if (!NetworkInterface.GetIsNetworkAvailable())
                       {
                           if (!NetworkInterface.GetIsNetworkAvailable())
                           {
@@ -275,9 +275,9 @@ using System.Data.SQLite;
                                   Thread.Sleep(60000);
                               } while (!NetworkInterface.GetIsNetworkAvailable());
                           }
-                          // A failed download is retried on the same row while the network is
-                          // still reported as available. When it is not, the loop moves on and the
-                          // row stays queued.
+                          // A download that failed for want of a network is retried on the same
+                          // row once the network is back. One that failed while the network was up
+                          // is passed over, and its row stays queued.
                           x--;
                       }
                   }

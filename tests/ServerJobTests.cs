@@ -211,6 +211,24 @@ public class ServerJobTests : DataFolder
 	}
 
 	[Fact]
+	public void SyncPassesOverAFileMissingOnTheServerAndKeepsItQueued()
+	{
+		using (var w = Open())
+		{
+			Directory.CreateDirectory(Path.Combine(Ftp, Account, "PDF"));
+			File.WriteAllText(Path.Combine(Ftp, Account, "PDF", "2024-01-02-00001.pdf"), "%PDF-1.4 report");
+			Directory.CreateDirectory(PathOf("PDF"));
+			FileTransfer.SaveStatic(4, 2, "2024-01-01-00001.pdf", Account + "/PDF", PathOf("PDF"));
+			FileTransfer.SaveStatic(4, 2, "2024-01-02-00001.pdf", Account + "/PDF", PathOf("PDF"));
+			var sync = new Thread(Backup.Sync) { IsBackground = true };
+			sync.Start();
+			Assert.True(sync.Join(120000));
+			Assert.Equal("%PDF-1.4 report", File.ReadAllText(PathOf("PDF/2024-01-02-00001.pdf")));
+			Assert.Equal("2024-01-01-00001.pdf", FileTransfer.Get_Table(2).Rows.Cast<System.Data.DataRow>().Single()[2]);
+		}
+	}
+
+	[Fact]
 	public void UpdateDownloadsANewerInstallerAndLeavesAnOlderOneAlone()
 	{
 		string msi = Path.Combine(Ftp, "Program", "Lottery System.msi");
