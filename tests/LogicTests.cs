@@ -109,5 +109,15 @@ public class LogicTests : DataFolder
         PassFuc.setpassword("clerk", "new", 4);
         Assert.False(PassFuc.grant("clerk", "new", 2));
         Assert.True(PassFuc.grant("boss", "pw2", 1));
+
+        // A 32 to 47 character password (its cipher text has no '=') and one with '=' read back,
+        // as does a name with '=' stored plain before they were encrypted.
+        PassFuc.setpassword("night clerk", "a password of forty characters, say 1234", 1);
+        PassFuc.setpassword("day clerk", "pw=3", 1);
+        File.AppendAllLines(FilePath.Get("password.txt"), new[] { "old=name", "pw4" });
+        Assert.True(PassFuc.grant("night clerk", "a password of forty characters, say 1234", 1));
+        Assert.True(PassFuc.grant("day clerk", "pw=3", 1));
+        Assert.True(PassFuc.grant("old=name", "pw4", 1));
+        Assert.DoesNotContain("pw=3", File.ReadAllLines(FilePath.Get("password.txt")));
     }
 }

@@ -163,9 +163,6 @@ namespace Processdata
         public static String encoder(String plainText)
         {
 
-            if (!plainText.Contains("="))
-            {
-
             string passPhrase = "PASSPHRASE_PLACEHOLDER";
 
             //convert plaintext to binary stream
@@ -217,18 +214,6 @@ namespace Processdata
 
 
             return Convert.ToBase64String(cipherTextBytes);
-                
-            
-
-
-            }
-
-
-
-            else
-            {
-                return plainText;
-            }
         }
 
 
@@ -240,7 +225,7 @@ namespace Processdata
         public static String decoder(String cipherText)
         {
 
-                    if(cipherText.Contains("="))
+                    try
                    {
 
              string passPhrase = "PASSPHRASE_PLACEHOLDER";
@@ -299,7 +284,7 @@ namespace Processdata
              return System.Text.Encoding.UTF8.GetString(plainTextBytes, 0, decryptedByteCount);
 
                    }
-                   else
+                   catch (Exception)
                    {
                        return cipherText;
                    }
