@@ -8,11 +8,11 @@ class ErrorManager
 
    
     /// <summary>
-    /// Writes from the start of log.txt and creates the file if it is missing.
+    /// Adds the message at the end of log.txt and creates the file if it is missing.
     /// </summary>
     public static void WriteMassage(String message)
     {
-        StreamWriter writer1 = new StreamWriter(new FileStream(FilePath.Get("log.txt"), System.IO.FileMode.OpenOrCreate,
+        StreamWriter writer1 = new StreamWriter(new FileStream(FilePath.Get("log.txt"), System.IO.FileMode.Append,
      System.IO.FileAccess.Write));
         writer1.WriteLine(message);
         writer1.Close();
@@ -23,7 +23,7 @@ class ErrorManager
     public static void WriteMassage(Exception e)
     {
 
-            StreamWriter writer1 = new StreamWriter(new FileStream(FilePath.Get("log.txt"), System.IO.FileMode.OpenOrCreate,
+            StreamWriter writer1 = new StreamWriter(new FileStream(FilePath.Get("log.txt"), System.IO.FileMode.Append,
          System.IO.FileAccess.Write));
             writer1.WriteLine(e.Message);
             writer1.Close();

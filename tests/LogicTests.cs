@@ -120,4 +120,12 @@ public class LogicTests : DataFolder
         Assert.True(PassFuc.grant("old=name", "pw4", 1));
         Assert.DoesNotContain("pw=3", File.ReadAllLines(FilePath.Get("password.txt")));
     }
+
+    [Fact]
+    public void ErrorLogKeepsEachMessage()
+    {
+        ErrorManager.WriteMassage("a longer first message");
+        ErrorManager.WriteMassage(new Exception("short"));
+        Assert.Equal(new[] { "a longer first message", "short" }, File.ReadAllLines(FilePath.Get("log.txt")));
+    }
 }
