@@ -556,8 +556,10 @@ internal class FTPServer
 				FTPServer.DownloadDirectoryFiles(directoryList2, FolderName + "/Tickets", Destination + "\\Tickets", request, rm, bar1, bar2, l1, l2, l3, l4, num);
 				FTPServer.SetValue(bar2, 0);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				// Shown on the wait bar's thread, so it stays above the wait bar until answered.
+				((Control)l4).Invoke(new MethodInvoker(delegate { MessageBox.Show(ex.Message + "\nData download failed!", "Download Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }));
 			}
 		}
 	}

@@ -211,6 +211,23 @@ public class ServerJobTests : DataFolder
 	}
 
 	[Fact]
+	public void RestoreThatFailsSaysSo()
+	{
+		Inventory.SetValue(null, NewStartInventory);
+		using (var w = Open())
+		{
+			// A backup folder without its Tickets folder, whose listing fails.
+			Directory.CreateDirectory(Path.Combine(Ftp, Account));
+			File.WriteAllLines(Path.Combine(Ftp, Account, "Database.txt"), new[] { "123", "Lucky Seven...", "5", "0.05", "300" });
+			Dialogs.Leave.Add(typeof(WaitBar));
+			w.Set("ActiveForm", false);
+			w.Call("MonthlyCustomerBackup", 0L, 0L);
+			Assert.True(w.Get<Thread>("Backup_service3").Join(30000));
+			Assert.EndsWith("\nData download failed!", Dialogs.Messages.Single());
+		}
+	}
+
+	[Fact]
 	public void SyncPassesOverAFileMissingOnTheServerAndKeepsItQueued()
 	{
 		using (var w = Open())
