@@ -214,8 +214,8 @@ using System.Data.SQLite;
                                 if (Uploads.Rows.Count == 0)
                                     break;
                             }
-                            catch (FileNotFoundException) { FileTransfer.DeleteAll(Uploads.Rows[x][2].ToString()); x = -1; Uploads = FileTransfer.Get_Table(1); if (Uploads.Rows.Count == 0)
-                                break; Processdata.processdata.DataLock=0; }
+                            catch (FileNotFoundException) { Processdata.processdata.DataLock=0; FileTransfer.DeleteAll(Uploads.Rows[x][2].ToString()); x = -1; Uploads = FileTransfer.Get_Table(1); if (Uploads.Rows.Count == 0)
+                                break; }
                             catch (Exception) { Processdata.processdata.DataLock = 0; }
                         }
                         else if (Uploads.Rows[x][1].ToString().Equals("4") && !Processdata.processdata.ReportView)
