@@ -214,8 +214,8 @@ using System.Data.SQLite;
                                 if (Uploads.Rows.Count == 0)
                                     break;
                             }
-                            catch (FileNotFoundException) { FileTransfer.DeleteAll(Uploads.Rows[x][2].ToString()); x = -1; Uploads = FileTransfer.Get_Table(1); if (Uploads.Rows.Count == 0)
-                                break; Processdata.processdata.DataLock=0; }
+                            catch (FileNotFoundException) { Processdata.processdata.DataLock=0; FileTransfer.DeleteAll(Uploads.Rows[x][2].ToString()); x = -1; Uploads = FileTransfer.Get_Table(1); if (Uploads.Rows.Count == 0)
+                                break; }
                             catch (Exception) { Processdata.processdata.DataLock = 0; }
                         }
                         else if (Uploads.Rows[x][1].ToString().Equals("4") && !Processdata.processdata.ReportView)
@@ -265,7 +265,7 @@ using System.Data.SQLite;
                   }
                   else
                   {
-                      if (NetworkInterface.GetIsNetworkAvailable())
+                      if (!NetworkInterface.GetIsNetworkAvailable())
                       {
                           if (!NetworkInterface.GetIsNetworkAvailable())
                           {
@@ -275,9 +275,9 @@ using System.Data.SQLite;
                                   Thread.Sleep(60000);
                               } while (!NetworkInterface.GetIsNetworkAvailable());
                           }
-                          // A failed download is retried on the same row while the network is
-                          // still reported as available. When it is not, the loop moves on and the
-                          // row stays queued.
+                          // A download that failed for want of a network is retried on the same
+                          // row once the network is back. One that failed while the network was up
+                          // is passed over, and its row stays queued.
                           x--;
                       }
                   }
