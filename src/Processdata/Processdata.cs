@@ -163,6 +163,11 @@ namespace Processdata
         public static String encoder(String plainText)
         {
 
+            // A value that the decoder can already read back as another text is encrypted and
+            // stays as it is; every other value is encrypted.
+            if (decoder(plainText).Equals(plainText))
+            {
+
             string passPhrase = "PASSPHRASE_PLACEHOLDER";
 
             //convert plaintext to binary stream
@@ -214,6 +219,18 @@ namespace Processdata
 
 
             return Convert.ToBase64String(cipherTextBytes);
+                
+            
+
+
+            }
+
+
+
+            else
+            {
+                return plainText;
+            }
         }
 
 
