@@ -317,4 +317,18 @@ public class PackEditJobTests : DataFolder
             Assert.Equal(2, Lotto_Data.counter());
         }
     }
+
+    [Fact]
+    public void AnEndScanOfAPackWithoutABoxTakesTheClosestBoxOfItsGame()
+    {
+        using (var w = Shift(true, B1))
+        {
+            // Earlier packs of game 123 were activated into boxes 2 and 10.
+            foreach (int box in new[] { 2, 10 })
+                TicketTracker.SaveStatic("123", "00000" + box, "master", DateTime.Today.ToString("yyyy-MM-dd"), "10:00 AM", 0, box, "Activated");
+            w.Click("button2");
+            w.Scan(Code(A1, 3));
+            Assert.Equal(2, BoxClass.getbox(A1));
+        }
+    }
 }

@@ -415,13 +415,14 @@ namespace GUI {
 		}
 
 		/// <summary>
-		/// end is the last index to read; the walk moves to the next entry only while the distance
-		/// stays below cmin, and returns the current value once it passes end.
+		/// end is the last index to read; cmin is the distance of the entry before. The walk moves
+		/// to the next entry while the distance does not grow, returns the entry before once it
+		/// grows, and returns the current value once it passes end.
 		/// </summary>
 		int GetClosestValue(string[] strArray, int cpos, int avpos, int i ,int end, int cmin) {
 			int pos = cpos - avpos;
 			if(pos>0){
-				if(pos < cmin) {
+				if(pos <= cmin) {
 					int index = i+1;
 					if(index<=end){
 						i= index;
@@ -429,18 +430,18 @@ namespace GUI {
 					}
 					return avpos;
 				}
-				return avpos;
+				return Convert.ToInt32(strArray[i-1]);
 			}else{
 				int invfix = avpos - cpos;
-				if(invfix < cmin) {
+				if(invfix <= cmin) {
 					int index = i+1;
 					if(index<=end){
 						i= index;
-						return GetClosestValue(strArray, cpos, Convert.ToInt32(strArray[i]), i, end, pos);
+						return GetClosestValue(strArray, cpos, Convert.ToInt32(strArray[i]), i, end, invfix);
 					}
 					return avpos;
 				}
-				return avpos;
+				return Convert.ToInt32(strArray[i-1]);
 			}
 		}
 
@@ -459,7 +460,7 @@ namespace GUI {
 					}
 				}
 				if(HistoryArray.Length>0){
-					Array.Sort(HistoryArray);
+					Array.Sort(HistoryArray, (a, b) => Convert.ToInt32(a).CompareTo(Convert.ToInt32(b)));
 					int min = Convert.ToInt32(HistoryArray[0]) - scanposition;
 					if(min < 0) { min = -min;}
 					int val = GetClosestValue(HistoryArray,scanposition, Convert.ToInt32(HistoryArray[0]), 0, HistoryArray.Length-1, min);
