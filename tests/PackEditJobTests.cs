@@ -331,4 +331,21 @@ public class PackEditJobTests : DataFolder
             Assert.Equal(2, BoxClass.getbox(A1));
         }
     }
+
+    [Fact]
+    public void APackScannedPastItsLastTicketOffersThePriceAndValueFix()
+    {
+        using (var w = Shift(false, A1))
+        {
+            bool offered = false;
+            Dialogs.Answer<PriceValue>(p => { offered = true; p.DialogResult = DialogResult.Cancel; });
+            // Ticket 70 of a 60-ticket pack in stock: its price or value is taken to be wrong.
+            w.Scan(Code(A2, 70));
+            Assert.True(offered);
+            Assert.Empty(Dialogs.Messages);
+            // A pack that is not in stock must be received first.
+            w.Scan(Code("123999999", 70));
+            Assert.Contains("Ticket must be updated in the inventory first!", Dialogs.Messages.Single());
+        }
+    }
 }

@@ -626,7 +626,7 @@ namespace GUI
 			}
 			// During a shift, a pack that failed the position check and is not in inventory must
 			// be added to inventory first.
-			if (!same3) {
+			if (!lotto_Inventory.Search(bar, pack)) {
 				if (start == 1 || end == 1) {
 					textBox1.BackColor = Color.Yellow;
 					playsounds("update");
