@@ -237,4 +237,22 @@ public class ShiftJobTests : DataFolder
             Assert.Equal(new[] { "456", "111111", "7" }, File.ReadAllLines(PathOf("end.txt")).Skip(6).Take(3));
         }
     }
+
+    [Fact]
+    public void ManualEntryWithTheDEBarcodeLayoutReadsItsPosition()
+    {
+        using (var w = OpenShift(false))
+        {
+            string[] lines = File.ReadAllLines(PathOf("config.txt"));
+            lines[41] = "DE";
+            File.WriteAllLines(PathOf("config.txt"), lines);
+            w.Call("reloadconfig");
+            w.Scan("123456789000" + Z);
+            w.Scan("456111111000" + Z);
+            w.Key('w');
+            // A typed entry has no character between pack and position.
+            Manual(w, "123", "456789", "12");
+            Assert.Equal(new[] { "123", "456789", "12" }, File.ReadAllLines(PathOf("end.txt")).Take(3));
+        }
+    }
 }

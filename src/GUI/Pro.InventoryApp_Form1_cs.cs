@@ -307,9 +307,10 @@ namespace GUI
 				// The position is read only when at least three chars follow the pack. Otherwise
 				// pos stays "" and position becomes 0.
 				if (this.text.Length >= packstu + 3) {
-					// "DE" skips one char after the pack, "KS" takes the last three chars of the
-					// text, and any other value reads directly after the pack.
-					if (configs[41].Equals("DE")) {
+					// "DE" skips one char after the pack when there is one more char than the
+					// position needs (a typed entry has none), "KS" takes the last three chars of
+					// the text, and any other value reads directly after the pack.
+					if (configs[41].Equals("DE") && this.text.Length > packstu + 3) {
 						this.pos = text.Substring(packstu + 1, 3);
 					} else if (this.configs[41].Equals("KS"))
 					{
