@@ -348,4 +348,17 @@ public class PackEditJobTests : DataFolder
             Assert.Contains("Ticket must be updated in the inventory first!", Dialogs.Messages.Single());
         }
     }
+
+    [Fact]
+    public void ACancelledBoxChangeKeepsTheBoxTaken()
+    {
+        using (var w = Shift(true, A1, B1))
+        {
+            Tile(w, A1).GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Tile(w, A1), new object[] { EventArgs.Empty });
+            // The box number dialog is cancelled.
+            Tile(w, A1).btn_change.PerformClick();
+            Assert.Equal(1, BoxClass.getbox(A1));
+            Assert.Equal(1, BoxClass.getBoxColor(1));
+        }
+    }
 }

@@ -704,7 +704,8 @@ namespace GUI
 
 		/// <summary>
 		/// Matches the clicked box to a shift entry by pack number and id. Its current box colour
-		/// is freed before the dialog so that slot can be chosen again.
+		/// is freed before the dialog so that slot can be chosen again, and taken again if the
+		/// dialog is cancelled.
 		/// </summary>
 		private void pro_EditBoxNumber(TicketCollection shift, Box boxes)
 		{
@@ -760,6 +761,10 @@ namespace GUI
 							// Stops after the first confirmed edit. A cancelled dialog lets the
 							// search continue.
 							break;
+						}
+						else if (BoxClass.IsSetToBox(boxes.l_id.Text + boxes.l_pack.Text))
+						{
+							BoxClass.setBoxColor(buff);
 						}
 					}
 				}
