@@ -56,4 +56,21 @@ public class DialogTests : DataFolder
         Assert.False(user.connection);
         user.Dispose();
     }
+
+    [Fact]
+    public void AmountTakesOneDecimalPointOnlyOutsideIntegerMode()
+    {
+        foreach (bool integer in new[] { false, true })
+        {
+            var amount = new ActualLottoTotal(10, integer);
+            foreach (string typed in new[] { "12", "12.5" })
+            {
+                amount.txt_amount.Text = typed;
+                var point = new KeyPressEventArgs('.');
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(amount.txt_amount, new object[] { point });
+                Assert.Equal(integer || typed.Contains("."), point.Handled);
+            }
+            amount.Dispose();
+        }
+    }
 }

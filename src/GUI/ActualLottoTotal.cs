@@ -131,7 +131,8 @@ namespace GUI
         {
             if (!Allownegative)
             {
-                if (!"1234567890\r\b".Contains(e.KeyChar.ToString()))
+                // One decimal point is taken unless the keypad is in integer mode, as on the keypad.
+                if (!"1234567890\r\b".Contains(e.KeyChar.ToString()) && (keypad1.IsInteger || e.KeyChar != '.' || txt_amount.Text.Contains(".")))
                     e.Handled = true;
             }
             else
