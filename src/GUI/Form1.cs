@@ -89,6 +89,8 @@ namespace GUI
 
         private void Calculatereport()
         {
+            // Set once this run has snapshotted end2 into end3; only then does a crash restore it.
+            bool snapshot = false;
             try
             {
                 // A report needs a non-empty Reports file and more than 10,000,000 bytes free. An
@@ -135,6 +137,7 @@ namespace GUI
                                     // fails. Inventory and database backups are overwritten each
                                     // time. Test runs skip all three copies.
                                     lotto_fuc.storeticket(lotto_fuc.retrieve(FilePath.Get("end2.txt")), FilePath.Get("end3.txt"));
+                                    snapshot = true;
                                     File.Copy(FilePath.Get("Inventory.txt"), FilePath.Get("Backup_inventory.txt"), true);
                                     File.Copy(FilePath.Get("Database.txt"), FilePath.Get("Backup_database.txt"), true);
                                 }
@@ -503,9 +506,10 @@ namespace GUI
                 Dispose(p_Central);
                 progressBar1.Value = 0;
                 storehistory("Report Crashed\n" + e.Message + "\n" + e.StackTrace + "\n" + e.Data);
-                // Restores the end-shift scan list from the end3 snapshot taken before
-                // calculation. Each crash therefore leaves the scanned end tickets as they were.
-                lotto_fuc.storeticket(lotto_fuc.retrieve(FilePath.Get("end3.txt")), FilePath.Get("end2.txt"));
+                // Restores the end-shift scan list from the end3 snapshot this run took before
+                // calculation. A test run or a crash before the snapshot leaves end2 as it is.
+                if (snapshot)
+                    lotto_fuc.storeticket(lotto_fuc.retrieve(FilePath.Get("end3.txt")), FilePath.Get("end2.txt"));
                 MessageBox.Show("Report Crashed\nPlease check system inventory for anonymous packs");
             }
         }
@@ -651,8 +655,9 @@ namespace GUI
                 NeedsVMachine = true;
                 NoDataSecond = true;
                 storehistory("Report Crashed\n" + ex.Message + "\n" + ex.StackTrace + "\n" + ex.Data);
-                // Only restores when the snapshot is non-empty, so an empty end3 never wipes end2.
-                if (new FileInfo(FilePath.Get("end3.txt")).Length > 0)
+                // Only restores when this run took the snapshot (not a test run) and it is
+                // non-empty, so a stale or empty end3 never overwrites end2.
+                if (trep != 10 && new FileInfo(FilePath.Get("end3.txt")).Length > 0)
                     lotto_fuc.storeticket(lotto_fuc.retrieve(FilePath.Get("end3.txt")), FilePath.Get("end2.txt"));
             }
         }
