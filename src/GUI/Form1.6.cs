@@ -566,7 +566,7 @@ namespace GUI
 						}
 						catch (Exception)
 						{
-
+							Processdata.processdata.FileLock = 0;
 						}
 					}
 					Lotto_Data.LoadData();
