@@ -20,7 +20,7 @@ namespace GUI
 				if (lb.Items[d].ToString().Trim().Length == 0)
 				{
 					lb.Items.RemoveAt(d);
-					d = 1;
+					d = 0;
 				}
 				else
 				{

@@ -188,10 +188,9 @@ namespace GUI
         private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
             char key = e.KeyChar;
-            // Only digits, '.', '-' and backspace get through; anything else is swallowed by
-            // setting Handled. So "12a" can't be typed, but "-1." or "1.2" can, despite the keypad
-            // being set to integers.
-            if (key != '.' && key != '\b' && key != '-' && (key < '0' || key > '9'))
+            // Only digits and backspace get through; anything else is swallowed by setting
+            // Handled, so the position stays a whole number as on the integer keypad.
+            if (key != '\b' && (key < '0' || key > '9'))
             {
                 e.Handled = true;
             }

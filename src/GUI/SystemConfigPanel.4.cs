@@ -1032,7 +1032,7 @@ namespace GUI
 
 		private void NoDec_KeyPress(Object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (!Char.IsNumber(e.KeyChar) && e.KeyChar == '.' && e.KeyChar != 8)
+			if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8)
 				e.Handled = true;
 		}
 
