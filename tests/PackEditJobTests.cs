@@ -317,4 +317,48 @@ public class PackEditJobTests : DataFolder
             Assert.Equal(2, Lotto_Data.counter());
         }
     }
+
+    [Fact]
+    public void AnEndScanOfAPackWithoutABoxTakesTheClosestBoxOfItsGame()
+    {
+        using (var w = Shift(true, B1))
+        {
+            // Earlier packs of game 123 were activated into boxes 2 and 10.
+            foreach (int box in new[] { 2, 10 })
+                TicketTracker.SaveStatic("123", "00000" + box, "master", DateTime.Today.ToString("yyyy-MM-dd"), "10:00 AM", 0, box, "Activated");
+            w.Click("button2");
+            w.Scan(Code(A1, 3));
+            Assert.Equal(2, BoxClass.getbox(A1));
+        }
+    }
+
+    [Fact]
+    public void APackScannedPastItsLastTicketOffersThePriceAndValueFix()
+    {
+        using (var w = Shift(false, A1))
+        {
+            bool offered = false;
+            Dialogs.Answer<PriceValue>(p => { offered = true; p.DialogResult = DialogResult.Cancel; });
+            // Ticket 70 of a 60-ticket pack in stock: its price or value is taken to be wrong.
+            w.Scan(Code(A2, 70));
+            Assert.True(offered);
+            Assert.Empty(Dialogs.Messages);
+            // A pack that is not in stock must be received first.
+            w.Scan(Code("123999999", 70));
+            Assert.Contains("Ticket must be updated in the inventory first!", Dialogs.Messages.Single());
+        }
+    }
+
+    [Fact]
+    public void ACancelledBoxChangeKeepsTheBoxTaken()
+    {
+        using (var w = Shift(true, A1, B1))
+        {
+            Tile(w, A1).GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Tile(w, A1), new object[] { EventArgs.Empty });
+            // The box number dialog is cancelled.
+            Tile(w, A1).btn_change.PerformClick();
+            Assert.Equal(1, BoxClass.getbox(A1));
+            Assert.Equal(1, BoxClass.getBoxColor(1));
+        }
+    }
 }

@@ -20,7 +20,7 @@ namespace GUI
 				if (lb.Items[d].ToString().Trim().Length == 0)
 				{
 					lb.Items.RemoveAt(d);
-					d = 1;
+					d = 0;
 				}
 				else
 				{
@@ -566,7 +566,7 @@ namespace GUI
 						}
 						catch (Exception)
 						{
-
+							Processdata.processdata.FileLock = 0;
 						}
 					}
 					Lotto_Data.LoadData();
