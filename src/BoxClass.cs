@@ -406,7 +406,7 @@ class BoxClass
             // Remove unwanted data
             for (int loop = 0; loop < box.Count; loop++)
             {
-                if (box[loop].Barcode.Equals(pack) && (!(box[loop].Box).ToString().Equals(boxnum)))
+                if (box[loop].Barcode.Equals(pack) && box[loop].Box != Convert.ToInt32(boxnum))
                 {
                     box.RemoveAt(loop);
                 }

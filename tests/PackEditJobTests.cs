@@ -317,4 +317,17 @@ public class PackEditJobTests : DataFolder
             Assert.Equal(2, Lotto_Data.counter());
         }
     }
+
+    [Fact]
+    public void TileChangeTakesABoxNumberTypedWithALeadingZero()
+    {
+        using (var w = Shift(true, A1, B1))
+        {
+            Tile(w, A1).GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Tile(w, A1), new object[] { EventArgs.Empty });
+            Dialogs.Answer<Boxsort>(b => { b.BOX.Text = "07"; Ok(b); });
+            Tile(w, A1).btn_change.PerformClick();
+            Assert.Equal(7, BoxClass.getbox(A1));
+            Assert.Equal(2, BoxClass.getbox(B1));
+        }
+    }
 }
