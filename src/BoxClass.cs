@@ -205,7 +205,7 @@ class BoxClass
 
     /// <summary>
     /// Appends the pair to the caller's list and rewrites the whole file from it. Earlier pairs for
-    /// the same box are kept, so duplicates build up, and getboxcount returns the first match.
+    /// the same box in that list are kept, and getboxcount returns the first match.
     /// </summary>
     public static void storeboxcount(int boxnum, int bxct, List<String> BoxCount)
     {
@@ -897,7 +897,8 @@ class BoxClass
             if (!drawtype)
             {
                 List<BoxClass> box = new List<BoxClass>(getboxClass());
-                List<String> boxes = new List<String>(boxcount());
+                // Starts empty, so each coloured box has one pair, the one from this pass.
+                List<String> boxes = new List<String>();
 
                 while (config17 > 0)
                 {
