@@ -569,7 +569,7 @@ int StartPosition, bool Demo)
             {
                 if (Machine == boxmachine)
                 {
-                    packsold = Ticket2._Mysize + disize -
+                    packsold = Ticket2._Mysize - disize -
                     lotto_fuc.retrieve(FilePath.Get("Machine.txt"))._Mysize;
                 }
                 else packsold = Ticket2._Mysize - disize;

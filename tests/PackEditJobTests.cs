@@ -330,4 +330,25 @@ public class PackEditJobTests : DataFolder
             Assert.Equal(2, BoxClass.getbox(B1));
         }
     }
+
+    [Fact]
+    public void ShiftEndCountLeavesOutADiscontinuedPackWithTheVendingMachineOn()
+    {
+        using (var w = Shift(false, A1, A2, B1))
+        {
+            ConfigValue.Set_ConfigValue(36, "True");
+            ConfigValue.Set_ConfigValue(42, "True");
+            w.Call("reloadconfig");
+            Dialogs.Answer<PositionNumber>(p => { p.nud_position.Value = 12; Ok(p); });
+            Menu(w, A1, t => t.discontinue);
+            w.Key('w');
+            w.Scan(Code(A2, 10));
+            w.Scan(Code(B1, 5));
+            Dialogs.Answer<Scancheck>(s => s.button1.PerformClick());
+            w.Key('e');
+            Dialogs.Pump(() => w.Status.StartsWith("Total Sale"), 60);
+            // Two packs at the end; A1 was discontinued.
+            Assert.Equal("2", new SqlConnection("Reports").Sql_datagrid("SELECT Rpst_endcount FROM ReportStats").Rows[0][0].ToString());
+        }
+    }
 }
