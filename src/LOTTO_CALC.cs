@@ -162,9 +162,15 @@ class lotto_calc
         {
             for (int j = 0; j < cot; j++)
             {
-                // The position itself is the ticket count here, which assumes counting starts at
-                // zero.
-                times = Ticket2[j].position;
+                // Counted from StartPosition, or down from the last position, as calculate1 does.
+                if (rev == forward)
+                    times = Ticket2[j].position - StartPosition;
+                else
+                {
+                    string w = "";
+                    times = StartPosition + Convert.ToInt32((Lotto_Data.getdata(Ticket2[j].barcode, w, w, 10, 0))) /
+                    Convert.ToInt32((Lotto_Data.getdata(Ticket2[j].barcode, w, w, 2, 0))) - 1 - Ticket2[j].position;
+                }
 
                 sum = Ticket2[j].value * times;
 

@@ -237,4 +237,26 @@ public class ShiftJobTests : DataFolder
             Assert.Equal(new[] { "456", "111111", "7" }, File.ReadAllLines(PathOf("end.txt")).Skip(6).Take(3));
         }
     }
+
+    [Fact]
+    public void APackFirstScannedAtTheEndIsCountedFromTheStartPosition()
+    {
+        using (var w = OpenShift(false))
+        {
+            // Tickets are numbered from 1.
+            string[] lines = File.ReadAllLines(PathOf("config.txt"));
+            lines[40] = "1";
+            File.WriteAllLines(PathOf("config.txt"), lines);
+            w.Call("reloadconfig");
+            w.Scan("123456789001" + Z);
+            w.Key('w');
+            // 456-111111 was not opened at the start: tickets 1 to 10 are sold.
+            w.Scan("456111111011" + Z);
+            Dialogs.Answer<Scancheck>(s => s.button1.PerformClick());
+            w.Key('e');
+            Dialogs.Pump(() => w.Status.StartsWith("Total Sale"), 60);
+            // 123-456789 sold out (60 x $5), 10 x $2.
+            Assert.Equal("Total Sale = $ 320", w.Status);
+        }
+    }
 }
