@@ -187,8 +187,10 @@ class lotto_Inventory
 		 try
 		 {
 		   // The whole file is read before it is reopened with Create, because Create truncates it
-		   // to zero length.
+		   // to zero length; a failed read (null) leaves the file as it is.
 		   InventoryPackList listy=lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"));
+		   if(listy == null)
+		     return;
 		   
 		   Processdata.processdata.SetFileLock();
 		   sw  = new StreamWriter(new FileStream(FilePath.Get("Inventory.txt"), FileMode.Create, FileAccess.Write));
@@ -254,6 +256,9 @@ class lotto_Inventory
 		   else if(mode == 3)
 		   {
 		     InventoryPackList listy=lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"));
+		     // A failed read (null) leaves the file as it is instead of truncating it below.
+		     if(listy == null)
+		       return;
 		     List<String> remove = new List<String>();
 		     for(int i=0;i<list._Mysize;i++)
 		       remove.Add(list[i].Bar+list[i].Packnumber);

@@ -1408,7 +1408,11 @@ internal class lotto_fuc
 		Exception er = null;
 
 		//inventory edit
-		cliext.TicketCollection Inventory = new cliext.TicketCollection(lotto_fuc.convert2(lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"))));
+		cliext.InventoryPackList read = lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"));
+		// A failed read (null) leaves Inventory.txt as it is instead of rewriting it empty.
+		if (read == null)
+			return;
+		cliext.TicketCollection Inventory = new cliext.TicketCollection(lotto_fuc.convert2(read));
 		string compare = null;
 		string packarcode = bar + pack;
 		try {
