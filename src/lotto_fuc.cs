@@ -143,14 +143,12 @@ internal class lotto_fuc
 			Processdata.processdata.FileLock = 0;
 			if (sr != null)
 				sr.Dispose();
-			char[] split1 = new char[1];
-			split1[0] = '.';
-
 			// On an IO failure the same name with "_temp.txt" is read instead, e.g.
-			// "C:\x\start.txt" becomes "C:\x\start_temp.txt". The split is on the first '.', so a
-			// dot earlier in the path cuts it short, and the temp file's own failure recurses
-			// again.
-			return retrieve(filepath.Split(split1)[0] + "_temp.txt");
+			// "C:\x\start.txt" becomes "C:\x\start_temp.txt"; when the temp file fails too, the
+			// empty collection is returned.
+			if (filepath.EndsWith("_temp.txt"))
+				return Ticket;
+			return retrieve(Path.ChangeExtension(filepath, null) + "_temp.txt");
 		}
 		catch (Exception) {
 			Processdata.processdata.FileLock = 0;
@@ -542,8 +540,7 @@ internal class lotto_fuc
 
 	/// <summary>
 	/// Writes barcode and pack pairs from last to first and empties the given list. When an IO
-	/// error happens, it retries on the "_temp.txt" name, and once on that name it retries the same
-	/// file with no limit.
+	/// error happens, it retries once on the "_temp.txt" name; an IO error there is thrown.
 	/// </summary>
 	public static void StoreInactive(string File, cliext.impl.TicketList inactive)
 	{
@@ -575,12 +572,10 @@ internal class lotto_fuc
 		catch (IOException) {
 			Processdata.processdata.FileLock = 0;
 			if (!File.Contains("_temp.txt")) {
-				char[] split1 = new char[1];
-				split1[0] = '.';
-				StoreInactive(File.Split(split1)[0] + "_temp.txt", inactive);
+				StoreInactive(Path.ChangeExtension(File, null) + "_temp.txt", inactive);
 			}
 			else//temp exits
-				StoreInactive(File, inactive);
+				throw;
 		}
 	}
 
