@@ -160,9 +160,9 @@ internal class lotto_fuc
 	}
 
 	/// <summary>
-	/// Like retrieve, but keeps the name stored in the file and sets the value fields to zero. A
-	/// record counts only when the barcode's quick-data field converts to an integer; otherwise the
-	/// barcode is passed to GetTicData2 and the record is dropped.
+	/// Like retrieve, but keeps the name stored in the file and sets the value fields to zero. Every
+	/// record is kept, so a rewrite from the list loses none; a barcode whose quick-data field does
+	/// not convert to an integer is also passed to GetTicData2.
 	/// </summary>
 	public static cliext.TicketCollection retrieve2(string filepath)
 	{
@@ -190,19 +190,19 @@ internal class lotto_fuc
 				for (int i = 0; i < size; i++) {
 					barcode = split[i].Trim();
 					packnumber = split[i + 1].Trim();
-					// A non-numeric position throws out to the outer catch, which returns only the
-					// records read so far.
-					position = Convert.ToInt32(split[i + 2].Trim());
+					// A non-numeric position becomes 0, as in retrieve, so the records after it are
+					// still read.
+					int.TryParse(split[i + 2].Trim(), out position);
 					name = split[i + 3].Trim();
 
 					try {
 						Convert.ToInt32(Lotto_Data.Get_QkData((cliext.impl.LocalTicketDataSource)Lotto_Data.cLocalTicketData, barcode, 2));
-						tic = new ticket(barcode, packnumber, position, name, 0, 0.0);
-						Ticket.insert_n(Ticket._Mysize, 1, tic);
 					}
 					catch (Exception) {
 						Lotto_Data.GetTicData2(barcode);
 					}
+					tic = new ticket(barcode, packnumber, position, name, 0, 0.0);
+					Ticket.insert_n(Ticket._Mysize, 1, tic);
 
 					i = i + 5;
 					size = split.Length;  //to remove last empty box

@@ -110,4 +110,17 @@ public class LogicTests : DataFolder
         Assert.False(PassFuc.grant("clerk", "new", 2));
         Assert.True(PassFuc.grant("boss", "pw2", 1));
     }
+
+    [Fact]
+    public void SoldRecordsOfAGameNoLongerInTheCatalogueAreKeptWhenSoldTxtIsRewritten()
+    {
+        WriteCatalogue();
+        string sold = FilePath.Get("sold.txt");
+        lotto_fuc.storeticket(Tickets(new ticket("123", "456789", 59, "2026-01-02", 5, 0.05),
+            new ticket("999", "222333", 29, "2026-01-02", 2, 0.05),
+            new ticket("456", "000111", 19, "2026-01-03", 10, 0.06)), sold);
+        // The shift close takes the packs that are back in inventory out of sold.txt (none here).
+        lotto_calc.re_evaluate_soldTicket();
+        Assert.Equal(new[] { "123", "999", "456" }, File.ReadAllLines(sold).Where((line, i) => i % 6 == 0));
+    }
 }
