@@ -77,7 +77,7 @@ public class xmlmissing
     {
         
 
-        string cout = TicketTracker.Get_Count(status, bar);
+        string cout = TicketTracker.Get_Positions(status, bar, pack).Rows.Count.ToString();
         if (cout.Length == 0)
             return 0;
         else
