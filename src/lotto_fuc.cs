@@ -1156,7 +1156,7 @@ internal class lotto_fuc
 
 			//reinsert back into sold
 			Ticket4.erase_n(0, Ticket4._Mysize);
-			Ticket4.assign((IEnumerable<ticket>)retrieve(FilePath.Get("sold.txt")));//get sold
+			Ticket4.assign((IEnumerable<ticket>)retrieve2(FilePath.Get("sold.txt")));//get sold
 			Ticket4.insert_n(Ticket4._Mysize, 1, Tic);//add new
 			storeticket(Ticket4, FilePath.Get("sold.txt")); //Update *sold.txt
 
