@@ -143,14 +143,12 @@ internal class lotto_fuc
 			Processdata.processdata.FileLock = 0;
 			if (sr != null)
 				sr.Dispose();
-			char[] split1 = new char[1];
-			split1[0] = '.';
-
 			// On an IO failure the same name with "_temp.txt" is read instead, e.g.
-			// "C:\x\start.txt" becomes "C:\x\start_temp.txt". The split is on the first '.', so a
-			// dot earlier in the path cuts it short, and the temp file's own failure recurses
-			// again.
-			return retrieve(filepath.Split(split1)[0] + "_temp.txt");
+			// "C:\x\start.txt" becomes "C:\x\start_temp.txt"; when the temp file fails too, the
+			// empty collection is returned.
+			if (filepath.EndsWith("_temp.txt"))
+				return Ticket;
+			return retrieve(Path.ChangeExtension(filepath, null) + "_temp.txt");
 		}
 		catch (Exception) {
 			Processdata.processdata.FileLock = 0;
@@ -162,9 +160,9 @@ internal class lotto_fuc
 	}
 
 	/// <summary>
-	/// Like retrieve, but keeps the name stored in the file and sets the value fields to zero. A
-	/// record counts only when the barcode's quick-data field converts to an integer; otherwise the
-	/// barcode is passed to GetTicData2 and the record is dropped.
+	/// Like retrieve, but keeps the name stored in the file and sets the value fields to zero. Every
+	/// record is kept, so a rewrite from the list loses none; a barcode whose quick-data field does
+	/// not convert to an integer is also passed to GetTicData2.
 	/// </summary>
 	public static cliext.TicketCollection retrieve2(string filepath)
 	{
@@ -192,19 +190,19 @@ internal class lotto_fuc
 				for (int i = 0; i < size; i++) {
 					barcode = split[i].Trim();
 					packnumber = split[i + 1].Trim();
-					// A non-numeric position throws out to the outer catch, which returns only the
-					// records read so far.
-					position = Convert.ToInt32(split[i + 2].Trim());
+					// A non-numeric position becomes 0, as in retrieve, so the records after it are
+					// still read.
+					int.TryParse(split[i + 2].Trim(), out position);
 					name = split[i + 3].Trim();
 
 					try {
 						Convert.ToInt32(Lotto_Data.Get_QkData((cliext.impl.LocalTicketDataSource)Lotto_Data.cLocalTicketData, barcode, 2));
-						tic = new ticket(barcode, packnumber, position, name, 0, 0.0);
-						Ticket.insert_n(Ticket._Mysize, 1, tic);
 					}
 					catch (Exception) {
 						Lotto_Data.GetTicData2(barcode);
 					}
+					tic = new ticket(barcode, packnumber, position, name, 0, 0.0);
+					Ticket.insert_n(Ticket._Mysize, 1, tic);
 
 					i = i + 5;
 					size = split.Length;  //to remove last empty box
@@ -542,8 +540,7 @@ internal class lotto_fuc
 
 	/// <summary>
 	/// Writes barcode and pack pairs from last to first and empties the given list. When an IO
-	/// error happens, it retries on the "_temp.txt" name, and once on that name it retries the same
-	/// file with no limit.
+	/// error happens, it retries once on the "_temp.txt" name; an IO error there is thrown.
 	/// </summary>
 	public static void StoreInactive(string File, cliext.impl.TicketList inactive)
 	{
@@ -575,12 +572,10 @@ internal class lotto_fuc
 		catch (IOException) {
 			Processdata.processdata.FileLock = 0;
 			if (!File.Contains("_temp.txt")) {
-				char[] split1 = new char[1];
-				split1[0] = '.';
-				StoreInactive(File.Split(split1)[0] + "_temp.txt", inactive);
+				StoreInactive(Path.ChangeExtension(File, null) + "_temp.txt", inactive);
 			}
 			else//temp exits
-				StoreInactive(File, inactive);
+				throw;
 		}
 	}
 
@@ -1161,7 +1156,7 @@ internal class lotto_fuc
 
 			//reinsert back into sold
 			Ticket4.erase_n(0, Ticket4._Mysize);
-			Ticket4.assign((IEnumerable<ticket>)retrieve(FilePath.Get("sold.txt")));//get sold
+			Ticket4.assign((IEnumerable<ticket>)retrieve2(FilePath.Get("sold.txt")));//get sold
 			Ticket4.insert_n(Ticket4._Mysize, 1, Tic);//add new
 			storeticket(Ticket4, FilePath.Get("sold.txt")); //Update *sold.txt
 
@@ -1408,7 +1403,11 @@ internal class lotto_fuc
 		Exception er = null;
 
 		//inventory edit
-		cliext.TicketCollection Inventory = new cliext.TicketCollection(lotto_fuc.convert2(lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"))));
+		cliext.InventoryPackList read = lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"));
+		// A failed read (null) leaves Inventory.txt as it is instead of rewriting it empty.
+		if (read == null)
+			return;
+		cliext.TicketCollection Inventory = new cliext.TicketCollection(lotto_fuc.convert2(read));
 		string compare = null;
 		string packarcode = bar + pack;
 		try {
