@@ -165,9 +165,8 @@ public class Activation
                                       @"Active_Time TEXT NULL," +
                                       @"PRIMARY KEY (Active_Id))");
 
-                    // Active_Rid is not copied, so rebuilt rows have a null Rid.
-                    ece_conn.Sql_command(@"INSERT INTO Activation(Active_Id,Active_packid,Active_packnumber,Active_Date,Active_Time) " +
-                                      @"Select Active_Id,Active_packid,Active_packnumber,Active_Date,Active_Time From _Activation_old");
+                    ece_conn.Sql_command(@"INSERT INTO Activation(Active_Id,Active_packid,Active_packnumber,Active_Rid,Active_Date,Active_Time) " +
+                                      @"Select Active_Id,Active_packid,Active_packnumber,Active_Rid,Active_Date,Active_Time From _Activation_old");
 
                     ece_conn.Sql_command(@"DROP TABLE _Activation_old");
                 }

@@ -1,5 +1,10 @@
 using System;
+using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
 using Xunit;
 
 public class SqlLayerTests : DataFolder
@@ -54,5 +59,21 @@ public class SqlLayerTests : DataFolder
         TicketTracker.SaveStatic("123", "000111", "master", "2026-12-03", "09:00", 0, 4, "Activated", "123000111");
         Assert.Equal(1, TicketTracker.Get_TableView("123", "000111").Rows.Count);
         Assert.Equal(2, TicketTracker.Get_TableView("123", "456789").Rows.Count);
+    }
+
+    [Fact]
+    public void ActivationUpgradeOfIntegerPackNumbersKeepsTheReportIds()
+    {
+        Dialogs.Reset();
+        SqlConnection reports = new SqlConnection("Reports");
+        reports.Sql_command("CREATE TABLE Activation(Active_Id INTEGER,Active_packid INT NOT NULL,Active_packnumber INT NOT NULL," +
+            "Active_Rid INT NULL,Active_Date TEXT NOT NULL,Active_Time TEXT NULL,PRIMARY KEY (Active_Id))");
+        reports.Sql_command("INSERT INTO Activation(Active_packid,Active_packnumber,Active_Rid,Active_Date,Active_Time) Values(123,456789,7,'2026-12-01','10:00')");
+        Activation.CreateTable();
+        Activation.ErrorDelete();
+        DataTable table = Activation.Get_TableView();
+        Assert.Equal(1, table.Rows.Count);
+        Assert.Equal("456789", table.Rows[0]["packnumber"].ToString());
+        Assert.Equal("7", table.Rows[0]["Rid"].ToString());
     }
 }
