@@ -96,11 +96,11 @@ public class SqlConnection : IDisposable
             Processdata.processdata.DataLock = 0;
             connObj.Close();
             MessageBox.Show(error.Message);
-            if (error.Message.Contains("malformed"))
+            if (error.Message.Contains("database disk image is malformed"))
             {
-                // Strips the "Data Source=" prefix to get the file path. When the error mentions
-                // "malformed", that database file is deleted, so the next open creates an empty
-                // one.
+                // Strips the "Data Source=" prefix to get the file path. When SQLite reports the
+                // file itself as corrupt, that database file is deleted, so the next open creates
+                // an empty one.
                 System.IO.File.Delete(con.Replace("Data Source=", ""));
             }
         }

@@ -76,4 +76,21 @@ public class SqlLayerTests : DataFolder
         Assert.Equal("456789", table.Rows[0]["packnumber"].ToString());
         Assert.Equal("7", table.Rows[0]["Rid"].ToString());
     }
+
+    [Fact]
+    public void OnlyACorruptDatabaseFileIsDeleted()
+    {
+        Dialogs.Reset();
+        Activation.CreateTable();
+        Activation.SaveStatic(123, "456789", "2026-12-01", "10:00");
+        // A malformed expression is a fault of the query, not of the file.
+        Assert.Equal(0, new SqlConnection("Reports").Sql_datagrid("Select json('{')").Rows.Count);
+        Assert.Equal(1, Activation.Get_TableView().Rows.Count);
+
+        byte[] data = File.ReadAllBytes(PathOf("Reports"));
+        data[Encoding.GetEncoding(28591).GetString(data).IndexOf("CREATE TABLE")] = (byte)'X';
+        File.WriteAllBytes(PathOf("Reports"), data);
+        Assert.Equal(0, Activation.Get_TableView().Rows.Count);
+        Assert.False(File.Exists(PathOf("Reports")));
+    }
 }
