@@ -2,12 +2,22 @@ using System;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Data;
+using System.Security.Cryptography;
 
 class Users
 {
     private static String Escape(String value)
     {
         return value == null ? null : value.Replace("'", "''");
+    }
+
+    // The password is kept only as a salted PBKDF2 hash, "salt:hash" in Base64.
+    private static String Hash(String pass)
+    {
+        byte[] salt = new byte[16];
+        using (RandomNumberGenerator rng = RandomNumberGenerator.Create()) rng.GetBytes(salt);
+        using (Rfc2898DeriveBytes kdf = new Rfc2898DeriveBytes(pass ?? "", salt, 10000, HashAlgorithmName.SHA256))
+            return Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(kdf.GetBytes(32));
     }
 
     public static void SaveStatic(String name, String pass)
@@ -17,7 +27,7 @@ class Users
             + "U_Name"
             + "," + "U_Pass) Values("
             + "'" + Escape(name) + "'"
-            + "," + "'" + Escape(pass) + "'" + "); Select last_insert_rowid()");
+            + "," + "'" + Escape(Hash(pass)) + "'" + "); Select last_insert_rowid()");
 
     }
 
@@ -28,7 +38,7 @@ class Users
             + "U_Name"
             + "," + "U_Pass) Values("
             + "'" + Escape(name) + "'"
-            + "," + "'" + Escape(pass) + "'" + "); Select last_insert_rowid()");
+            + "," + "'" + Escape(Hash(pass)) + "'" + "); Select last_insert_rowid()");
 
         if(RowID.ToString().Contains("Fail"))
         {
@@ -43,16 +53,16 @@ class Users
         //Create a table
         SqlConnection g = new SqlConnection("Shiftdata");
         g.Sql_command("CREATE TABLE if not exists Users(" +
-                "U_Id INT," +
+                "U_Id INTEGER," +
                 "U_Name TEXT NOT NULL," +
                 "U_Pass TEXT NOT NULL," +
-                "PRIMARY KEY (Pass_Id))");
+                "PRIMARY KEY (U_Id))");
     }
 
     public static void Delete(int id)
     {
         SqlConnection g = new SqlConnection("Shiftdata");
-        g.Sql_command("DELETE FROM Users WHERE Pass_Id = " + id);
+        g.Sql_command("DELETE FROM Users WHERE U_Id = " + id);
     }
     public static void Exist(String name)
     {

@@ -93,4 +93,18 @@ public class SqlLayerTests : DataFolder
         Assert.Equal(0, Activation.Get_TableView().Rows.Count);
         Assert.False(File.Exists(PathOf("Reports")));
     }
+
+    [Fact]
+    public void UsersAreKeptWithoutTheirPasswordAndDeletedById()
+    {
+        Dialogs.Reset();
+        Users.CreateTable();
+        Users.SaveStatic("clerk", "pw1");
+        string id = Users.Save_StaticGETID("boss", "pw2");
+        DataTable table = Users.Get_TableView();
+        Assert.Equal(new[] { "clerk", "boss" }, table.Rows.Cast<DataRow>().Select(r => r["Name"].ToString()));
+        Assert.NotEqual("pw2", table.Rows[1]["Pass"].ToString());
+        Users.Delete(Convert.ToInt32(id));
+        Assert.Equal("clerk", Users.Get_TableView().Rows.Cast<DataRow>().Single()["Name"].ToString());
+    }
 }
