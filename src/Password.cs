@@ -125,10 +125,10 @@ class Password
 
     public static void CreateTable()
     {
-        // Pass_Id is declared INT, not INTEGER, so it is not the SQLite rowid alias; the id
-        // returned by last_insert_rowid() is the rowid and need not equal Pass_Id.
+        // Pass_Id INTEGER PRIMARY KEY is the SQLite rowid alias, so last_insert_rowid() returns
+        // Pass_Id.
         string starttable = "CREATE TABLE if not exists Password("
-                                + "Pass_Id INT,"
+                                + "Pass_Id INTEGER,"
                                 + "Pass_Name TEXT NOT NULL,"
                                 + "Pass_Allow TEXT NOT NULL,"
                                 + "PRIMARY KEY (Pass_Id))";

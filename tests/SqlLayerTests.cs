@@ -107,4 +107,18 @@ public class SqlLayerTests : DataFolder
         Users.Delete(Convert.ToInt32(id));
         Assert.Equal("clerk", Users.Get_TableView().Rows.Cast<DataRow>().Single()["Name"].ToString());
     }
+
+    [Fact]
+    public void RightsAreUpdatedAndDeletedByTheirSavedId()
+    {
+        Dialogs.Reset();
+        Password.CreateTable();
+        Password.SaveStatic("clerk", "Edit boxes");
+        string id = Password.Save_StaticGETID("helper", "Edit boxes");
+        new Password(Convert.ToInt32(id), "helper", "Update Inventory").Update();
+        Assert.True(Password.Exist("helper", "Update Inventory"));
+        Password.Delete(Convert.ToInt32(id));
+        Assert.False(Password.Exist("helper", "Update Inventory"));
+        Assert.True(Password.Exist("clerk", "Edit boxes"));
+    }
 }
