@@ -110,7 +110,7 @@ public static void Re_UpdateReport(double total,double rate,int id)
 {
  if(id >= 0 && total >= 0 && rate >= 0)
  {
-    using(SqlConnection con = new SqlConnection("Reports")) con.Sql_command("UPDATE Reports SET Rp_ScratchSale = "+total+",Rp_Profit = "+rate+" Where Rp_Id = "+id);
+    using(SqlConnection con = new SqlConnection("Reports")) con.Sql_command("UPDATE Reports SET Rp_ScratchSale = "+total.ToString(CultureInfo.InvariantCulture)+",Rp_Profit = "+rate.ToString(CultureInfo.InvariantCulture)+" Where Rp_Id = "+id);
  }
 }
 

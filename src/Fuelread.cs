@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Globalization;
 
 /// <summary>
 /// One fuel reading in the Fuelread table. FLID is stored in Fr_FLID and is the value Exist
@@ -55,10 +56,9 @@ internal class Fuelread
     {
         SqlConnection PS = new SqlConnection("Reports");
         String q = @"'", c = @",";//q for single qoat
-        // The numbers are concatenated without quotes, so each must format as a valid SQL number.
-        // Doubles are formatted by the current culture, so a decimal comma, as in 1,5, would split
-        // into two values and break the column count.
-        PS.Sql_calculate(@"INSERT INTO Fuelread(Fr_FLID,Fr_RpID,Fr_User,Fr_Volume,Fr_Price,Fr_Date,Fr_Time) Values(" + FLID + c + RPID + c + USER + c + VOLUME + c + PRICE + c + q + Escape(DATE) + q + c + q + Escape(TIME) + q +"); Select last_insert_rowid()");
+        // The numbers are concatenated without quotes, so each must format as a valid SQL number;
+        // the doubles are written in the invariant culture, as in 1.5.
+        PS.Sql_calculate(@"INSERT INTO Fuelread(Fr_FLID,Fr_RpID,Fr_User,Fr_Volume,Fr_Price,Fr_Date,Fr_Time) Values(" + FLID + c + RPID + c + USER + c + VOLUME.ToString(CultureInfo.InvariantCulture) + c + PRICE.ToString(CultureInfo.InvariantCulture) + c + q + Escape(DATE) + q + c + q + Escape(TIME) + q +"); Select last_insert_rowid()");
     }
 
     public String Save_GETID()
@@ -67,7 +67,7 @@ internal class Fuelread
         String q = @"'", c = @",";//q for single qoat
         // The insert and last_insert_rowid() run as one batch, so the id returned is the new
         // Fr_Id, or "Fail" when the result text contains "Fail".
-        Object obj = PS.Sql_calculate2(@"INSERT INTO Fuelread(Fr_FLID,Fr_RpID,Fr_User,Fr_Volume,Fr_Price,Fr_Date,Fr_Time) Values(" + FLID + c + RPID + c + USER + c + VOLUME + c + PRICE + c + q + Escape(DATE) + q + c + q + Escape(TIME) + q + "); Select last_insert_rowid()");
+        Object obj = PS.Sql_calculate2(@"INSERT INTO Fuelread(Fr_FLID,Fr_RpID,Fr_User,Fr_Volume,Fr_Price,Fr_Date,Fr_Time) Values(" + FLID + c + RPID + c + USER + c + VOLUME.ToString(CultureInfo.InvariantCulture) + c + PRICE.ToString(CultureInfo.InvariantCulture) + c + q + Escape(DATE) + q + c + q + Escape(TIME) + q + "); Select last_insert_rowid()");
         if (obj.ToString().Contains("Fail"))
         {
             obj = "Fail";
@@ -83,14 +83,14 @@ internal class Fuelread
     {
         SqlConnection PS = new SqlConnection("Reports");
         String q = @"'", c = @",";//q for single qoat
-        PS.Sql_calculate(@"INSERT INTO Fuelread(Fr_FLID,Fr_RpID,Fr_User,Fr_Volume,Fr_Price,Fr_Date,Fr_Time) Values(" + flid + c + rpid + c + user + c + volume + c + price + c +q+ Escape(date) +q+ c +q+ Escape(time) + q + "); Select last_insert_rowid()");
+        PS.Sql_calculate(@"INSERT INTO Fuelread(Fr_FLID,Fr_RpID,Fr_User,Fr_Volume,Fr_Price,Fr_Date,Fr_Time) Values(" + flid + c + rpid + c + user + c + volume.ToString(CultureInfo.InvariantCulture) + c + price.ToString(CultureInfo.InvariantCulture) + c +q+ Escape(date) +q+ c +q+ Escape(time) + q + "); Select last_insert_rowid()");
     }
 
     public static String Save_StaticGETID(Int32 flid, Int32 rpid, Int32 user, Double volume, Double price, String date, String time)
     {
         SqlConnection PS = new SqlConnection("Reports");
         String q = @"'", c = @",";//q for single qoat
-        Object obj = PS.Sql_calculate2(@"INSERT INTO Fuelread(Fr_FLID,Fr_RpID,Fr_User,Fr_Volume,Fr_Price,Fr_Date,Fr_Time) Values(" + flid + c + rpid + c + user + c + volume + c + price + c + q + Escape(date) + q + c + q + Escape(time) + q + "); Select last_insert_rowid()");
+        Object obj = PS.Sql_calculate2(@"INSERT INTO Fuelread(Fr_FLID,Fr_RpID,Fr_User,Fr_Volume,Fr_Price,Fr_Date,Fr_Time) Values(" + flid + c + rpid + c + user + c + volume.ToString(CultureInfo.InvariantCulture) + c + price.ToString(CultureInfo.InvariantCulture) + c + q + Escape(date) + q + c + q + Escape(time) + q + "); Select last_insert_rowid()");
         if (obj.ToString().Contains("Fail"))
         {
             obj = "Fail";
@@ -108,8 +108,8 @@ internal class Fuelread
                            "Fr_FLID = " + FLID + c+
                            "Fr_RpID = " + RPID + c+
                            "Fr_User = " + USER + c +
-                           "Fr_Volume = " + VOLUME + c +
-                           "Fr_Price = " + PRICE + c +
+                           "Fr_Volume = " + VOLUME.ToString(CultureInfo.InvariantCulture) + c +
+                           "Fr_Price = " + PRICE.ToString(CultureInfo.InvariantCulture) + c +
                            "Fr_Date = " + q +  Escape(DATE) + q + c +
                            "Fr_Time = " + q + Escape(TIME) + q + 
                          " WHERE Fr_Id = " + ID);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Data.SqlClient;
 
 //
@@ -39,7 +40,7 @@ szSql += "'" + SqlText(tnum) + "',";
 szSql += tprice + ",";
 szSql += "'" + SqlText(tname) + "',";
 szSql += tvalue + ",";
-szSql += trate + ",";
+szSql += trate.ToString(CultureInfo.InvariantCulture) + ",";
 szSql += tavi + "); Select last_insert_rowid()";
 
  SqlConnection con = new SqlConnection("database");
@@ -68,7 +69,7 @@ szSql += "'" + SqlText(tnum) + "',";
 szSql += tprice + ",";
 szSql += "'" + SqlText(tname) + "',";
 szSql += tvalue + ",";
-szSql += trate + ",";
+szSql += trate.ToString(CultureInfo.InvariantCulture) + ",";
 szSql += tavi + "); Select last_insert_rowid()";
 
  SqlConnection con = new SqlConnection("database");

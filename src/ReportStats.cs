@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Data;
+using System.Globalization;
 
 /// <summary>
 /// One row of ReportStats in the "Reports" database: totals recorded for a report, linked later
@@ -69,11 +70,11 @@ class ReportStats
                                     + "Rpst_fixedTotal" + ") "
                                     + "Values(" + STARTCOUNT + seperator
                                     + ENDCOUNT + seperator
-                                    + ACTIVEVALUE + seperator
+                                    + ACTIVEVALUE.ToString(CultureInfo.InvariantCulture) + seperator
                                     + INACTIVE + seperator
                                     + QR + SqlText(BADPOS) + QR + seperator
                                     + INVENTCOUNT + seperator
-                                    + FIXEDTOTAL + "); Select last_insert_rowid()";
+                                    + FIXEDTOTAL.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()";
 
         using (SqlConnection Junk = new SqlConnection("Reports"))
         {
@@ -99,11 +100,11 @@ class ReportStats
                                     + "Rpst_fixedTotal" + ") "
                                     + "Values(" + STARTCOUNT + seperator
                                     + ENDCOUNT + seperator
-                                    + ACTIVEVALUE + seperator
+                                    + ACTIVEVALUE.ToString(CultureInfo.InvariantCulture) + seperator
                                     + INACTIVE + seperator
                                     + QR + SqlText(BADPOS) + QR + seperator
                                     + INVENTCOUNT + seperator
-                                    + FIXEDTOTAL + "); Select last_insert_rowid()";
+                                    + FIXEDTOTAL.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()";
         SqlConnection Junk = new SqlConnection("Reports");
         object RESULT = Junk.Sql_calculate2(inputcommand);
 
@@ -135,11 +136,11 @@ class ReportStats
                                     + "Rpst_fixedTotal" + ") "
                                     + "Values(" + startcount + seperator
                                     + endcount + seperator
-                                    + activevalue + seperator
+                                    + activevalue.ToString(CultureInfo.InvariantCulture) + seperator
                                     + inactive + seperator
                                     + QR + SqlText(badpos) + QR + seperator
                                     + inventcount + seperator
-                                    + fixedtotal + "); Select last_insert_rowid()";
+                                    + fixedtotal.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()";
 
         using (SqlConnection Junk = new SqlConnection("Reports"))
         {
@@ -165,11 +166,11 @@ class ReportStats
                                     + "Rpst_fixedTotal" + ") "
                                     + "Values(" + startcount + seperator
                                     + endcount + seperator
-                                    + activevalue + seperator
+                                    + activevalue.ToString(CultureInfo.InvariantCulture) + seperator
                                     + inactive + seperator
                                     + QR + SqlText(badpos) + QR + seperator
                                     + inventcount + seperator
-                                    + fixedtotal + "); Select last_insert_rowid()";
+                                    + fixedtotal.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()";
         SqlConnection Junk = new SqlConnection("Reports");
         object RESULT = Junk.Sql_calculate2(inputcommand);
 
@@ -192,11 +193,11 @@ class ReportStats
                                 + "Rpst_rpid = " + RPID + seperator
                                 + "Rpst_startcount = " + STARTCOUNT + seperator
                                 + "Rpst_endcount = " + ENDCOUNT + seperator
-                                + "Rpst_activevalue = " + ACTIVEVALUE + seperator
+                                + "Rpst_activevalue = " + ACTIVEVALUE.ToString(CultureInfo.InvariantCulture) + seperator
                                 + "Rpst_inactive = " + INACTIVE + seperator
                                 + "Rpst_badpos = " + QR + SqlText(BADPOS) + QR + seperator
                                 + "Rpst_inventcount = " + INVENTCOUNT + seperator
-                                + "Rpst_fixedTotal = " + FIXEDTOTAL
+                                + "Rpst_fixedTotal = " + FIXEDTOTAL.ToString(CultureInfo.InvariantCulture)
                                 + " WHERE Rpst_Id = " + ID;
 
         using (SqlConnection Junk = new SqlConnection("Reports"))

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
+using System.Globalization;
 
 /// <summary>
 /// One scratch pack reading for a box, linked to a report by Rtda_ReportID once AssignReport runs.
@@ -75,7 +76,7 @@ public class Reportdata // SQLITE
         // Rtda_ReportID is not inserted, so the new row stays NULL until AssignReport or
         // ErrorDelete acts on it.
         md.Sql_calculate("INSERT INTO Reportdata(Rtda_BoxNumber,Rtda_PackID,Rtda_PackNumber,Rtda_Name,Rtda_Price,Rtda_Open,Rtda_Close,Rtda_Total,Rtda_value,Rtda_rate,Rtda_Type) Values(" + BOXNUMBER + comma + PACKID + comma + apos + Escape(PACKNUMBER) + "'," +
-            apos + Escape(NAME) + apos + comma + PRICE + comma + OPEN + comma + CLOSE + comma + TOTAL + comma + VALUE + comma + RATE + comma + RTYPE + "); Select last_insert_rowid()");
+            apos + Escape(NAME) + apos + comma + PRICE.ToString(CultureInfo.InvariantCulture) + comma + OPEN + comma + CLOSE + comma + TOTAL.ToString(CultureInfo.InvariantCulture) + comma + VALUE + comma + RATE.ToString(CultureInfo.InvariantCulture) + comma + RTYPE + "); Select last_insert_rowid()");
     }
     public string Save_GETID()
     {
@@ -83,7 +84,7 @@ public class Reportdata // SQLITE
         string comma = ",";
         string apos = "'";
         object returnvalue=md.Sql_calculate2("INSERT INTO Reportdata(Rtda_BoxNumber,Rtda_PackID,Rtda_PackNumber,Rtda_Name,Rtda_Price,Rtda_Open,Rtda_Close,Rtda_Total,Rtda_Value,Rtda_Rate,Rtda_Type) Values(" + BOXNUMBER + comma + PACKID + comma + apos + Escape(PACKNUMBER) + "'," +
-            apos + Escape(NAME) + apos + comma + PRICE + comma + OPEN + comma + CLOSE + comma + TOTAL + comma + VALUE + comma + RATE + comma + RTYPE + "); Select last_insert_rowid()");
+            apos + Escape(NAME) + apos + comma + PRICE.ToString(CultureInfo.InvariantCulture) + comma + OPEN + comma + CLOSE + comma + TOTAL.ToString(CultureInfo.InvariantCulture) + comma + VALUE + comma + RATE.ToString(CultureInfo.InvariantCulture) + comma + RTYPE + "); Select last_insert_rowid()");
         if (returnvalue.ToString().Contains("Fail"))
         {
             returnvalue = "Fail";
@@ -109,7 +110,7 @@ public class Reportdata // SQLITE
         string comma = ",";
         string apos = "'";
         md.Sql_calculate("INSERT INTO Reportdata(Rtda_BoxNumber,Rtda_PackID,Rtda_PackNumber,Rtda_Name,Rtda_Price,Rtda_Open,Rtda_Close,Rtda_Total,Rtda_Value,Rtda_Rate,Rtda_Type) Values(" + boxnumber + comma + packid + comma + apos + Escape(packnumber) + "'," +
-            apos + Escape(name) + apos + comma + price + comma + open + comma + close + comma + total + comma + value + comma + rate + comma + rtype + "); Select last_insert_rowid()");
+            apos + Escape(name) + apos + comma + price.ToString(CultureInfo.InvariantCulture) + comma + open + comma + close + comma + total.ToString(CultureInfo.InvariantCulture) + comma + value + comma + rate.ToString(CultureInfo.InvariantCulture) + comma + rtype + "); Select last_insert_rowid()");
     }
     public static string Save_StaticGETID(int boxnumber, int packid, string packnumber, string name, double price, int open, int close, double total, int value, double rate, int rtype)
     {
@@ -118,7 +119,7 @@ public class Reportdata // SQLITE
             string comma = ",";
             string apos = "'";
             object returnvalue=md.Sql_calculate2("INSERT INTO Reportdata(Rtda_BoxNumber,Rtda_PackID,Rtda_PackNumber,Rtda_Name,Rtda_Price,Rtda_Open,Rtda_Close,Rtda_Total,Rtda_value,Rtda_rate,Rtda_Type) Values(" + boxnumber + comma + packid + comma + apos + Escape(packnumber) + "'," +
-            apos + Escape(name) + apos + comma + price + comma + open + comma + close + comma + total + comma + value + comma + rate + comma + rtype + "); Select last_insert_rowid()");
+            apos + Escape(name) + apos + comma + price.ToString(CultureInfo.InvariantCulture) + comma + open + comma + close + comma + total.ToString(CultureInfo.InvariantCulture) + comma + value + comma + rate.ToString(CultureInfo.InvariantCulture) + comma + rtype + "); Select last_insert_rowid()");
             if (returnvalue.ToString().Contains("Fail"))
             {
                 returnvalue = "Fail";
@@ -139,12 +140,12 @@ public class Reportdata // SQLITE
              "Rtda_PackID = " + PACKID + comma +
              "Rtda_PackNumber = " + "'" + Escape(PACKNUMBER) + "'," +
              "Rtda_Name = " + apos + Escape(NAME) + apos + comma +
-             "Rtda_Price = " + PRICE + comma +
+             "Rtda_Price = " + PRICE.ToString(CultureInfo.InvariantCulture) + comma +
              "Rtda_Open = " + OPEN + comma +
              "Rtda_Close = " + CLOSE + comma +
-             "Rtda_Total = " + TOTAL + comma +
+             "Rtda_Total = " + TOTAL.ToString(CultureInfo.InvariantCulture) + comma +
              "Rtda_Value = " + VALUE + comma +
-             "Rtda_Rate = " + RATE + comma +
+             "Rtda_Rate = " + RATE.ToString(CultureInfo.InvariantCulture) + comma +
              "Rtda_Type = " + RTYPE + " WHERE Rtda_Id = " + Id);
         }
     }
@@ -322,7 +323,7 @@ public class Reportdata // SQLITE
         // Appends one INSERT ending in "; " so several statements can be joined and run together
         // by SaveStatic().
         Reportdata.sqlText = Reportdata.sqlText + "INSERT INTO Reportdata(Rtda_BoxNumber,Rtda_PackID,Rtda_PackNumber,Rtda_Name,Rtda_Price,Rtda_Open,Rtda_Close,Rtda_Total,Rtda_Value,Rtda_Rate,Rtda_Type) Values (" + boxnumber + comma + packid + comma + apos + Escape(packnumber) + "'," +
-            apos + Escape(name) + apos + comma + price + comma + open + comma + close + comma + total + comma + value + comma + rate + comma + rtype + "); ";
+            apos + Escape(name) + apos + comma + price.ToString(CultureInfo.InvariantCulture) + comma + open + comma + close + comma + total.ToString(CultureInfo.InvariantCulture) + comma + value + comma + rate.ToString(CultureInfo.InvariantCulture) + comma + rtype + "); ";
     }
     public static void resetText()
     {

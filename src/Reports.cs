@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Data;
+using System.Globalization;
 
 /// <summary>
 /// One row of the Reports table: a daily sales report with its online and scratch figures, cash,
@@ -78,11 +79,10 @@ public class Reports
         string comma = "'" + ",";
         string apos = "'";
         string coma = ",";
-        // The numbers are concatenated with the current culture's formatting, so the SQL text
-        // depends on the decimal separator of the machine. RPID and TRANS are not inserted, so new
-        // rows start with Rp_rpid and Rp_Trans as NULL.
-        md.Sql_calculate("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(DATE) + apos + coma + apos + Escape(TIME) + apos + coma + apos + Escape(USER) + comma + apos + Escape(TYPE) + apos + coma + ONLINESALE + coma +
-        SCRATCHSALE + coma + ONLINECASH + coma + SCRATCHCASH + coma + PROFIT + coma + apos + Escape(IMAGE) + comma + ACTUAL + "); Select last_insert_rowid()");
+        // The numbers are written in the invariant culture, with '.' as the decimal separator.
+        // RPID and TRANS are not inserted, so new rows start with Rp_rpid and Rp_Trans as NULL.
+        md.Sql_calculate("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(DATE) + apos + coma + apos + Escape(TIME) + apos + coma + apos + Escape(USER) + comma + apos + Escape(TYPE) + apos + coma + ONLINESALE.ToString(CultureInfo.InvariantCulture) + coma +
+        SCRATCHSALE.ToString(CultureInfo.InvariantCulture) + coma + ONLINECASH.ToString(CultureInfo.InvariantCulture) + coma + SCRATCHCASH.ToString(CultureInfo.InvariantCulture) + coma + PROFIT.ToString(CultureInfo.InvariantCulture) + coma + apos + Escape(IMAGE) + comma + ACTUAL.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()");
     }
     /// <summary>
     /// Inserts the current object and returns the new row id as text, or "Fail" when the result
@@ -94,8 +94,8 @@ public class Reports
         string comma = "'" + ",";
         string apos = "'";
         string coma = ",";
-        object returnvalue=md.Sql_calculate2("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(DATE) + apos + coma + apos + Escape(TIME) + apos + coma + apos + Escape(USER) + comma + apos + Escape(TYPE) + apos + coma + ONLINESALE + coma +
-        SCRATCHSALE + coma + ONLINECASH + coma + SCRATCHCASH + coma + PROFIT + coma + apos + Escape(IMAGE) + comma + ACTUAL + "); Select last_insert_rowid()");
+        object returnvalue=md.Sql_calculate2("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(DATE) + apos + coma + apos + Escape(TIME) + apos + coma + apos + Escape(USER) + comma + apos + Escape(TYPE) + apos + coma + ONLINESALE.ToString(CultureInfo.InvariantCulture) + coma +
+        SCRATCHSALE.ToString(CultureInfo.InvariantCulture) + coma + ONLINECASH.ToString(CultureInfo.InvariantCulture) + coma + SCRATCHCASH.ToString(CultureInfo.InvariantCulture) + coma + PROFIT.ToString(CultureInfo.InvariantCulture) + coma + apos + Escape(IMAGE) + comma + ACTUAL.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()");
         // Any result whose text contains "Fail" is collapsed to exactly "Fail", so callers can
         // compare against one fixed value.
         if (returnvalue.ToString().Contains("Fail"))
@@ -112,7 +112,7 @@ public class Reports
         string apos = "'";
         string coma = ",";
         md.Sql_calculate("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(date) + apos + coma + apos + Escape(time) + apos + coma + apos + Escape(user) + comma + apos +
-            Escape(type) + apos + coma + onlinesale + coma + scratchsale + coma + onlinecash + coma + scratchcash + coma + profit + coma + apos + Escape(image) + comma + actual + "); Select last_insert_rowid()");
+            Escape(type) + apos + coma + onlinesale.ToString(CultureInfo.InvariantCulture) + coma + scratchsale.ToString(CultureInfo.InvariantCulture) + coma + onlinecash.ToString(CultureInfo.InvariantCulture) + coma + scratchcash.ToString(CultureInfo.InvariantCulture) + coma + profit.ToString(CultureInfo.InvariantCulture) + coma + apos + Escape(image) + comma + actual.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()");
     }
     /// <summary>
     /// Same insert as Save_GETID but from arguments; the result is a row id string or "Fail".
@@ -125,7 +125,7 @@ public class Reports
         string apos = "'";
         string coma = ",";
         object returnvalue=md.Sql_calculate2("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(date) + apos + coma + apos + Escape(time) + apos + coma + apos + Escape(user) + comma + apos +
-            Escape(type) + apos + coma + onlinesale + coma + scratchsale + coma + onlinecash + coma + scratchcash + coma + profit + coma + apos + Escape(image) + comma + actual + "); Select last_insert_rowid()");
+            Escape(type) + apos + coma + onlinesale.ToString(CultureInfo.InvariantCulture) + coma + scratchsale.ToString(CultureInfo.InvariantCulture) + coma + onlinecash.ToString(CultureInfo.InvariantCulture) + coma + scratchcash.ToString(CultureInfo.InvariantCulture) + coma + profit.ToString(CultureInfo.InvariantCulture) + coma + apos + Escape(image) + comma + actual.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()");
         if (returnvalue.ToString().Contains("Fail"))
         {
             returnvalue = "Fail";
@@ -145,14 +145,14 @@ public class Reports
          "Rp_Time = " + apos + Escape(TIME) + apos + comma +
          "Rp_User = " + apos + Escape(USER) + "'," +
          "Rp_Type = " + apos + Escape(TYPE) + apos + comma +
-         "Rp_OnlineSale = " + ONLINESALE + comma +
-         "Rp_ScratchSale = " + SCRATCHSALE + comma +
-         "Rp_OnlineCash = " + ONLINECASH + comma +
-         "Rp_ScratchCash = " + SCRATCHCASH + comma +
-         "Rp_Profit = " + PROFIT + comma +
+         "Rp_OnlineSale = " + ONLINESALE.ToString(CultureInfo.InvariantCulture) + comma +
+         "Rp_ScratchSale = " + SCRATCHSALE.ToString(CultureInfo.InvariantCulture) + comma +
+         "Rp_OnlineCash = " + ONLINECASH.ToString(CultureInfo.InvariantCulture) + comma +
+         "Rp_ScratchCash = " + SCRATCHCASH.ToString(CultureInfo.InvariantCulture) + comma +
+         "Rp_Profit = " + PROFIT.ToString(CultureInfo.InvariantCulture) + comma +
          "Rp_Image = " + apos + Escape(IMAGE) + apos + comma +
          "Rp_Trans = " + TRANS + comma +
-         "Rp_Actual = " + ACTUAL +
+         "Rp_Actual = " + ACTUAL.ToString(CultureInfo.InvariantCulture) +
          " WHERE Rp_Id = " + Id);
     }
     //---------------------------------------------------

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Data.SqlClient;
 
 //
@@ -74,7 +75,7 @@ szSql += NUM + ",";
 szSql += PRICE + ",";
 szSql += "'" + SqlText(NAME) + "',";
 szSql += VALUE + ",";
-szSql += RATE + "); Select last_insert_rowid()";
+szSql += RATE.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()";
 
  SqlConnection con = new SqlConnection("Reports");
  con.Sql_calculate(szSql);
@@ -101,7 +102,7 @@ szSql += NUM + ",";
 szSql += PRICE + ",";
 szSql += "'" + SqlText(NAME) + "',";
 szSql += VALUE + ",";
-szSql += RATE + "); Select last_insert_rowid()";
+szSql += RATE.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()";
 
  SqlConnection con = new SqlConnection("Reports");
  Object temp = con.Sql_calculate2(szSql);
@@ -133,7 +134,7 @@ szSql += num + ",";
 szSql += price + ",";
 szSql += "'" + SqlText(name) + "',";
 szSql += value + ",";
-szSql += rate + "); Select last_insert_rowid()";
+szSql += rate.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()";
 
  SqlConnection con = new SqlConnection("Reports");
  con.Sql_calculate(szSql);
@@ -158,7 +159,7 @@ szSql += num + ",";
 szSql += price + ",";
 szSql += "'" + SqlText(name) + "',";
 szSql += value + ",";
-szSql += rate + "); Select last_insert_rowid()";
+szSql += rate.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()";
 
  SqlConnection con = new SqlConnection("Reports");
 Object temp =  con.Sql_calculate2(szSql);
@@ -187,7 +188,7 @@ szSql="UPDATE TicketDatabase " +
  "Td_price = " + PRICE + "," +
  "Td_name = '" + SqlText(NAME) + "'," +
  "Td_value = " + VALUE + "," +
- "Td_rate = " + RATE +
+ "Td_rate = " + RATE.ToString(CultureInfo.InvariantCulture) +
  " WHERE Td_Id = " + ID + "";
 
  SqlConnection con = new SqlConnection("Reports");

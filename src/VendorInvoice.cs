@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 /// <summary>
@@ -60,10 +61,9 @@ public class VendorInvoice
         String comma = ",";
         String quotation = "'";
 
-        // Total is concatenated with the current culture's number format, so a comma decimal
-        // separator would add an extra value to the VALUES list.
+        // Total is written in the invariant culture, with '.' as the decimal separator.
         con.Sql_calculate("INSERT INTO VendorInvoice(VdrIn_VdrID,VdrIn_Invoice,Vdrln_Total,VdrIn_Payment,Vdrln_Check,Vdrln_User,Vdrln_RtID) " +
-        "Values(" + this.VDRID + comma + quotation + Escape(this.INVOICE) + quotation + comma + this.TOTAL + comma + quotation + Escape(this.PAYMENT) + quotation + comma + quotation + Escape(this.CHECK) + quotation + comma + quotation + Escape(this.USER) + quotation + comma + this.RTID + "); Select last_insert_rowid()");
+        "Values(" + this.VDRID + comma + quotation + Escape(this.INVOICE) + quotation + comma + this.TOTAL.ToString(CultureInfo.InvariantCulture) + comma + quotation + Escape(this.PAYMENT) + quotation + comma + quotation + Escape(this.CHECK) + quotation + comma + quotation + Escape(this.USER) + quotation + comma + this.RTID + "); Select last_insert_rowid()");
         
     }
 
@@ -77,7 +77,7 @@ public class VendorInvoice
         // The insert and last_insert_rowid run as one batch on the same connection, so the
         // returned number is the row just added.
         Object id = con.Sql_calculate2("INSERT INTO VendorInvoice(VdrIn_VdrID,VdrIn_Invoice,Vdrln_Total,VdrIn_Payment,Vdrln_Check,Vdrln_User,Vdrln_RtID) " +
-        "Values(" + this.VDRID + comma + quotation + Escape(this.INVOICE) + quotation + comma + this.TOTAL + comma + quotation + Escape(this.PAYMENT) + quotation + comma + quotation + Escape(this.CHECK) + quotation + comma + quotation + Escape(this.USER) + quotation + comma + this.RTID + "); Select last_insert_rowid()");
+        "Values(" + this.VDRID + comma + quotation + Escape(this.INVOICE) + quotation + comma + this.TOTAL.ToString(CultureInfo.InvariantCulture) + comma + quotation + Escape(this.PAYMENT) + quotation + comma + quotation + Escape(this.CHECK) + quotation + comma + quotation + Escape(this.USER) + quotation + comma + this.RTID + "); Select last_insert_rowid()");
 
         // Any result whose text contains "Fail" is reduced to exactly "Fail", so callers need to
         // check for that one string.
@@ -97,7 +97,7 @@ public class VendorInvoice
         String quotation = "'";
 
         con.Sql_calculate("INSERT INTO VendorInvoice(VdrIn_VdrID,VdrIn_Invoice,Vdrln_Total,VdrIn_Payment,Vdrln_Check,Vdrln_User,Vdrln_RtID) " +
-        "Values(" + vdrid + comma + quotation + Escape(invoice) + quotation + comma + total + comma + quotation + Escape(payment) + quotation + comma + quotation + Escape(check) + quotation + comma + quotation + Escape(user) + quotation + comma + rtid + "); Select last_insert_rowid()");
+        "Values(" + vdrid + comma + quotation + Escape(invoice) + quotation + comma + total.ToString(CultureInfo.InvariantCulture) + comma + quotation + Escape(payment) + quotation + comma + quotation + Escape(check) + quotation + comma + quotation + Escape(user) + quotation + comma + rtid + "); Select last_insert_rowid()");
 
     }
 
@@ -110,7 +110,7 @@ public class VendorInvoice
 
         // Same as Save_GETID but takes the values directly, so no instance is needed.
         Object id = con.Sql_calculate2("INSERT INTO VendorInvoice(VdrIn_VdrID,VdrIn_Invoice,Vdrln_Total,VdrIn_Payment,Vdrln_Check,Vdrln_User,Vdrln_RtID) " +
-        "Values(" + vdrid + comma + quotation + Escape(invoice) + quotation + comma + total + comma + quotation + Escape(payment) + quotation + comma + quotation + Escape(check) + quotation + comma + quotation + Escape(user) + quotation + comma + rtid + "); Select last_insert_rowid()");
+        "Values(" + vdrid + comma + quotation + Escape(invoice) + quotation + comma + total.ToString(CultureInfo.InvariantCulture) + comma + quotation + Escape(payment) + quotation + comma + quotation + Escape(check) + quotation + comma + quotation + Escape(user) + quotation + comma + rtid + "); Select last_insert_rowid()");
 
         if (id.ToString().Contains("Fail") == true)
         {
@@ -134,7 +134,7 @@ public class VendorInvoice
         con.Sql_command("UPDATE VendorInvoice " +
         " SET " + "VdrIn_VdrID = " + VDRID + comma +
         "VdrIn_Invoice = " + quotation + Escape(INVOICE) + quotation + comma +
-        "Vdrln_Total = " + TOTAL + comma +
+        "Vdrln_Total = " + TOTAL.ToString(CultureInfo.InvariantCulture) + comma +
         "VdrIn_Payment = " + quotation + Escape(PAYMENT) + quotation + comma +
         "Vdrln_Check = " + quotation + Escape(CHECK) + quotation + comma +
         "Vdrln_User = " + quotation + Escape(USER) + quotation + comma +
@@ -183,7 +183,7 @@ public class VendorInvoice
 
         // Column aliases set the grid headers; callers read columns by these names.
         return con.Sql_datagrid("Select VdrIn_Id AS Id," + "VdrIn_VdrID AS VdrID," + "VdrIn_Invoice AS Invoice," + "Vdrln_Total AS Total," + "VdrIn_Payment AS Payment," +
-        "Vdrln_Check AS Check," + "Vdrln_User AS User," + "Vdrln_RtID AS RtID From VendorInvoice");
+        "Vdrln_Check AS \"Check\"," + "Vdrln_User AS User," + "Vdrln_RtID AS RtID From VendorInvoice");
     }
 
 
