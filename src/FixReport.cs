@@ -281,6 +281,7 @@ public static void CorrectPosition(int CorrectPos,Object packID,Object packnumbe
   else
   {
     if (con!=null) con.Dispose();
+    return;
   }
   // Sales and profit for the whole report are recalculated from all of its rows.
   Re_UpdateReport(Get_Total(System.Convert.ToInt32(db_packID)),Get_Profit(System.Convert.ToInt32(db_packID)),System.Convert.ToInt32(db_packID));

@@ -123,18 +123,18 @@ szSql="DELETE FROM L_InventoryData" +
  con.Sql_command(szSql);
 }
 
-public static void Exist(int gid)
+public static bool Exist(int gid)
 {
 // Execute DB Query
 
 string szSql;
 
-// The query runs as a command and nothing is returned to the caller.
+// True when a row of the group exists; a failed query reads as none.
 szSql="Select IN_ID AS ID From L_InventoryData" +
 " WHERE IN_GID = " + gid + "";
 
  SqlConnection con = new SqlConnection("database");
- con.Sql_command(szSql);
+ return con.Sql_calculate(szSql).Length > 0;
 }
 
 
