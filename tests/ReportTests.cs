@@ -332,4 +332,23 @@ public class ReportTests : DataFolder
         Assert.Contains("Actual Drop $120.00 Over/Short $-5.00 ", text);
         Assert.Contains("Removed Packs Pack Number Price Name 456-999999 10 Gold Rush..... ", text);
     }
+
+    [Fact]
+    public void RemovedCountsEveryPackRemovedInTheShift()
+    {
+        CloseFirstShift();
+        // A second pack taken out in the same shift, stored as the report worker stores removed.txt.
+        int rpid = Convert.ToInt32(Reports.GetLastRow());
+        lotto_fuc.RemovedStored(Tickets(Pack("789", "444444", 0)));
+        Removed.AssignReport(rpid);
+        new ReportView().LoadView(rpid, 1);
+
+        string pdf = PdfText(Viewer);
+        Assert.Contains(" Removed 2 Back Inventory", pdf);
+        Assert.Contains("Removed Packs Pack Number Price Name 456-999999 10 Gold Rush..... 789-444444 1 Cash Ball..... ", pdf);
+        ReportManager manager = new ReportManager();
+        manager.Load_Manger();
+        Click(manager, "btn_excel");
+        Assert.Contains("\n,Removed,,2,,", File.ReadAllText(Directory.GetFiles(Path.Combine(Root, "Excel"), "Book*.csv").Single()).Replace("\r\n", "\n"));
+    }
 }
