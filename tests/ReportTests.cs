@@ -351,4 +351,30 @@ public class ReportTests : DataFolder
         Click(manager, "btn_excel");
         Assert.Contains("\n,Removed,,2,,", File.ReadAllText(Directory.GetFiles(Path.Combine(Root, "Excel"), "Book*.csv").Single()).Replace("\r\n", "\n"));
     }
+
+    /// <summary>
+    /// A viewer still holds viewer.pdf open (as Reader does with the report it shows), so the new
+    /// report is written to viewer1.pdf: that file is the one shown.
+    /// </summary>
+    [Fact]
+    public void ReportWrittenBesideTheOpenViewerPdfIsTheOneShown()
+    {
+        CloseFirstShift();
+        string viewer1 = Path.Combine(Root, "PDF", "viewer1.pdf");
+        using (new FileStream(Viewer, FileMode.Open, FileAccess.Read, FileShare.Read))
+        {
+            ReportView view = new ReportView();
+            view.LoadView(Convert.ToInt32(Reports.GetLastRow()), 1);
+            Assert.EndsWith("viewer1.pdf", ((AxAcroPDFLib.AxAcroPDF)view.Controls.Find("axAcroPDF1", true)[0]).src);
+            Assert.Contains("Shift Report Corner Mart", PdfText(viewer1));
+
+            ReportManager manager = new ReportManager();
+            manager.Load_Manger();
+            manager.tabControl1.SelectedTab = manager.tabPage9;
+            File.Delete(viewer1);
+            Click(manager, "btn_sales");
+            Assert.EndsWith("viewer1.pdf", ((AxAcroPDFLib.AxAcroPDF)manager.Controls.Find("axAcroPDF1", true)[0]).src);
+            Assert.Contains("Day Reports 0 ", PdfText(viewer1));
+        }
+    }
 }

@@ -140,7 +140,7 @@ namespace GUI
             string date1 = this.dtp_salesfrom.Value.ToString("d", CultureInfo.CurrentCulture);
             string date2 = this.dtp_salesto.Value.ToString("d", CultureInfo.CurrentCulture);
             this.reportView.LoadView(this.dgv_sales, this.dgv_stats, date1, date2);
-            this.reportView.LoadView("viewer.pdf");
+            this.reportView.LoadView(System.IO.Path.GetFileName(this.reportView.reportAddress));
         }
 
         /// <summary>

@@ -1110,9 +1110,9 @@ namespace GUI
             }
             this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
             this.CreateReportView(dgv, date1, date2, Anum);
-            this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
-            this.axAcroPDF1.src = this.FileLocation + @"\" + "viewer.pdf";
-            this.reportAddress = this.FileLocation + @"\" + "viewer.pdf";
+            string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
+            this.axAcroPDF1.src = fileName;
+            this.reportAddress = fileName;
         }
 
         /// <summary>
@@ -1130,9 +1130,9 @@ namespace GUI
             }
             this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
             this.CreateReportView(dgv, date1, date2, Anum, Eftnum);
-            this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
-            this.axAcroPDF1.src = this.FileLocation + @"\" + "viewer.pdf";
-            this.reportAddress = this.FileLocation + @"\" + "viewer.pdf";
+            string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
+            this.axAcroPDF1.src = fileName;
+            this.reportAddress = fileName;
         }
 
         /// <summary>
@@ -1151,8 +1151,7 @@ namespace GUI
             }
             this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
             this.CreateReportView(dgv, dgv2, date1, date2);
-            this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
-            this.reportAddress = this.FileLocation + @"\" + "viewer.pdf";
+            this.reportAddress = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
         }
 
         /// <summary>
@@ -1180,9 +1179,9 @@ namespace GUI
             {
                 try
                 {
-                    this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
-                    this.axAcroPDF1.src = this.FileLocation + @"\" + "viewer.pdf";
-                    this.reportAddress = this.FileLocation + @"\" + "viewer.pdf";
+                    string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
+                    this.axAcroPDF1.src = fileName;
+                    this.reportAddress = fileName;
                 }
                 catch (Exception)
                 {
@@ -1192,17 +1191,17 @@ namespace GUI
             {
                 try
                 {
-                    this.RenderPdf(this.FileLocation + @"\" + "viewer1.pdf");
-                    this.axAcroPDF1.src = this.FileLocation + @"\" + "viewer1.pdf";
-                    this.reportAddress = this.FileLocation + @"\" + "viewer1.pdf";
+                    string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer1.pdf");
+                    this.axAcroPDF1.src = fileName;
+                    this.reportAddress = fileName;
                 }
                 catch (Exception)
                 {
                     try
                     {
-                        this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
-                        this.axAcroPDF1.src = this.FileLocation + @"\" + "viewer.pdf";
-                        this.reportAddress = this.FileLocation + @"\" + "viewer.pdf";
+                        string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
+                        this.axAcroPDF1.src = fileName;
+                        this.reportAddress = fileName;
                     }
                     catch (Exception)
                     {
@@ -1248,7 +1247,7 @@ namespace GUI
                                 // 99998. Example file name: yyyy-MM-dd-48213.pdf.
                                 int num = new Random().Next(0x2710, 0x1869f);
                                 this.create_pdf = this.FileLocation + @"\" + DateTime.Now.ToString("s").Substring(0, 10) + "-" + num.ToString() + ".pdf";
-                                this.RenderPdf(this.create_pdf);
+                                this.create_pdf = this.RenderPdf(this.create_pdf);
                             }
                             else
                             {
@@ -2043,9 +2042,9 @@ namespace GUI
 
         /// <summary>
         /// Renders the preview document to a PDF. If saving fails, the other of viewer.pdf and
-        /// viewer1.pdf is written, so the file on disk may not match the name the caller passed.
+        /// viewer1.pdf is written instead. Returns the path of the file written.
         /// </summary>
-        private void RenderPdf(string filename)
+        private string RenderPdf(string filename)
         {
             PdfDocumentRenderer renderer = new PdfDocumentRenderer {
                 DocumentRenderer = this.pagePreview.Renderer,
@@ -2063,32 +2062,32 @@ namespace GUI
             {
                 if (filename.Contains("viewer1.pdf"))
                 {
-                    renderer.Save(this.FileLocation + @"\" + "viewer.pdf");
+                    filename = this.FileLocation + @"\" + "viewer.pdf";
                 }
                 else
                 {
-                    renderer.Save(this.FileLocation + @"\" + "viewer1.pdf");
+                    filename = this.FileLocation + @"\" + "viewer1.pdf";
                 }
+                renderer.Save(filename);
             }
             if (renderer is IDisposable)
             {
                 (renderer as IDisposable).Dispose();
             }
+            return filename;
         }
 
         public void CreatePDF_File()
         {
             try
             {
-                this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
-                Process.Start(this.FileLocation + @"\" + "viewer.pdf");
+                Process.Start(this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf"));
             }
             catch (Exception)
             {
                 try
                 {
-                    this.RenderPdf(this.FileLocation + @"\" + "viewer1.pdf");
-                    Process.Start(this.FileLocation + @"\" + "viewer1.pdf");
+                    Process.Start(this.RenderPdf(this.FileLocation + @"\" + "viewer1.pdf"));
                 }
                 catch (Exception exception)
                 {
@@ -2112,7 +2111,7 @@ namespace GUI
                     fileName = this.FileLocation + @"\" + rpid.ToString() + ".pdf";
                     if (!new FileInfo(fileName).Exists)
                     {
-                        this.RenderPdf(fileName);
+                        fileName = this.RenderPdf(fileName);
                     }
                 }
                 else
@@ -2152,7 +2151,7 @@ namespace GUI
                     else
                     {
                         fileName = this.FileLocation + @"\" + "viewer.pdf";
-                        this.RenderPdf(fileName);
+                        fileName = this.RenderPdf(fileName);
                     }
                 }
             }
@@ -2168,7 +2167,7 @@ namespace GUI
                     else
                     {
                         fileName = this.FileLocation + @"\" + "viewer1.pdf";
-                        this.RenderPdf(fileName);
+                        fileName = this.RenderPdf(fileName);
                     }
                 }
                 catch (Exception exception)
