@@ -333,6 +333,9 @@ public class ReportTests : DataFolder
         Assert.Contains("Removed Packs Pack Number Price Name 456-999999 10 Gold Rush..... ", text);
     }
 
+    /// <summary>Every control inside c, at any depth.</summary>
+    static Control[] All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray();
+
     [Fact]
     public void RemovedCountsEveryPackRemovedInTheShift()
     {
@@ -376,5 +379,39 @@ public class ReportTests : DataFolder
             Assert.EndsWith("viewer1.pdf", ((AxAcroPDFLib.AxAcroPDF)manager.Controls.Find("axAcroPDF1", true)[0]).src);
             Assert.Contains("Day Reports 0 ", PdfText(viewer1));
         }
+    }
+
+    /// <summary>
+    /// Print asks with the print dialog; the pages chosen there are the ones printed: page 2 of the
+    /// inventory list carries neither the store's address (page 1) nor the count (last page).
+    /// </summary>
+    [Fact]
+    public void PrintDialogPrintsThePagesChosenInIt()
+    {
+        DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+        foreach (string column in new[] { "Id", "Date", "Box", "Pack Number", "Name", "Price" }) grid.Columns.Add(column, column);
+        for (int i = 1; i <= 150; i++) grid.Rows.Add(i, "2024-01-02", i, "123-R" + i.ToString("000"), "Lucky 7.......", 5);
+        ReportView view = new ReportView();
+        view.LoadView(grid, "01/01/2024", "01/31/2024", "150");
+        Assert.Contains("Count: 150", PdfText(Viewer));
+
+        string printed = Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER")), "out");
+        string[] before = Directory.GetFiles(printed);
+        Dialogs.Answer<Form>(f =>
+        {
+            All(f).OfType<RadioButton>().Single(r => r.Text == "Pa&ges").Checked = true;
+            foreach (TextBox page in All(f).OfType<TextBox>()) page.Text = "2";
+            ((Button)f.AcceptButton).PerformClick();
+        });
+        view.Print();
+
+        string[] jobs = null;
+        for (int i = 0; i < 100 && (jobs = Directory.GetFiles(printed).Except(before).ToArray()).Length == 0; i++) Thread.Sleep(100);
+        string pdf = Path.Combine(Root, "printed.pdf");
+        Process.Start(new ProcessStartInfo("ps2pdf", "\"" + jobs.Single() + "\" \"" + pdf + "\"") { UseShellExecute = false }).WaitForExit();
+        string text = PdfText(pdf);
+        Assert.Contains("123-R", text);
+        Assert.DoesNotContain("Corner Mart", text);
+        Assert.DoesNotContain("Count:", text);
     }
 }

@@ -1930,16 +1930,17 @@ namespace GUI
                 int pageCount = renderer.FormattedDocument.PageCount;
                 MigraDocPrintDocument document = new MigraDocPrintDocument();
                 document.PrinterSettings = this.printerSettings;
-                if (this.printerSettings.PrintRange == PrintRange.Selection)
-                {
-                    document.SelectedPage = this.pagePreview.Page;
-                }
                 document.Renderer = renderer;
                 PrintDialog dialog = new PrintDialog();
+                dialog.PrinterSettings = this.printerSettings;
                 dialog.AllowSelection = true;
                 dialog.AllowSomePages = true;
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
+                    if (this.printerSettings.PrintRange == PrintRange.Selection)
+                    {
+                        document.SelectedPage = this.pagePreview.Page;
+                    }
                     document.Print();
                 }
                 if (dialog is IDisposable)
