@@ -414,4 +414,24 @@ public class ReportTests : DataFolder
         Assert.DoesNotContain("Corner Mart", text);
         Assert.DoesNotContain("Count:", text);
     }
+
+    [Fact]
+    public void SheetTakesTheRowsOfAFilteredViewAndCentresEachValueInItsOwnCell()
+    {
+        System.Data.DataTable games = new System.Data.DataTable();
+        games.Columns.Add("Game");
+        games.Columns.Add("Price");
+        games.Rows.Add("Lucky 7", "5");
+        games.Rows.Add("Gold Rush", "10");
+        System.Data.DataView view = new System.Data.DataView(games) { RowFilter = "Price = '10'" };
+        CreateExcel excel = new CreateExcel();
+        Assert.Equal(4, TableConverter.Get_dgv_Data(excel, view, 1, "Games", 1, 1, 0));
+        TableConverter.Get_dgv_DataByCol(excel, view, 4, "Games", 1, 1, 0);
+
+        string csv = File.ReadAllText(Directory.GetFiles(Path.Combine(Root, "Excel"), "Book*.csv").Single()).Replace("\r\n", "\n");
+        Assert.StartsWith(",Games,,\n,Game,Price,\n,Gold Rush,10,\n", csv);
+        Assert.Contains("\n,Game,,Gold Rush\n,Price,,10\n", csv);
+        Assert.Contains("\nD5:D5 align ", csv);
+        Assert.Contains("\nD6:D6 align ", csv);
+    }
 }

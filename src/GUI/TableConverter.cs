@@ -117,7 +117,7 @@ namespace GUI
             row++;
             int num3 = 0;
             // An empty view writes headers only.
-            if (0 < table.Table.Rows.Count)
+            if (0 < table.Count)
             {
                 do
                 {
@@ -136,7 +136,7 @@ namespace GUI
                     row++;
                     num3++;
                 }
-                while (num3 < table.Table.Rows.Count);
+                while (num3 < table.Count);
             }
             return row;
         }
@@ -156,15 +156,15 @@ namespace GUI
                 {
                     int num2 = add + 3;
                     int num3 = 0;
-                    if (0 < table.Table.Rows.Count)
+                    if (0 < table.Count)
                     {
                         do
                         {
                             excell_app.createHeaders(row, add + 1, table.Table.Columns[index].ColumnName, GetColumnName(add + 1) + row, GetColumnName(add + 2) + row, 2, "LightGRAY", true, 0x10, "Black", 12);
-                            excell_app.addData(row, num2, table[num3].Row[index].ToString(), GetColumnName(add + 2) + row, GetColumnName(add + 2) + row, "Center", true);
+                            excell_app.addData(row, num2, table[num3].Row[index].ToString(), GetColumnName(num2) + row, GetColumnName(num2) + row, "Center", true);
                             num3++;
                         }
-                        while (num3 < table.Table.Rows.Count);
+                        while (num3 < table.Count);
                     }
                     row++;
                     index++;
