@@ -434,4 +434,16 @@ public class ReportTests : DataFolder
         Assert.Contains("\nD5:D5 align ", csv);
         Assert.Contains("\nD6:D6 align ", csv);
     }
+
+    [Fact]
+    public void ListViewTableKeepsEachCellUnderItsOwnColumn()
+    {
+        ListView list = new ListView();
+        foreach (string column in new[] { "#", "Time", "Pack", "Price" }) list.Columns.Add(column);
+        list.Items.Add(new ListViewItem(new[] { "1", "10:05", "123-456789", "5" }));
+
+        System.Data.DataTable table = TableConverter.ListViewToDatatable(list, list.Columns.Count, 0, 3, new System.Collections.Generic.List<string> { "3" });
+        Assert.Equal(new[] { "Time", "Pack" }, table.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
+        Assert.Equal(new object[] { "10:05", "123-456789" }, table.Rows[0].ItemArray);
+    }
 }

@@ -11,8 +11,7 @@ namespace GUI
     {
         /// <summary>
         /// Builds a table from a ListView. A column joins only when its index is above Start and
-        /// its index text is not in skips. Cell positions count only the kept columns, so skips
-        /// must list the same indices for headers and for cells.
+        /// its index text is not in skips. Each row takes its cells from the same columns, in order.
         /// </summary>
         public static DataTable ListViewToDatatable(ListView lv, int TableLength, int Start, int End, List<string> skips)
         {
@@ -67,15 +66,11 @@ namespace GUI
                         {
                             break;
                         }
-                        while (skips.Contains(num.ToString()))
+                        if ((num <= Start) || (num > (End + 1)) || skips.Contains(num.ToString()))
                         {
-                            num++;
+                            continue;
                         }
-                        string str = "";
-                        // SubItem.ToString() gives "ListViewSubItem: {text}". Stripping the
-                        // marker, braces and colons turns "ListViewSubItem: {12:30}" into " 1230",
-                        // so colons inside the text are lost too.
-                        table.Rows[num3][num2] = item2.SubItems[num].ToString().Replace("ListViewSubItem", str).Replace("{", str).Replace("}", str).Replace(":", str);
+                        table.Rows[num3][num2] = item2.SubItems[num].Text;
                         num2++;
                     }
                     num2 = 0;
