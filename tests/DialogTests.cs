@@ -56,4 +56,14 @@ public class DialogTests : DataFolder
         Assert.False(user.connection);
         user.Dispose();
     }
+
+    [Fact]
+    public void EachRoundButtonKeepsItsOwnArrowDirection()
+    {
+        var left = new RoundButton { ArrowPointTo = RoundButton.ArrowPoint.Left };
+        var right = new RoundButton { ArrowPointTo = RoundButton.ArrowPoint.Right };
+        Assert.Equal(RoundButton.ArrowPoint.Left, left.ArrowPointTo);
+        Assert.Equal(RoundButton.ArrowPoint.Right, right.ArrowPointTo);
+        Assert.Equal(RoundButton.ArrowPoint.Up, new RoundButton().ArrowPointTo);
+    }
 }

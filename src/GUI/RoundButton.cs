@@ -13,16 +13,15 @@ namespace GUI
     public class RoundButton : Control
     {
         private Container components;
-        /// <summary>
-        /// These fields are static, so hover, pressed and arrow direction are shared by every
-        /// RoundButton. A change invalidates only the instance whose setter ran.
-        /// </summary>
-        private static bool _Hovering;
-        private static bool _Pressed;
-        private static RoundButton.ArrowPoint PointTo;
+        private bool _Hovering;
+        private bool _Pressed;
+        private RoundButton.ArrowPoint PointTo;
 
         public RoundButton()
         {
+            this._Hovering = false;
+            this._Pressed = false;
+            this.PointTo = RoundButton.ArrowPoint.Up;
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             this.InitializeComponent();
         }
@@ -44,14 +43,14 @@ namespace GUI
             {
                 // Returning early on an unchanged value means a repaint happens only on a real
                 // transition.
-                if (value == RoundButton._Hovering)
+                if (value == this._Hovering)
                     return;
-                RoundButton._Hovering = value;
+                this._Hovering = value;
                 this.Invalidate();
             }
             get
             {
-                return RoundButton._Hovering;
+                return this._Hovering;
             }
         }
 
@@ -59,14 +58,14 @@ namespace GUI
         {
             set
             {
-                if (value == RoundButton._Pressed)
+                if (value == this._Pressed)
                     return;
-                RoundButton._Pressed = value;
+                this._Pressed = value;
                 this.Invalidate();
             }
             get
             {
-                return RoundButton._Pressed;
+                return this._Pressed;
             }
         }
 
@@ -76,13 +75,13 @@ namespace GUI
         {
             get
             {
-                return RoundButton.PointTo;
+                return this.PointTo;
             }
             set
             {
-                if (value == RoundButton.PointTo)
+                if (value == this.PointTo)
                     return;
-                RoundButton.PointTo = value;
+                this.PointTo = value;
                 this.Invalidate();
             }
         }
@@ -192,16 +191,6 @@ namespace GUI
             }
             else
                 base.Dispose(false);
-        }
-
-        /// <summary>
-        /// Runs once per application domain, so these defaults are not reset for each new button.
-        /// </summary>
-        static RoundButton()
-        {
-            RoundButton._Hovering = false;
-            RoundButton._Pressed = false;
-            RoundButton.PointTo = RoundButton.ArrowPoint.Up;
         }
 
         public enum ArrowPoint
