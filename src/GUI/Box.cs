@@ -33,6 +33,9 @@ namespace GUI
             int nHeightEllipse // height of ellipse
          );
 
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
 
         void Box_MouseEnter(object sender, EventArgs e)
         {
@@ -115,6 +118,8 @@ namespace GUI
 
             // リージョン作成
             this.Region = Region.FromHrgn(hRgn);
+            // FromHrgn copies the region, so the native handle is freed here.
+            DeleteObject(hRgn);
         }
 
         void Box_DoubleClick(object sender, EventArgs e)
