@@ -332,4 +332,118 @@ public class ReportTests : DataFolder
         Assert.Contains("Actual Drop $120.00 Over/Short $-5.00 ", text);
         Assert.Contains("Removed Packs Pack Number Price Name 456-999999 10 Gold Rush..... ", text);
     }
+
+    /// <summary>Every control inside c, at any depth.</summary>
+    static Control[] All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray();
+
+    [Fact]
+    public void RemovedCountsEveryPackRemovedInTheShift()
+    {
+        CloseFirstShift();
+        // A second pack taken out in the same shift, stored as the report worker stores removed.txt.
+        int rpid = Convert.ToInt32(Reports.GetLastRow());
+        lotto_fuc.RemovedStored(Tickets(Pack("789", "444444", 0)));
+        Removed.AssignReport(rpid);
+        new ReportView().LoadView(rpid, 1);
+
+        string pdf = PdfText(Viewer);
+        Assert.Contains(" Removed 2 Back Inventory", pdf);
+        Assert.Contains("Removed Packs Pack Number Price Name 456-999999 10 Gold Rush..... 789-444444 1 Cash Ball..... ", pdf);
+        ReportManager manager = new ReportManager();
+        manager.Load_Manger();
+        Click(manager, "btn_excel");
+        Assert.Contains("\n,Removed,,2,,", File.ReadAllText(Directory.GetFiles(Path.Combine(Root, "Excel"), "Book*.csv").Single()).Replace("\r\n", "\n"));
+    }
+
+    /// <summary>
+    /// A viewer still holds viewer.pdf open (as Reader does with the report it shows), so the new
+    /// report is written to viewer1.pdf: that file is the one shown.
+    /// </summary>
+    [Fact]
+    public void ReportWrittenBesideTheOpenViewerPdfIsTheOneShown()
+    {
+        CloseFirstShift();
+        string viewer1 = Path.Combine(Root, "PDF", "viewer1.pdf");
+        using (new FileStream(Viewer, FileMode.Open, FileAccess.Read, FileShare.Read))
+        {
+            ReportView view = new ReportView();
+            view.LoadView(Convert.ToInt32(Reports.GetLastRow()), 1);
+            Assert.EndsWith("viewer1.pdf", ((AxAcroPDFLib.AxAcroPDF)view.Controls.Find("axAcroPDF1", true)[0]).src);
+            Assert.Contains("Shift Report Corner Mart", PdfText(viewer1));
+
+            ReportManager manager = new ReportManager();
+            manager.Load_Manger();
+            manager.tabControl1.SelectedTab = manager.tabPage9;
+            File.Delete(viewer1);
+            Click(manager, "btn_sales");
+            Assert.EndsWith("viewer1.pdf", ((AxAcroPDFLib.AxAcroPDF)manager.Controls.Find("axAcroPDF1", true)[0]).src);
+            Assert.Contains("Day Reports 0 ", PdfText(viewer1));
+        }
+    }
+
+    /// <summary>
+    /// Print asks with the print dialog; the pages chosen there are the ones printed: page 2 of the
+    /// inventory list carries neither the store's address (page 1) nor the count (last page).
+    /// </summary>
+    [Fact]
+    public void PrintDialogPrintsThePagesChosenInIt()
+    {
+        DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+        foreach (string column in new[] { "Id", "Date", "Box", "Pack Number", "Name", "Price" }) grid.Columns.Add(column, column);
+        for (int i = 1; i <= 150; i++) grid.Rows.Add(i, "2024-01-02", i, "123-R" + i.ToString("000"), "Lucky 7.......", 5);
+        ReportView view = new ReportView();
+        view.LoadView(grid, "01/01/2024", "01/31/2024", "150");
+        Assert.Contains("Count: 150", PdfText(Viewer));
+
+        string printed = Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER")), "out");
+        string[] before = Directory.GetFiles(printed);
+        Dialogs.Answer<Form>(f =>
+        {
+            All(f).OfType<RadioButton>().Single(r => r.Text == "Pa&ges").Checked = true;
+            foreach (TextBox page in All(f).OfType<TextBox>()) page.Text = "2";
+            ((Button)f.AcceptButton).PerformClick();
+        });
+        view.Print();
+
+        string[] jobs = null;
+        for (int i = 0; i < 100 && (jobs = Directory.GetFiles(printed).Except(before).ToArray()).Length == 0; i++) Thread.Sleep(100);
+        string pdf = Path.Combine(Root, "printed.pdf");
+        Process.Start(new ProcessStartInfo("ps2pdf", "\"" + jobs.Single() + "\" \"" + pdf + "\"") { UseShellExecute = false }).WaitForExit();
+        string text = PdfText(pdf);
+        Assert.Contains("123-R", text);
+        Assert.DoesNotContain("Corner Mart", text);
+        Assert.DoesNotContain("Count:", text);
+    }
+
+    [Fact]
+    public void SheetTakesTheRowsOfAFilteredViewAndCentresEachValueInItsOwnCell()
+    {
+        System.Data.DataTable games = new System.Data.DataTable();
+        games.Columns.Add("Game");
+        games.Columns.Add("Price");
+        games.Rows.Add("Lucky 7", "5");
+        games.Rows.Add("Gold Rush", "10");
+        System.Data.DataView view = new System.Data.DataView(games) { RowFilter = "Price = '10'" };
+        CreateExcel excel = new CreateExcel();
+        Assert.Equal(4, TableConverter.Get_dgv_Data(excel, view, 1, "Games", 1, 1, 0));
+        TableConverter.Get_dgv_DataByCol(excel, view, 4, "Games", 1, 1, 0);
+
+        string csv = File.ReadAllText(Directory.GetFiles(Path.Combine(Root, "Excel"), "Book*.csv").Single()).Replace("\r\n", "\n");
+        Assert.StartsWith(",Games,,\n,Game,Price,\n,Gold Rush,10,\n", csv);
+        Assert.Contains("\n,Game,,Gold Rush\n,Price,,10\n", csv);
+        Assert.Contains("\nD5:D5 align ", csv);
+        Assert.Contains("\nD6:D6 align ", csv);
+    }
+
+    [Fact]
+    public void ListViewTableKeepsEachCellUnderItsOwnColumn()
+    {
+        ListView list = new ListView();
+        foreach (string column in new[] { "#", "Time", "Pack", "Price" }) list.Columns.Add(column);
+        list.Items.Add(new ListViewItem(new[] { "1", "10:05", "123-456789", "5" }));
+
+        System.Data.DataTable table = TableConverter.ListViewToDatatable(list, list.Columns.Count, 0, 3, new System.Collections.Generic.List<string> { "3" });
+        Assert.Equal(new[] { "Time", "Pack" }, table.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
+        Assert.Equal(new object[] { "10:05", "123-456789" }, table.Rows[0].ItemArray);
+    }
 }

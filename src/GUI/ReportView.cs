@@ -232,7 +232,7 @@ namespace GUI
             string str2 = "(Select COUNT(Rtda_Id) From Reportdata Where Rtda_ReportID = ";
             // Type codes counted per category: activations 1,3,4,5,6; sold 2,3,8; discontinued
             // 5,7,10. One code can appear in more than one count, so the counts may overlap.
-            DataTable table4 = this.mycon.Sql_datagrid("Select " + "Rpst_startcount AS 'Opening Count'," + "Rpst_endcount AS 'Ending Count'," + str2 + num2.ToString() + " AND (Rtda_Type = 1 OR Rtda_Type = 4 OR Rtda_Type = 5 OR Rtda_Type = 6 OR Rtda_Type = 3)) AS 'Activations'," + str2 + num2.ToString() + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)) AS 'Sold'," + str2 + num2.ToString() + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)) AS 'Discontinued'," + "(Select COUNT(Rd_ID) From Removed,Reports Where (Rp_rpid = " + num2.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + num2.ToString() + " AND Rp_Id = Rd_rpid) GROUP BY Rd_ID) AS 'Removed'," + "Rpst_inactive AS 'Back Inventory'," + "Rpst_inventcount AS 'Total Inventory'," + "Rpst_activevalue AS 'Active Value'" + " From ReportStats Where Rpst_rpid = " + num2.ToString());
+            DataTable table4 = this.mycon.Sql_datagrid("Select " + "Rpst_startcount AS 'Opening Count'," + "Rpst_endcount AS 'Ending Count'," + str2 + num2.ToString() + " AND (Rtda_Type = 1 OR Rtda_Type = 4 OR Rtda_Type = 5 OR Rtda_Type = 6 OR Rtda_Type = 3)) AS 'Activations'," + str2 + num2.ToString() + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)) AS 'Sold'," + str2 + num2.ToString() + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)) AS 'Discontinued'," + "(Select COUNT(DISTINCT Rd_PackID ||'-'|| Rd_PackNumber) From Removed,Reports Where (Rp_rpid = " + num2.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + num2.ToString() + " AND Rp_Id = Rd_rpid)) AS 'Removed'," + "Rpst_inactive AS 'Back Inventory'," + "Rpst_inventcount AS 'Total Inventory'," + "Rpst_activevalue AS 'Active Value'" + " From ReportStats Where Rpst_rpid = " + num2.ToString());
             // The vending-machine setting drops type 4 from this list. Those rows then appear only
             // in the separate "Vending Machine" table built below.
             DataTable dgv = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + this.getVendingString());
@@ -1110,9 +1110,9 @@ namespace GUI
             }
             this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
             this.CreateReportView(dgv, date1, date2, Anum);
-            this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
-            this.axAcroPDF1.src = this.FileLocation + @"\" + "viewer.pdf";
-            this.reportAddress = this.FileLocation + @"\" + "viewer.pdf";
+            string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
+            this.axAcroPDF1.src = fileName;
+            this.reportAddress = fileName;
         }
 
         /// <summary>
@@ -1130,9 +1130,9 @@ namespace GUI
             }
             this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
             this.CreateReportView(dgv, date1, date2, Anum, Eftnum);
-            this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
-            this.axAcroPDF1.src = this.FileLocation + @"\" + "viewer.pdf";
-            this.reportAddress = this.FileLocation + @"\" + "viewer.pdf";
+            string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
+            this.axAcroPDF1.src = fileName;
+            this.reportAddress = fileName;
         }
 
         /// <summary>
@@ -1151,8 +1151,7 @@ namespace GUI
             }
             this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
             this.CreateReportView(dgv, dgv2, date1, date2);
-            this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
-            this.reportAddress = this.FileLocation + @"\" + "viewer.pdf";
+            this.reportAddress = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
         }
 
         /// <summary>
@@ -1180,9 +1179,9 @@ namespace GUI
             {
                 try
                 {
-                    this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
-                    this.axAcroPDF1.src = this.FileLocation + @"\" + "viewer.pdf";
-                    this.reportAddress = this.FileLocation + @"\" + "viewer.pdf";
+                    string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
+                    this.axAcroPDF1.src = fileName;
+                    this.reportAddress = fileName;
                 }
                 catch (Exception)
                 {
@@ -1192,17 +1191,17 @@ namespace GUI
             {
                 try
                 {
-                    this.RenderPdf(this.FileLocation + @"\" + "viewer1.pdf");
-                    this.axAcroPDF1.src = this.FileLocation + @"\" + "viewer1.pdf";
-                    this.reportAddress = this.FileLocation + @"\" + "viewer1.pdf";
+                    string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer1.pdf");
+                    this.axAcroPDF1.src = fileName;
+                    this.reportAddress = fileName;
                 }
                 catch (Exception)
                 {
                     try
                     {
-                        this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
-                        this.axAcroPDF1.src = this.FileLocation + @"\" + "viewer.pdf";
-                        this.reportAddress = this.FileLocation + @"\" + "viewer.pdf";
+                        string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
+                        this.axAcroPDF1.src = fileName;
+                        this.reportAddress = fileName;
                     }
                     catch (Exception)
                     {
@@ -1248,7 +1247,7 @@ namespace GUI
                                 // 99998. Example file name: yyyy-MM-dd-48213.pdf.
                                 int num = new Random().Next(0x2710, 0x1869f);
                                 this.create_pdf = this.FileLocation + @"\" + DateTime.Now.ToString("s").Substring(0, 10) + "-" + num.ToString() + ".pdf";
-                                this.RenderPdf(this.create_pdf);
+                                this.create_pdf = this.RenderPdf(this.create_pdf);
                             }
                             else
                             {
@@ -1503,7 +1502,7 @@ namespace GUI
             DataTable table6 = this.mycon.Sql_datagrid("Select " + ("Rtda_BoxNumber AS '" + this.GetBoxOrNum()) + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Name AS 'Name'" + ",Rtda_Open AS 'Open'" + ",Rtda_Close AS 'Close'" + ",Rtda_Price AS 'Price'" + ",Rtda_Total AS 'Total'" + ",Rtda_Type AS 'Type'" + " From Reportdata Where Rtda_ReportID = " + this.reportId);
             int num3 = this.reportId;
             string str2 = "(Select COUNT(Rtda_Id) From Reportdata Where Rtda_ReportID = ";
-            DataTable table7 = this.mycon.Sql_datagrid("Select " + "Rpst_startcount AS 'Opening Count'," + "Rpst_endcount AS 'Ending Count'," + str2 + num3.ToString() + " AND (Rtda_Type = 1 OR Rtda_Type = 4 OR Rtda_Type = 5 OR Rtda_Type = 6 OR Rtda_Type = 3)) AS 'Activations'," + str2 + num3.ToString() + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)) AS 'Sold'," + str2 + num3.ToString() + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)) AS 'Discontinued'," + "(Select COUNT(Rd_ID) From Removed,Reports Where (Rp_rpid = " + num3.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + num3.ToString() + " AND Rp_Id = Rd_rpid) GROUP BY Rd_ID) AS 'Removed'," + "Rpst_inactive AS 'Back Inventory'," + "Rpst_inventcount AS 'Total Inventory'," + "Rpst_activevalue AS 'Active Value'" + " From ReportStats Where Rpst_rpid = " + num3.ToString());
+            DataTable table7 = this.mycon.Sql_datagrid("Select " + "Rpst_startcount AS 'Opening Count'," + "Rpst_endcount AS 'Ending Count'," + str2 + num3.ToString() + " AND (Rtda_Type = 1 OR Rtda_Type = 4 OR Rtda_Type = 5 OR Rtda_Type = 6 OR Rtda_Type = 3)) AS 'Activations'," + str2 + num3.ToString() + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)) AS 'Sold'," + str2 + num3.ToString() + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)) AS 'Discontinued'," + "(Select COUNT(DISTINCT Rd_PackID ||'-'|| Rd_PackNumber) From Removed,Reports Where (Rp_rpid = " + num3.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + num3.ToString() + " AND Rp_Id = Rd_rpid)) AS 'Removed'," + "Rpst_inactive AS 'Back Inventory'," + "Rpst_inventcount AS 'Total Inventory'," + "Rpst_activevalue AS 'Active Value'" + " From ReportStats Where Rpst_rpid = " + num3.ToString());
             DataTable table3 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + this.getVendingString());
             if (ConfigValue.Get_vendingMachine())
             {
@@ -1931,16 +1930,17 @@ namespace GUI
                 int pageCount = renderer.FormattedDocument.PageCount;
                 MigraDocPrintDocument document = new MigraDocPrintDocument();
                 document.PrinterSettings = this.printerSettings;
-                if (this.printerSettings.PrintRange == PrintRange.Selection)
-                {
-                    document.SelectedPage = this.pagePreview.Page;
-                }
                 document.Renderer = renderer;
                 PrintDialog dialog = new PrintDialog();
+                dialog.PrinterSettings = this.printerSettings;
                 dialog.AllowSelection = true;
                 dialog.AllowSomePages = true;
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
+                    if (this.printerSettings.PrintRange == PrintRange.Selection)
+                    {
+                        document.SelectedPage = this.pagePreview.Page;
+                    }
                     document.Print();
                 }
                 if (dialog is IDisposable)
@@ -2043,9 +2043,9 @@ namespace GUI
 
         /// <summary>
         /// Renders the preview document to a PDF. If saving fails, the other of viewer.pdf and
-        /// viewer1.pdf is written, so the file on disk may not match the name the caller passed.
+        /// viewer1.pdf is written instead. Returns the path of the file written.
         /// </summary>
-        private void RenderPdf(string filename)
+        private string RenderPdf(string filename)
         {
             PdfDocumentRenderer renderer = new PdfDocumentRenderer {
                 DocumentRenderer = this.pagePreview.Renderer,
@@ -2063,32 +2063,32 @@ namespace GUI
             {
                 if (filename.Contains("viewer1.pdf"))
                 {
-                    renderer.Save(this.FileLocation + @"\" + "viewer.pdf");
+                    filename = this.FileLocation + @"\" + "viewer.pdf";
                 }
                 else
                 {
-                    renderer.Save(this.FileLocation + @"\" + "viewer1.pdf");
+                    filename = this.FileLocation + @"\" + "viewer1.pdf";
                 }
+                renderer.Save(filename);
             }
             if (renderer is IDisposable)
             {
                 (renderer as IDisposable).Dispose();
             }
+            return filename;
         }
 
         public void CreatePDF_File()
         {
             try
             {
-                this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
-                Process.Start(this.FileLocation + @"\" + "viewer.pdf");
+                Process.Start(this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf"));
             }
             catch (Exception)
             {
                 try
                 {
-                    this.RenderPdf(this.FileLocation + @"\" + "viewer1.pdf");
-                    Process.Start(this.FileLocation + @"\" + "viewer1.pdf");
+                    Process.Start(this.RenderPdf(this.FileLocation + @"\" + "viewer1.pdf"));
                 }
                 catch (Exception exception)
                 {
@@ -2112,7 +2112,7 @@ namespace GUI
                     fileName = this.FileLocation + @"\" + rpid.ToString() + ".pdf";
                     if (!new FileInfo(fileName).Exists)
                     {
-                        this.RenderPdf(fileName);
+                        fileName = this.RenderPdf(fileName);
                     }
                 }
                 else
@@ -2152,7 +2152,7 @@ namespace GUI
                     else
                     {
                         fileName = this.FileLocation + @"\" + "viewer.pdf";
-                        this.RenderPdf(fileName);
+                        fileName = this.RenderPdf(fileName);
                     }
                 }
             }
@@ -2168,7 +2168,7 @@ namespace GUI
                     else
                     {
                         fileName = this.FileLocation + @"\" + "viewer1.pdf";
-                        this.RenderPdf(fileName);
+                        fileName = this.RenderPdf(fileName);
                     }
                 }
                 catch (Exception exception)

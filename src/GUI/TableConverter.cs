@@ -11,8 +11,7 @@ namespace GUI
     {
         /// <summary>
         /// Builds a table from a ListView. A column joins only when its index is above Start and
-        /// its index text is not in skips. Cell positions count only the kept columns, so skips
-        /// must list the same indices for headers and for cells.
+        /// its index text is not in skips. Each row takes its cells from the same columns, in order.
         /// </summary>
         public static DataTable ListViewToDatatable(ListView lv, int TableLength, int Start, int End, List<string> skips)
         {
@@ -67,15 +66,11 @@ namespace GUI
                         {
                             break;
                         }
-                        while (skips.Contains(num.ToString()))
+                        if ((num <= Start) || (num > (End + 1)) || skips.Contains(num.ToString()))
                         {
-                            num++;
+                            continue;
                         }
-                        string str = "";
-                        // SubItem.ToString() gives "ListViewSubItem: {text}". Stripping the
-                        // marker, braces and colons turns "ListViewSubItem: {12:30}" into " 1230",
-                        // so colons inside the text are lost too.
-                        table.Rows[num3][num2] = item2.SubItems[num].ToString().Replace("ListViewSubItem", str).Replace("{", str).Replace("}", str).Replace(":", str);
+                        table.Rows[num3][num2] = item2.SubItems[num].Text;
                         num2++;
                     }
                     num2 = 0;
@@ -117,7 +112,7 @@ namespace GUI
             row++;
             int num3 = 0;
             // An empty view writes headers only.
-            if (0 < table.Table.Rows.Count)
+            if (0 < table.Count)
             {
                 do
                 {
@@ -136,7 +131,7 @@ namespace GUI
                     row++;
                     num3++;
                 }
-                while (num3 < table.Table.Rows.Count);
+                while (num3 < table.Count);
             }
             return row;
         }
@@ -156,15 +151,15 @@ namespace GUI
                 {
                     int num2 = add + 3;
                     int num3 = 0;
-                    if (0 < table.Table.Rows.Count)
+                    if (0 < table.Count)
                     {
                         do
                         {
                             excell_app.createHeaders(row, add + 1, table.Table.Columns[index].ColumnName, GetColumnName(add + 1) + row, GetColumnName(add + 2) + row, 2, "LightGRAY", true, 0x10, "Black", 12);
-                            excell_app.addData(row, num2, table[num3].Row[index].ToString(), GetColumnName(add + 2) + row, GetColumnName(add + 2) + row, "Center", true);
+                            excell_app.addData(row, num2, table[num3].Row[index].ToString(), GetColumnName(num2) + row, GetColumnName(num2) + row, "Center", true);
                             num3++;
                         }
-                        while (num3 < table.Table.Rows.Count);
+                        while (num3 < table.Count);
                     }
                     row++;
                     index++;
