@@ -243,9 +243,7 @@ public class ShiftJobTests : DataFolder
     {
         using (var w = OpenShift(false))
         {
-            string[] lines = File.ReadAllLines(PathOf("config.txt"));
-            lines[41] = "DE";
-            File.WriteAllLines(PathOf("config.txt"), lines);
+            ConfigValue.Set_ConfigValue(41, "DE");
             w.Call("reloadconfig");
             w.Scan("123456789000" + Z);
             w.Scan("456111111000" + Z);
@@ -262,9 +260,7 @@ public class ShiftJobTests : DataFolder
         using (var w = OpenShift(false))
         {
             // Tickets are numbered from 1.
-            string[] lines = File.ReadAllLines(PathOf("config.txt"));
-            lines[40] = "1";
-            File.WriteAllLines(PathOf("config.txt"), lines);
+            ConfigValue.Set_ConfigValue(40, "1");
             w.Call("reloadconfig");
             w.Scan("123456789001" + Z);
             w.Key('w');
