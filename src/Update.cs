@@ -12,8 +12,6 @@ class Update
 
     public Update(DateTime creationdate)
     {
-        const bool True = true;
-
        
         cdate = creationdate.AddDays(1);//due to system date and time glitch
         udate = FTPServer.Check_For_Update("Lottery System.msi", cdate);
@@ -28,7 +26,7 @@ class Update
                 }
                 else //Downlaod update in msi
                 {
-                    if (FTPServer.getupdatefile("Lottery System.msi") == True)
+                    if (FTPServer.getupdatefile("Lottery System.msi"))
                         Run();
 
 
@@ -37,7 +35,7 @@ class Update
             }
             else //Downlaod update in msi
             {
-                if (FTPServer.getupdatefile("Lottery System.msi") == True)
+                if (FTPServer.getupdatefile("Lottery System.msi"))
                     Run();
               
 
