@@ -20,8 +20,6 @@ class Email
                              String sameemail,
                              String config84)
     {
-        // Fixed at true, so the comparison below just tests whether same is true.
-        bool sameReport = true;
         try
         {
             System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient();
@@ -52,7 +50,7 @@ class Email
 
 
             // Add address for same email
-            if (same == sameReport)
+            if (same)
                 if (sameemail.Length != 0)
                 {
                     mailMessage.To.Add(sameemail);
@@ -88,7 +86,6 @@ class Email
                              string sameemail,
                              object config84)
     {
-        bool sameReport = true;
         ResourceManager R1 = null;
         // E1 keeps the primary-server failure; only the second failure's message is shown,
         // together with the first one.
@@ -118,14 +115,13 @@ class Email
             }
 
             // Add address for same email
-            if (same == sameReport)
+            if (same)
                 if (sameemail.Length != 0)
                 {
                     mailMessage.To.Add(sameemail);
                 }
 
-            string space = " ";
-            mailMessage.Subject = "Lotto report " + reportname + space + startdate + space + enddate;
+            mailMessage.Subject = "Lotto report " + reportname + " " + startdate + " " + enddate;
 
             mailMessage.Body = report + "\n\n" + ConfigValue.Get_Address(1) + "\n"
                                       + ConfigValue.Get_Address(2) + "\n"
