@@ -61,7 +61,7 @@ internal partial class Module1
 	internal static unsafe string sw(helping* self, string items)
 	{
 		string text = null;
-		string text2 = null;
+		string body = null;
 		cliext.ConfigStore vector = new cliext.ConfigStore();
 		ResourceManager resourceManager = new ResourceManager("GUI.GlobalResources", Assembly.GetExecutingAssembly());
 		StreamReader streamReader = new StreamReader((Stream)resourceManager.GetObject("help"));
@@ -70,19 +70,19 @@ internal partial class Module1
 			// Each help entry is a title line, then body lines, then a "---" line.
 			while (streamReader.Peek() != -1)
 			{
-				string text3 = streamReader.ReadLine();
+				string title = streamReader.ReadLine();
 				text = streamReader.ReadLine();
 				while (!text.Equals("---"))
 				{
-					text2 = text2 + text + "\n";
+					body = body + text + "\n";
 					text = streamReader.ReadLine();
 					if (text.Equals("---"))
 					{
 						break;
 					}
 				}
-				vector.insert_n(vector._Mysize, 1, text3 + "|" + text2);
-				text2 = "";
+				vector.insert_n(vector._Mysize, 1, title + "|" + body);
+				body = "";
 			}
 			streamReader.Close();
 			for (int num = 0; num < vector._Mysize; num++)
@@ -105,7 +105,7 @@ internal partial class Module1
 			{
 				disposable.Dispose();
 			}
-			text2 = null;
+			body = null;
 			return text;
 		}
 		catch (FileNotFoundException)
