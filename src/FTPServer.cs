@@ -112,7 +112,7 @@ internal class FTPServer
 			ftpWebRequest.UsePassive = true;
 			ftpWebRequest.UseBinary = true;
 			ftpWebRequest.KeepAlive = true;
-			int num = (int)ftpWebRequest.GetResponse().ContentLength;
+			int fileSize = (int)ftpWebRequest.GetResponse().ContentLength;
 			global::System.Windows.Forms.Application.DoEvents();
 			ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/Program/" + filename);
 			ftpWebRequest.Method = "RETR";
@@ -129,7 +129,7 @@ internal class FTPServer
 				directoryInfo.Create();
 			}
 			FileStream memStream = new FileStream(FilePath.Get("LTS UPDATE\\" + filename), FileMode.Create, FileAccess.Write);
-			FTPServer.downloadfile(new byte[1024], responseStream, memStream, num);
+			FTPServer.downloadfile(new byte[1024], responseStream, memStream, fileSize);
 			responseStream.Close();
 			memStream.Close();
 			ftpWebResponse.Close();
@@ -144,24 +144,24 @@ internal class FTPServer
 	public static void downloadfile(byte[] buffer, Stream reader, FileStream memStream, int dataLength)
 	{
 		StreamWriter streamWriter = null;
-		int num = 0;
+		int downloaded = 0;
 		for (;;)
 		{
 			Thread.Sleep(1);
-			int num2 = reader.Read(buffer, 0, buffer.Length);
-			if (num2 == 0)
+			int bytesRead = reader.Read(buffer, 0, buffer.Length);
+			if (bytesRead == 0)
 			{
 				break;
 			}
-			memStream.Write(buffer, 0, num2);
-			if (num2 + num <= dataLength)
+			memStream.Write(buffer, 0, bytesRead);
+			if (bytesRead + downloaded <= dataLength)
 			{
 				try
 				{
 					Processdata.processdata.SetFileLock();
 					streamWriter = new StreamWriter(new FileStream(FilePath.Get("progress.txt"), FileMode.Create, FileAccess.Write));
-					double num3 = Convert.ToDouble(num) / Convert.ToDouble(dataLength) * 100.0;
-					streamWriter.WriteLine("Updating... " + num3.ToString("N0") + "%");
+					double percent = Convert.ToDouble(downloaded) / Convert.ToDouble(dataLength) * 100.0;
+					streamWriter.WriteLine("Updating... " + percent.ToString("N0") + "%");
 					streamWriter.Close();
 					if (streamWriter != null)
 					{
@@ -173,7 +173,7 @@ internal class FTPServer
 				{
 					Processdata.processdata.FileLock = 0;
 				}
-				num = num2 + num;
+				downloaded = bytesRead + downloaded;
 			}
 		}
 	}
@@ -348,36 +348,36 @@ internal class FTPServer
 				request.UseBinary = true;
 				request.KeepAlive = false;
 				FtpWebResponse ftpWebResponse = (FtpWebResponse)request.GetResponse();
-				int num = (int)ftpWebResponse.ContentLength;
-				if (num < 0)
+				int fileSize = (int)ftpWebResponse.ContentLength;
+				if (fileSize < 0)
 				{
-					num = 0;
+					fileSize = 0;
 				}
-				FTPServer.SetMax(bar1, num);
+				FTPServer.SetMax(bar1, fileSize);
 				FTPServer.SetValue(bar1, 0);
 				Stream responseStream = ftpWebResponse.GetResponseStream();
 				FileStream memStream = new FileStream(targetPath, FileMode.Create, FileAccess.Write);
 				byte[] buffer = new byte[1024];
-				int num2 = 0;
+				int reads = 0;
 				for (;;)
 				{
-					num2++;
-					if (num2 > 5)
+					reads++;
+					if (reads > 5)
 					{
 						Thread.Sleep(1);
-						num2 = 0;
+						reads = 0;
 					}
-					int num3 = responseStream.Read(buffer, 0, buffer.Length);
-					if (num3 == 0)
+					int bytesRead = responseStream.Read(buffer, 0, buffer.Length);
+					if (bytesRead == 0)
 					{
 						break;
 					}
-					memStream.Write(buffer, 0, num3);
-					if (num3 + bar1.Value <= bar1.Maximum)
+					memStream.Write(buffer, 0, bytesRead);
+					if (bytesRead + bar1.Value <= bar1.Maximum)
 					{
-						double num4 = Convert.ToDouble(bar1.Value) / Convert.ToDouble(bar1.Maximum) * 100.0;
-						FTPServer.SetLabel(l2, num4.ToString("N0") + "%");
-						FTPServer.SetValue(bar1, bar1.Value + num3);
+						double percent = Convert.ToDouble(bar1.Value) / Convert.ToDouble(bar1.Maximum) * 100.0;
+						FTPServer.SetLabel(l2, percent.ToString("N0") + "%");
+						FTPServer.SetValue(bar1, bar1.Value + bytesRead);
 						FTPServer.Refresh(bar1);
 						global::System.Windows.Forms.Application.DoEvents();
 					}
@@ -479,12 +479,12 @@ internal class FTPServer
 				FTPServer.Inventory = File.ReadAllText(FilePath.Get("Inventory.txt"));
 			}
 			FTPServer.SetValue(bar2, i + 1);
-			double num = Convert.ToDouble(i + 1) / Convert.ToDouble(directories.Count) * 100.0;
-			FTPServer.SetLabel(l3, num.ToString("N0") + "%");
+			double listPercent = Convert.ToDouble(i + 1) / Convert.ToDouble(directories.Count) * 100.0;
+			FTPServer.SetLabel(l3, listPercent.ToString("N0") + "%");
 			FTPServer.Refresh(bar2);
 			FTPServer.SetValue(bar1, max + 1);
-			double num2 = Convert.ToDouble(i + 1) / (double)bar1.Maximum * 100.0;
-			FTPServer.SetLabel(l2, num2.ToString("N0") + "%");
+			double totalPercent = Convert.ToDouble(i + 1) / (double)bar1.Maximum * 100.0;
+			FTPServer.SetLabel(l2, totalPercent.ToString("N0") + "%");
 			FTPServer.Refresh(bar1);
 			max++;
 			global::System.Windows.Forms.Application.DoEvents();
@@ -503,12 +503,12 @@ internal class FTPServer
 				List<string> directoryList = FTPServer.GetDirectoryList(FolderName, request, rm);
 				List<string> directoryList2 = FTPServer.GetDirectoryList(FolderName + "/Tickets", request, rm);
 				List<string> directoryList3 = FTPServer.GetDirectoryList(FolderName + "/PDF", request, rm);
-				int num = directoryList2.Count + directoryList.Count;
+				int fileCount = directoryList2.Count + directoryList.Count;
 				FTPServer.SetValue(bar1, 0);
-				FTPServer.SetMax(bar1, num);
+				FTPServer.SetMax(bar1, fileCount);
 				FTPServer.SetValue(bar2, 0);
 				FTPServer.SetMax(bar2, directoryList.Count);
-				num = 0;
+				fileCount = 0;
 				FTPServer.DownloadDirectoryFiles(directoryList, FolderName, Destination, request, rm, bar1, bar2, l1, l2, l3, l4, 0);
 				FTPServer.SetValue(bar2, 0);
 				FTPServer.SetMax(bar2, 100);
@@ -522,12 +522,12 @@ internal class FTPServer
 					FTPServer.Inventory = "";
 					for (int i = 0; i < array.Length; i += 2)
 					{
-						int num2 = i + 1;
-						if (num2 == array.Length)
+						int next = i + 1;
+						if (next == array.Length)
 						{
 							break;
 						}
-						FTPServer.Inventory += array[i] + array[num2] + "-";
+						FTPServer.Inventory += array[i] + array[next] + "-";
 					}
 					for (int j = 0; j < directoryList2.Count; j++)
 					{
@@ -548,12 +548,12 @@ internal class FTPServer
 					FTPServer.SetValue(bar2, k);
 				}
 				FileTransfer.SaveStatic();
-				num = directoryList2.Count + directoryList.Count;
-				FTPServer.SetMax(bar1, num);
+				fileCount = directoryList2.Count + directoryList.Count;
+				FTPServer.SetMax(bar1, fileCount);
 				FTPServer.SetValue(bar2, 0);
 				FTPServer.SetMax(bar2, directoryList2.Count);
-				num = directoryList.Count;
-				FTPServer.DownloadDirectoryFiles(directoryList2, FolderName + "/Tickets", Destination + "\\Tickets", request, rm, bar1, bar2, l1, l2, l3, l4, num);
+				fileCount = directoryList.Count;
+				FTPServer.DownloadDirectoryFiles(directoryList2, FolderName + "/Tickets", Destination + "\\Tickets", request, rm, bar1, bar2, l1, l2, l3, l4, fileCount);
 				FTPServer.SetValue(bar2, 0);
 			}
 			catch (Exception ex)
