@@ -128,10 +128,10 @@ internal class FTPServer
 			{
 				directoryInfo.Create();
 			}
-			FileStream memStream = new FileStream(FilePath.Get("LTS UPDATE\\" + filename), FileMode.Create, FileAccess.Write);
-			FTPServer.downloadfile(new byte[1024], responseStream, memStream, fileSize);
+			FileStream fileStream = new FileStream(FilePath.Get("LTS UPDATE\\" + filename), FileMode.Create, FileAccess.Write);
+			FTPServer.downloadfile(new byte[1024], responseStream, fileStream, fileSize);
 			responseStream.Close();
-			memStream.Close();
+			fileStream.Close();
 			ftpWebResponse.Close();
 		}
 		catch (Exception)
@@ -141,7 +141,7 @@ internal class FTPServer
 		return true;
 	}
 
-	public static void downloadfile(byte[] buffer, Stream reader, FileStream memStream, int dataLength)
+	public static void downloadfile(byte[] buffer, Stream reader, FileStream fileStream, int dataLength)
 	{
 		StreamWriter streamWriter = null;
 		int downloaded = 0;
@@ -153,7 +153,7 @@ internal class FTPServer
 			{
 				break;
 			}
-			memStream.Write(buffer, 0, bytesRead);
+			fileStream.Write(buffer, 0, bytesRead);
 			if (bytesRead + downloaded <= dataLength)
 			{
 				try
@@ -356,7 +356,7 @@ internal class FTPServer
 				FTPServer.SetMax(bar1, fileSize);
 				FTPServer.SetValue(bar1, 0);
 				Stream responseStream = ftpWebResponse.GetResponseStream();
-				FileStream memStream = new FileStream(targetPath, FileMode.Create, FileAccess.Write);
+				FileStream fileStream = new FileStream(targetPath, FileMode.Create, FileAccess.Write);
 				byte[] buffer = new byte[1024];
 				int reads = 0;
 				for (;;)
@@ -372,7 +372,7 @@ internal class FTPServer
 					{
 						break;
 					}
-					memStream.Write(buffer, 0, bytesRead);
+					fileStream.Write(buffer, 0, bytesRead);
 					if (bytesRead + bar1.Value <= bar1.Maximum)
 					{
 						double percent = Convert.ToDouble(bar1.Value) / Convert.ToDouble(bar1.Maximum) * 100.0;
@@ -384,11 +384,11 @@ internal class FTPServer
 				}
 				FTPServer.SetMax(bar1, bar1.Maximum);
 				responseStream.Close();
-				memStream.Close();
+				fileStream.Close();
 				ftpWebResponse.Close();
-				if (memStream != null)
+				if (fileStream != null)
 				{
-					((IDisposable)memStream).Dispose();
+					((IDisposable)fileStream).Dispose();
 				}
 				if (ftpWebResponse != null)
 				{
