@@ -500,60 +500,60 @@ internal class FTPServer
 				global::System.Resources.ResourceManager rm = new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly());
 				FTPServer.bar = new ProgressBar();
 				FtpWebRequest request = null;
-				List<string> directoryList = FTPServer.GetDirectoryList(FolderName, request, rm);
-				List<string> directoryList2 = FTPServer.GetDirectoryList(FolderName + "/Tickets", request, rm);
-				List<string> directoryList3 = FTPServer.GetDirectoryList(FolderName + "/PDF", request, rm);
-				int fileCount = directoryList2.Count + directoryList.Count;
+				List<string> files = FTPServer.GetDirectoryList(FolderName, request, rm);
+				List<string> ticketFiles = FTPServer.GetDirectoryList(FolderName + "/Tickets", request, rm);
+				List<string> pdfFiles = FTPServer.GetDirectoryList(FolderName + "/PDF", request, rm);
+				int fileCount = ticketFiles.Count + files.Count;
 				FTPServer.SetValue(bar1, 0);
 				FTPServer.SetMax(bar1, fileCount);
 				FTPServer.SetValue(bar2, 0);
-				FTPServer.SetMax(bar2, directoryList.Count);
+				FTPServer.SetMax(bar2, files.Count);
 				fileCount = 0;
-				FTPServer.DownloadDirectoryFiles(directoryList, FolderName, Destination, request, rm, bar1, bar2, l1, l2, l3, l4, 0);
+				FTPServer.DownloadDirectoryFiles(files, FolderName, Destination, request, rm, bar1, bar2, l1, l2, l3, l4, 0);
 				FTPServer.SetValue(bar2, 0);
 				FTPServer.SetMax(bar2, 100);
 				if (FTPServer.Inventory.Length > 0)
 				{
 					FileTransfer.resetText();
-					string[] array = FTPServer.Inventory.Replace("\r", "").Split(new char[]
+					string[] inventoryLines = FTPServer.Inventory.Replace("\r", "").Split(new char[]
 					{
 						'\n'
 					});
 					FTPServer.Inventory = "";
-					for (int i = 0; i < array.Length; i += 2)
+					for (int i = 0; i < inventoryLines.Length; i += 2)
 					{
 						int next = i + 1;
-						if (next == array.Length)
+						if (next == inventoryLines.Length)
 						{
 							break;
 						}
-						FTPServer.Inventory += array[i] + array[next] + "-";
+						FTPServer.Inventory += inventoryLines[i] + inventoryLines[next] + "-";
 					}
-					for (int j = 0; j < directoryList2.Count; j++)
+					for (int j = 0; j < ticketFiles.Count; j++)
 					{
-						if (!FTPServer.Inventory.Contains(directoryList2[j]))
+						if (!FTPServer.Inventory.Contains(ticketFiles[j]))
 						{
-							FileTransfer.CreateInsertText(3, 2, directoryList2[j], FolderName + "/Tickets", Destination + "\\Tickets");
-							directoryList2.RemoveAt(j);
+							FileTransfer.CreateInsertText(3, 2, ticketFiles[j], FolderName + "/Tickets", Destination + "\\Tickets");
+							ticketFiles.RemoveAt(j);
 							j--;
 						}
 						FTPServer.SetValue(bar2, j);
-						FTPServer.SetMax(bar2, directoryList2.Count);
+						FTPServer.SetMax(bar2, ticketFiles.Count);
 					}
 				}
-				FTPServer.SetMax(bar2, directoryList3.Count);
-				for (int k = 0; k < directoryList3.Count; k++)
+				FTPServer.SetMax(bar2, pdfFiles.Count);
+				for (int k = 0; k < pdfFiles.Count; k++)
 				{
-					FileTransfer.CreateInsertText(4, 2, directoryList3[k], FolderName + "/PDF", Destination + "\\PDF");
+					FileTransfer.CreateInsertText(4, 2, pdfFiles[k], FolderName + "/PDF", Destination + "\\PDF");
 					FTPServer.SetValue(bar2, k);
 				}
 				FileTransfer.SaveStatic();
-				fileCount = directoryList2.Count + directoryList.Count;
+				fileCount = ticketFiles.Count + files.Count;
 				FTPServer.SetMax(bar1, fileCount);
 				FTPServer.SetValue(bar2, 0);
-				FTPServer.SetMax(bar2, directoryList2.Count);
-				fileCount = directoryList.Count;
-				FTPServer.DownloadDirectoryFiles(directoryList2, FolderName + "/Tickets", Destination + "\\Tickets", request, rm, bar1, bar2, l1, l2, l3, l4, fileCount);
+				FTPServer.SetMax(bar2, ticketFiles.Count);
+				fileCount = files.Count;
+				FTPServer.DownloadDirectoryFiles(ticketFiles, FolderName + "/Tickets", Destination + "\\Tickets", request, rm, bar1, bar2, l1, l2, l3, l4, fileCount);
 				FTPServer.SetValue(bar2, 0);
 			}
 			catch (Exception ex)
