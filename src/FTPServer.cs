@@ -60,7 +60,7 @@ internal class FTPServer
 				}
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 			}
 			catch (Exception)
@@ -89,7 +89,7 @@ internal class FTPServer
 				ftpWebResponse.Close();
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 				return contentLength;
 			}
@@ -198,11 +198,11 @@ internal class FTPServer
 				ftpWebResponse.Close();
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 				if (requestStream != null)
 				{
-					((IDisposable)requestStream).Dispose();
+					requestStream.Dispose();
 				}
 			}
 			catch (Exception)
@@ -232,11 +232,11 @@ internal class FTPServer
 				ftpWebResponse.Close();
 				if (responseStream != null)
 				{
-					((IDisposable)responseStream).Dispose();
+					responseStream.Dispose();
 				}
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 			}
 			catch (Exception)
@@ -288,7 +288,7 @@ internal class FTPServer
 				ftpWebResponse.Close();
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 				return contentLength;
 			}
@@ -318,7 +318,7 @@ internal class FTPServer
 				ftpWebResponse.Close();
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 				return result;
 			}
@@ -388,11 +388,11 @@ internal class FTPServer
 				ftpWebResponse.Close();
 				if (fileStream != null)
 				{
-					((IDisposable)fileStream).Dispose();
+					fileStream.Dispose();
 				}
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 			}
 			catch (Exception)
@@ -440,11 +440,11 @@ internal class FTPServer
 		ftpWebResponse.Close();
 		if (streamReader != null)
 		{
-			((IDisposable)streamReader).Dispose();
+			streamReader.Dispose();
 		}
 		if (ftpWebResponse != null)
 		{
-			((IDisposable)ftpWebResponse).Dispose();
+			ftpWebResponse.Dispose();
 		}
 		return list;
 	}

@@ -24,7 +24,7 @@ class FileManager : IDisposable
             sw.Close();
             if (sw != null)
             {
-                ((IDisposable)sw).Dispose();
+                sw.Dispose();
             }
             Processdata.processdata.FileLock = 0;
         }

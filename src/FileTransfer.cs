@@ -138,7 +138,7 @@ class FileTransfer
     {
         SqlConnection SqlQueries = new SqlConnection("Otherdata2");
         SqlQueries.Sql_command("DROP TABLE FileTransfer");
-        ((IDisposable)SqlQueries).Dispose();
+        SqlQueries.Dispose();
     }
 
     public static void CreateInsertText(int type, int transfer, string filename, string filefullname, string filedirectory)

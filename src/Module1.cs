@@ -98,7 +98,7 @@ internal partial class Module1
 			vector.erase_n(0, vector._Mysize);
 			if (vector != null)
 			{
-				((IDisposable)vector).Dispose();
+				vector.Dispose();
 			}
 			resourceManager.ReleaseAllResources();
 			if (resourceManager is IDisposable disposable)
