@@ -190,7 +190,7 @@ internal class FTPServer
 				ftpWebRequest.UsePassive = true;
 				ftpWebRequest.UseBinary = true;
 				ftpWebRequest.KeepAlive = false;
-				ftpWebRequest.ContentLength = (long)Data.Length;
+				ftpWebRequest.ContentLength = Data.Length;
 				Stream requestStream = ftpWebRequest.GetRequestStream();
 				requestStream.Write(Data, 0, Data.Length);
 				requestStream.Close();
@@ -483,7 +483,7 @@ internal class FTPServer
 			FTPServer.SetLabel(l3, listPercent.ToString("N0") + "%");
 			FTPServer.Refresh(bar2);
 			FTPServer.SetValue(bar1, max + 1);
-			double totalPercent = Convert.ToDouble(i + 1) / (double)bar1.Maximum * 100.0;
+			double totalPercent = Convert.ToDouble(i + 1) / bar1.Maximum * 100.0;
 			FTPServer.SetLabel(l2, totalPercent.ToString("N0") + "%");
 			FTPServer.Refresh(bar1);
 			max++;
