@@ -42,23 +42,23 @@ using System.Data.SQLite;
             if (currentFile == null)
                 currentFile = "";
 
-            FileInfo[] FilesInfo = ((DirectoryInfo)dir).GetFiles("*.txt", SearchOption.TopDirectoryOnly);
-            for (int Files = 0; Files < FilesInfo.Length; Files++)
+            FileInfo[] textFiles = ((DirectoryInfo)dir).GetFiles("*.txt", SearchOption.TopDirectoryOnly);
+            for (int i = 0; i < textFiles.Length; i++)
             {
                 // Journal files and the file Sync is downloading right now are skipped.
-                if (!FilesInfo[Files].Name.Contains("journal") && !currentFile.Equals(FilesInfo[Files].Name))
+                if (!textFiles[i].Name.Contains("journal") && !currentFile.Equals(textFiles[i].Name))
                 {
                     try
                     {
-                        if (FilesInfo[Files].LastWriteTime > FileTime)
+                        if (textFiles[i].LastWriteTime > FileTime)
                         {
-                            LastDateTime = FilesInfo[Files].LastWriteTime;
+                            LastDateTime = textFiles[i].LastWriteTime;
                             // Save only queues the file through FileTransfer; the upload itself
                             // happens later in UpLoadFileList.
-                            Save(1, 1, FilesInfo[Files],DirectoryName);
+                            Save(1, 1, textFiles[i],DirectoryName);
                             // Puts back the write time read before queuing, so the timestamp used
                             // in later comparisons is unchanged by the Save step.
-                            FilesInfo[Files].LastWriteTime = LastDateTime; 
+                            textFiles[i].LastWriteTime = LastDateTime; 
                         }
                     }
                     catch (Exception)  { }
@@ -67,19 +67,19 @@ using System.Data.SQLite;
             FileTime = DateTime.Now;
             // On Windows the "*." pattern matches files with no extension, which here are the data
             // files.
-            FileInfo[] DirFileInfo2 = ((DirectoryInfo)dir).GetFiles("*.", SearchOption.TopDirectoryOnly);
-            for (int Files = 0; Files < DirFileInfo2.Length; Files++)
+            FileInfo[] dataFiles = ((DirectoryInfo)dir).GetFiles("*.", SearchOption.TopDirectoryOnly);
+            for (int i = 0; i < dataFiles.Length; i++)
             {
-                if (!DirFileInfo2[Files].Name.Contains("journal") && !currentFile.Equals(DirFileInfo2[Files].Name))
+                if (!dataFiles[i].Name.Contains("journal") && !currentFile.Equals(dataFiles[i].Name))
                 {
                     try
                     {
                         // Otherdata2 is never queued from this folder.
-                        if (DirFileInfo2[Files].LastWriteTime > DataStartTime && !DirFileInfo2[Files].Name.Contains("Otherdata2"))
+                        if (dataFiles[i].LastWriteTime > DataStartTime && !dataFiles[i].Name.Contains("Otherdata2"))
                         {
-                            LastDateTime = DirFileInfo2[Files].LastWriteTime;
-                            Save(2, 1, DirFileInfo2[Files],DirectoryName);
-                            DirFileInfo2[Files].LastWriteTime = LastDateTime;
+                            LastDateTime = dataFiles[i].LastWriteTime;
+                            Save(2, 1, dataFiles[i],DirectoryName);
+                            dataFiles[i].LastWriteTime = LastDateTime;
                         }
 
                     }
@@ -87,18 +87,18 @@ using System.Data.SQLite;
                 }
             }
             DataStartTime = DateTime.Now;
-            FileInfo[] FileInfo = ((DirectoryInfo)dir2).GetFiles("*.", SearchOption.TopDirectoryOnly);
-            for (int Files = 0; Files < FileInfo.Length; Files++)
+            FileInfo[] ticketFiles = ((DirectoryInfo)dir2).GetFiles("*.", SearchOption.TopDirectoryOnly);
+            for (int i = 0; i < ticketFiles.Length; i++)
             {
-                if (!FileInfo[Files].Name.Contains("journal") && !currentFile.Equals(FileInfo[Files].Name))
+                if (!ticketFiles[i].Name.Contains("journal") && !currentFile.Equals(ticketFiles[i].Name))
                 {
                     try
                     {
-                        if (FileInfo[Files].LastWriteTime > TicketStartTime)
+                        if (ticketFiles[i].LastWriteTime > TicketStartTime)
                         {
-                            LastDateTime = FileInfo[Files].LastWriteTime;
-                            Save(3, 1, FileInfo[Files], DirectoryName+"/Tickets");
-                            FileInfo[Files].LastWriteTime = LastDateTime;
+                            LastDateTime = ticketFiles[i].LastWriteTime;
+                            Save(3, 1, ticketFiles[i], DirectoryName+"/Tickets");
+                            ticketFiles[i].LastWriteTime = LastDateTime;
                         }
 
                     }
@@ -108,20 +108,20 @@ using System.Data.SQLite;
             TicketStartTime = DateTime.Now;            
             // Unlike the other scans, PDFs are searched in all subdirectories.
             DirFileInfo = ((DirectoryInfo)dir).GetFiles("*.pdf", SearchOption.AllDirectories);
-            for (int Files = 0; Files < ((Array)DirFileInfo).Length; Files++)
+            for (int i = 0; i < ((Array)DirFileInfo).Length; i++)
             {
                 try
                 {
-                    if (!((FileInfo)((object[])DirFileInfo)[Files]).Name.Contains("journal") && !currentFile.Equals(((FileInfo)((object[])DirFileInfo)[Files]).Name))
+                    if (!((FileInfo)((object[])DirFileInfo)[i]).Name.Contains("journal") && !currentFile.Equals(((FileInfo)((object[])DirFileInfo)[i]).Name))
                     {
                         try
                         {
                             // The file may have been removed between the listing and this check.
-                            if (((FileInfo)((object[])DirFileInfo)[Files]).LastWriteTime > PDFStartTime && File.Exists(((FileInfo)((object[])DirFileInfo)[Files]).FullName))
+                            if (((FileInfo)((object[])DirFileInfo)[i]).LastWriteTime > PDFStartTime && File.Exists(((FileInfo)((object[])DirFileInfo)[i]).FullName))
                             {
-                                LastDateTime = ((FileInfo)((object[])DirFileInfo)[Files]).LastWriteTime;
-                                Save(4, 1, ((object[])DirFileInfo)[Files], DirectoryName + "/PDF");
-                                ((FileInfo)((object[])DirFileInfo)[Files]).LastWriteTime = LastDateTime;
+                                LastDateTime = ((FileInfo)((object[])DirFileInfo)[i]).LastWriteTime;
+                                Save(4, 1, ((object[])DirFileInfo)[i], DirectoryName + "/PDF");
+                                ((FileInfo)((object[])DirFileInfo)[i]).LastWriteTime = LastDateTime;
                             }
                         }
                         catch (Exception)  { }
