@@ -73,7 +73,7 @@ class Connection
                     }
                     catch(Exception e)
                     {
-                       ErrorManager.WriteMassage(e);
+                       ErrorManager.WriteMessage(e);
                     }
             }
             if (data.Contains("+"))
@@ -122,7 +122,7 @@ class Connection
                 }
                 catch(Exception e)
                 {
-                    ErrorManager.WriteMassage(e);
+                    ErrorManager.WriteMessage(e);
                 }
             }
         return check;

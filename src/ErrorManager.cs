@@ -10,7 +10,7 @@ class ErrorManager
     /// <summary>
     /// Adds the message at the end of log.txt and creates the file if it is missing.
     /// </summary>
-    public static void WriteMassage(String message)
+    public static void WriteMessage(String message)
     {
         StreamWriter writer1 = new StreamWriter(new FileStream(FilePath.Get("log.txt"), System.IO.FileMode.Append,
      System.IO.FileAccess.Write));
@@ -20,7 +20,7 @@ class ErrorManager
     /// <summary>
     /// Only e.Message is logged, without the exception type or stack trace.
     /// </summary>
-    public static void WriteMassage(Exception e)
+    public static void WriteMessage(Exception e)
     {
 
             StreamWriter writer1 = new StreamWriter(new FileStream(FilePath.Get("log.txt"), System.IO.FileMode.Append,

@@ -124,8 +124,8 @@ public class LogicTests : DataFolder
     [Fact]
     public void ErrorLogKeepsEachMessage()
     {
-        ErrorManager.WriteMassage("a longer first message");
-        ErrorManager.WriteMassage(new Exception("short"));
+        ErrorManager.WriteMessage("a longer first message");
+        ErrorManager.WriteMessage(new Exception("short"));
         Assert.Equal(new[] { "a longer first message", "short" }, File.ReadAllLines(FilePath.Get("log.txt")));
     }
 
