@@ -449,12 +449,12 @@ internal class FTPServer
 		return list;
 	}
 
-	private static void DownloadDirectoryFiles(List<string> directories, string FolderName, string Destination, FtpWebRequest request, global::System.Resources.ResourceManager rm, ProgressBar bar1, Control bar2, object l1, object l2, object l3, object l4, int max)
+	private static void DownloadDirectoryFiles(List<string> fileNames, string FolderName, string Destination, FtpWebRequest request, global::System.Resources.ResourceManager rm, ProgressBar bar1, Control bar2, object l1, object l2, object l3, object l4, int max)
 	{
-		for (int i = 0; i < directories.Count; i++)
+		for (int i = 0; i < fileNames.Count; i++)
 		{
-			FTPServer.SetLabel(l1, directories[i]);
-			if (!FTPServer.DownloadFile(FolderName, directories[i], Destination, FTPServer.bar, l2, request, rm) && !NetworkInterface.GetIsNetworkAvailable())
+			FTPServer.SetLabel(l1, fileNames[i]);
+			if (!FTPServer.DownloadFile(FolderName, fileNames[i], Destination, FTPServer.bar, l2, request, rm) && !NetworkInterface.GetIsNetworkAvailable())
 			{
 				FTPServer.SetLabel(l4, "Connect to internet to continue");
 				if (!NetworkInterface.GetIsNetworkAvailable())
@@ -474,12 +474,12 @@ internal class FTPServer
 				i--;
 				continue;
 			}
-			if (directories[i].Contains("Inventory.txt"))
+			if (fileNames[i].Contains("Inventory.txt"))
 			{
 				FTPServer.Inventory = File.ReadAllText(FilePath.Get("Inventory.txt"));
 			}
 			FTPServer.SetValue(bar2, i + 1);
-			double listPercent = Convert.ToDouble(i + 1) / Convert.ToDouble(directories.Count) * 100.0;
+			double listPercent = Convert.ToDouble(i + 1) / Convert.ToDouble(fileNames.Count) * 100.0;
 			FTPServer.SetLabel(l3, listPercent.ToString("N0") + "%");
 			FTPServer.Refresh(bar2);
 			FTPServer.SetValue(bar1, max + 1);
