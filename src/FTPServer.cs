@@ -60,7 +60,7 @@ internal class FTPServer
 				}
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 			}
 			catch (Exception)
@@ -89,7 +89,7 @@ internal class FTPServer
 				ftpWebResponse.Close();
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 				return contentLength;
 			}
@@ -112,7 +112,7 @@ internal class FTPServer
 			ftpWebRequest.UsePassive = true;
 			ftpWebRequest.UseBinary = true;
 			ftpWebRequest.KeepAlive = true;
-			int num = (int)ftpWebRequest.GetResponse().ContentLength;
+			int fileSize = (int)ftpWebRequest.GetResponse().ContentLength;
 			global::System.Windows.Forms.Application.DoEvents();
 			ftpWebRequest = (FtpWebRequest)WebRequest.Create("ftp://updates.example/Program/" + filename);
 			ftpWebRequest.Method = "RETR";
@@ -128,10 +128,10 @@ internal class FTPServer
 			{
 				directoryInfo.Create();
 			}
-			FileStream memStream = new FileStream(FilePath.Get("LTS UPDATE\\" + filename), FileMode.Create, FileAccess.Write);
-			FTPServer.downloadfile(new byte[1024], responseStream, memStream, num);
+			FileStream fileStream = new FileStream(FilePath.Get("LTS UPDATE\\" + filename), FileMode.Create, FileAccess.Write);
+			FTPServer.downloadfile(new byte[1024], responseStream, fileStream, fileSize);
 			responseStream.Close();
-			memStream.Close();
+			fileStream.Close();
 			ftpWebResponse.Close();
 		}
 		catch (Exception)
@@ -141,27 +141,27 @@ internal class FTPServer
 		return true;
 	}
 
-	public static void downloadfile(byte[] buffer, Stream reader, FileStream memStream, int dataLength)
+	public static void downloadfile(byte[] buffer, Stream reader, FileStream fileStream, int dataLength)
 	{
 		StreamWriter streamWriter = null;
-		int num = 0;
+		int downloaded = 0;
 		for (;;)
 		{
 			Thread.Sleep(1);
-			int num2 = reader.Read(buffer, 0, buffer.Length);
-			if (num2 == 0)
+			int bytesRead = reader.Read(buffer, 0, buffer.Length);
+			if (bytesRead == 0)
 			{
 				break;
 			}
-			memStream.Write(buffer, 0, num2);
-			if (num2 + num <= dataLength)
+			fileStream.Write(buffer, 0, bytesRead);
+			if (bytesRead + downloaded <= dataLength)
 			{
 				try
 				{
 					Processdata.processdata.SetFileLock();
 					streamWriter = new StreamWriter(new FileStream(FilePath.Get("progress.txt"), FileMode.Create, FileAccess.Write));
-					double num3 = Convert.ToDouble(num) / Convert.ToDouble(dataLength) * 100.0;
-					streamWriter.WriteLine("Updating... " + num3.ToString("N0") + "%");
+					double percent = Convert.ToDouble(downloaded) / Convert.ToDouble(dataLength) * 100.0;
+					streamWriter.WriteLine("Updating... " + percent.ToString("N0") + "%");
 					streamWriter.Close();
 					if (streamWriter != null)
 					{
@@ -173,7 +173,7 @@ internal class FTPServer
 				{
 					Processdata.processdata.FileLock = 0;
 				}
-				num = num2 + num;
+				downloaded = bytesRead + downloaded;
 			}
 		}
 	}
@@ -190,7 +190,7 @@ internal class FTPServer
 				ftpWebRequest.UsePassive = true;
 				ftpWebRequest.UseBinary = true;
 				ftpWebRequest.KeepAlive = false;
-				ftpWebRequest.ContentLength = (long)Data.Length;
+				ftpWebRequest.ContentLength = Data.Length;
 				Stream requestStream = ftpWebRequest.GetRequestStream();
 				requestStream.Write(Data, 0, Data.Length);
 				requestStream.Close();
@@ -198,11 +198,11 @@ internal class FTPServer
 				ftpWebResponse.Close();
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 				if (requestStream != null)
 				{
-					((IDisposable)requestStream).Dispose();
+					requestStream.Dispose();
 				}
 			}
 			catch (Exception)
@@ -232,11 +232,11 @@ internal class FTPServer
 				ftpWebResponse.Close();
 				if (responseStream != null)
 				{
-					((IDisposable)responseStream).Dispose();
+					responseStream.Dispose();
 				}
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 			}
 			catch (Exception)
@@ -288,7 +288,7 @@ internal class FTPServer
 				ftpWebResponse.Close();
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 				return contentLength;
 			}
@@ -318,7 +318,7 @@ internal class FTPServer
 				ftpWebResponse.Close();
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 				return result;
 			}
@@ -348,51 +348,51 @@ internal class FTPServer
 				request.UseBinary = true;
 				request.KeepAlive = false;
 				FtpWebResponse ftpWebResponse = (FtpWebResponse)request.GetResponse();
-				int num = (int)ftpWebResponse.ContentLength;
-				if (num < 0)
+				int fileSize = (int)ftpWebResponse.ContentLength;
+				if (fileSize < 0)
 				{
-					num = 0;
+					fileSize = 0;
 				}
-				FTPServer.SetMax(bar1, num);
+				FTPServer.SetMax(bar1, fileSize);
 				FTPServer.SetValue(bar1, 0);
 				Stream responseStream = ftpWebResponse.GetResponseStream();
-				FileStream memStream = new FileStream(targetPath, FileMode.Create, FileAccess.Write);
+				FileStream fileStream = new FileStream(targetPath, FileMode.Create, FileAccess.Write);
 				byte[] buffer = new byte[1024];
-				int num2 = 0;
+				int reads = 0;
 				for (;;)
 				{
-					num2++;
-					if (num2 > 5)
+					reads++;
+					if (reads > 5)
 					{
 						Thread.Sleep(1);
-						num2 = 0;
+						reads = 0;
 					}
-					int num3 = responseStream.Read(buffer, 0, buffer.Length);
-					if (num3 == 0)
+					int bytesRead = responseStream.Read(buffer, 0, buffer.Length);
+					if (bytesRead == 0)
 					{
 						break;
 					}
-					memStream.Write(buffer, 0, num3);
-					if (num3 + bar1.Value <= bar1.Maximum)
+					fileStream.Write(buffer, 0, bytesRead);
+					if (bytesRead + bar1.Value <= bar1.Maximum)
 					{
-						double num4 = Convert.ToDouble(bar1.Value) / Convert.ToDouble(bar1.Maximum) * 100.0;
-						FTPServer.SetLabel(l2, num4.ToString("N0") + "%");
-						FTPServer.SetValue(bar1, bar1.Value + num3);
+						double percent = Convert.ToDouble(bar1.Value) / Convert.ToDouble(bar1.Maximum) * 100.0;
+						FTPServer.SetLabel(l2, percent.ToString("N0") + "%");
+						FTPServer.SetValue(bar1, bar1.Value + bytesRead);
 						FTPServer.Refresh(bar1);
 						global::System.Windows.Forms.Application.DoEvents();
 					}
 				}
 				FTPServer.SetMax(bar1, bar1.Maximum);
 				responseStream.Close();
-				memStream.Close();
+				fileStream.Close();
 				ftpWebResponse.Close();
-				if (memStream != null)
+				if (fileStream != null)
 				{
-					((IDisposable)memStream).Dispose();
+					fileStream.Dispose();
 				}
 				if (ftpWebResponse != null)
 				{
-					((IDisposable)ftpWebResponse).Dispose();
+					ftpWebResponse.Dispose();
 				}
 			}
 			catch (Exception)
@@ -440,21 +440,21 @@ internal class FTPServer
 		ftpWebResponse.Close();
 		if (streamReader != null)
 		{
-			((IDisposable)streamReader).Dispose();
+			streamReader.Dispose();
 		}
 		if (ftpWebResponse != null)
 		{
-			((IDisposable)ftpWebResponse).Dispose();
+			ftpWebResponse.Dispose();
 		}
 		return list;
 	}
 
-	private static void DownloadDirectoryFiles(List<string> directories, string FolderName, string Destination, FtpWebRequest request, global::System.Resources.ResourceManager rm, ProgressBar bar1, Control bar2, object l1, object l2, object l3, object l4, int max)
+	private static void DownloadDirectoryFiles(List<string> fileNames, string FolderName, string Destination, FtpWebRequest request, global::System.Resources.ResourceManager rm, ProgressBar bar1, Control bar2, object l1, object l2, object l3, object l4, int max)
 	{
-		for (int i = 0; i < directories.Count; i++)
+		for (int i = 0; i < fileNames.Count; i++)
 		{
-			FTPServer.SetLabel(l1, directories[i]);
-			if (!FTPServer.DownloadFile(FolderName, directories[i], Destination, FTPServer.bar, l2, request, rm) && !NetworkInterface.GetIsNetworkAvailable())
+			FTPServer.SetLabel(l1, fileNames[i]);
+			if (!FTPServer.DownloadFile(FolderName, fileNames[i], Destination, FTPServer.bar, l2, request, rm) && !NetworkInterface.GetIsNetworkAvailable())
 			{
 				FTPServer.SetLabel(l4, "Connect to internet to continue");
 				if (!NetworkInterface.GetIsNetworkAvailable())
@@ -474,17 +474,17 @@ internal class FTPServer
 				i--;
 				continue;
 			}
-			if (directories[i].Contains("Inventory.txt"))
+			if (fileNames[i].Contains("Inventory.txt"))
 			{
 				FTPServer.Inventory = File.ReadAllText(FilePath.Get("Inventory.txt"));
 			}
 			FTPServer.SetValue(bar2, i + 1);
-			double num = Convert.ToDouble(i + 1) / Convert.ToDouble(directories.Count) * 100.0;
-			FTPServer.SetLabel(l3, num.ToString("N0") + "%");
+			double listPercent = Convert.ToDouble(i + 1) / Convert.ToDouble(fileNames.Count) * 100.0;
+			FTPServer.SetLabel(l3, listPercent.ToString("N0") + "%");
 			FTPServer.Refresh(bar2);
 			FTPServer.SetValue(bar1, max + 1);
-			double num2 = Convert.ToDouble(i + 1) / (double)bar1.Maximum * 100.0;
-			FTPServer.SetLabel(l2, num2.ToString("N0") + "%");
+			double totalPercent = Convert.ToDouble(i + 1) / bar1.Maximum * 100.0;
+			FTPServer.SetLabel(l2, totalPercent.ToString("N0") + "%");
 			FTPServer.Refresh(bar1);
 			max++;
 			global::System.Windows.Forms.Application.DoEvents();
@@ -500,60 +500,60 @@ internal class FTPServer
 				global::System.Resources.ResourceManager rm = new global::System.Resources.ResourceManager("GUI.GlobalResources", global::System.Reflection.Assembly.GetExecutingAssembly());
 				FTPServer.bar = new ProgressBar();
 				FtpWebRequest request = null;
-				List<string> directoryList = FTPServer.GetDirectoryList(FolderName, request, rm);
-				List<string> directoryList2 = FTPServer.GetDirectoryList(FolderName + "/Tickets", request, rm);
-				List<string> directoryList3 = FTPServer.GetDirectoryList(FolderName + "/PDF", request, rm);
-				int num = directoryList2.Count + directoryList.Count;
+				List<string> files = FTPServer.GetDirectoryList(FolderName, request, rm);
+				List<string> ticketFiles = FTPServer.GetDirectoryList(FolderName + "/Tickets", request, rm);
+				List<string> pdfFiles = FTPServer.GetDirectoryList(FolderName + "/PDF", request, rm);
+				int fileCount = ticketFiles.Count + files.Count;
 				FTPServer.SetValue(bar1, 0);
-				FTPServer.SetMax(bar1, num);
+				FTPServer.SetMax(bar1, fileCount);
 				FTPServer.SetValue(bar2, 0);
-				FTPServer.SetMax(bar2, directoryList.Count);
-				num = 0;
-				FTPServer.DownloadDirectoryFiles(directoryList, FolderName, Destination, request, rm, bar1, bar2, l1, l2, l3, l4, 0);
+				FTPServer.SetMax(bar2, files.Count);
+				fileCount = 0;
+				FTPServer.DownloadDirectoryFiles(files, FolderName, Destination, request, rm, bar1, bar2, l1, l2, l3, l4, 0);
 				FTPServer.SetValue(bar2, 0);
 				FTPServer.SetMax(bar2, 100);
 				if (FTPServer.Inventory.Length > 0)
 				{
 					FileTransfer.resetText();
-					string[] array = FTPServer.Inventory.Replace("\r", "").Split(new char[]
+					string[] inventoryLines = FTPServer.Inventory.Replace("\r", "").Split(new char[]
 					{
 						'\n'
 					});
 					FTPServer.Inventory = "";
-					for (int i = 0; i < array.Length; i += 2)
+					for (int i = 0; i < inventoryLines.Length; i += 2)
 					{
-						int num2 = i + 1;
-						if (num2 == array.Length)
+						int next = i + 1;
+						if (next == inventoryLines.Length)
 						{
 							break;
 						}
-						FTPServer.Inventory += array[i] + array[num2] + "-";
+						FTPServer.Inventory += inventoryLines[i] + inventoryLines[next] + "-";
 					}
-					for (int j = 0; j < directoryList2.Count; j++)
+					for (int j = 0; j < ticketFiles.Count; j++)
 					{
-						if (!FTPServer.Inventory.Contains(directoryList2[j]))
+						if (!FTPServer.Inventory.Contains(ticketFiles[j]))
 						{
-							FileTransfer.CreateInsertText(3, 2, directoryList2[j], FolderName + "/Tickets", Destination + "\\Tickets");
-							directoryList2.RemoveAt(j);
+							FileTransfer.CreateInsertText(3, 2, ticketFiles[j], FolderName + "/Tickets", Destination + "\\Tickets");
+							ticketFiles.RemoveAt(j);
 							j--;
 						}
 						FTPServer.SetValue(bar2, j);
-						FTPServer.SetMax(bar2, directoryList2.Count);
+						FTPServer.SetMax(bar2, ticketFiles.Count);
 					}
 				}
-				FTPServer.SetMax(bar2, directoryList3.Count);
-				for (int k = 0; k < directoryList3.Count; k++)
+				FTPServer.SetMax(bar2, pdfFiles.Count);
+				for (int k = 0; k < pdfFiles.Count; k++)
 				{
-					FileTransfer.CreateInsertText(4, 2, directoryList3[k], FolderName + "/PDF", Destination + "\\PDF");
+					FileTransfer.CreateInsertText(4, 2, pdfFiles[k], FolderName + "/PDF", Destination + "\\PDF");
 					FTPServer.SetValue(bar2, k);
 				}
 				FileTransfer.SaveStatic();
-				num = directoryList2.Count + directoryList.Count;
-				FTPServer.SetMax(bar1, num);
+				fileCount = ticketFiles.Count + files.Count;
+				FTPServer.SetMax(bar1, fileCount);
 				FTPServer.SetValue(bar2, 0);
-				FTPServer.SetMax(bar2, directoryList2.Count);
-				num = directoryList.Count;
-				FTPServer.DownloadDirectoryFiles(directoryList2, FolderName + "/Tickets", Destination + "\\Tickets", request, rm, bar1, bar2, l1, l2, l3, l4, num);
+				FTPServer.SetMax(bar2, ticketFiles.Count);
+				fileCount = files.Count;
+				FTPServer.DownloadDirectoryFiles(ticketFiles, FolderName + "/Tickets", Destination + "\\Tickets", request, rm, bar1, bar2, l1, l2, l3, l4, fileCount);
 				FTPServer.SetValue(bar2, 0);
 			}
 			catch (Exception ex)
