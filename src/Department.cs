@@ -51,7 +51,7 @@ public class Department
     string strS = ",";
     // MARGIN and TAX are written in the invariant culture, with '.' as the decimal separator (e.g.
     // 0.25). FOOD is stored as the quoted text 'True' or 'False'.
-    sqlConnection.Sql_calculate("INSERT INTO Department(Dp_Name,Dp_Margin,Dp_Tax,Dp_Food) " + "Values(" + str + Department.Escape(this.NAME) + str + strS + this.MARGIN.ToString(CultureInfo.InvariantCulture) + strS + this.TAX.ToString(CultureInfo.InvariantCulture) + strS + str + (object) this.FOOD + str + "); Select last_insert_rowid()");
+    sqlConnection.Sql_calculate("INSERT INTO Department(Dp_Name,Dp_Margin,Dp_Tax,Dp_Food) " + "Values(" + str + Department.Escape(this.NAME) + str + strS + this.MARGIN.ToString(CultureInfo.InvariantCulture) + strS + this.TAX.ToString(CultureInfo.InvariantCulture) + strS + str + this.FOOD + str + "); Select last_insert_rowid()");
   }
 
   public string Save_GETID()
@@ -59,11 +59,11 @@ public class Department
     SqlConnection sqlConnection = new SqlConnection("Reports");
     string str = "'";
     string strS = ",";
-    object obj = sqlConnection.Sql_calculate2("INSERT INTO Department(Dp_Name,Dp_Margin,Dp_Tax,Dp_Food) " + "Values(" + str + Department.Escape(this.NAME) + str + strS + this.MARGIN.ToString(CultureInfo.InvariantCulture) + strS + this.TAX.ToString(CultureInfo.InvariantCulture) + strS + str + (object) this.FOOD + str + "); Select last_insert_rowid()");
+    object obj = sqlConnection.Sql_calculate2("INSERT INTO Department(Dp_Name,Dp_Margin,Dp_Tax,Dp_Food) " + "Values(" + str + Department.Escape(this.NAME) + str + strS + this.MARGIN.ToString(CultureInfo.InvariantCulture) + strS + this.TAX.ToString(CultureInfo.InvariantCulture) + strS + str + this.FOOD + str + "); Select last_insert_rowid()");
     // Any result containing "Fail" is reduced to exactly "Fail". Otherwise the result is the new
     // Dp_Id from last_insert_rowid(), returned as text.
     if (obj.ToString().Contains("Fail"))
-      obj = (object) "Fail";
+      obj = "Fail";
     return obj.ToString();
   }
 
@@ -72,7 +72,7 @@ public class Department
     SqlConnection sqlConnection = new SqlConnection("Reports");
     string str = "'";
     string strS = ",";
-    sqlConnection.Sql_calculate("INSERT INTO Department(Dp_Name,Dp_Margin,Dp_Tax,Dp_Food) " + "Values(" + str + Department.Escape(name) + str + strS + margin.ToString(CultureInfo.InvariantCulture) + strS + tax.ToString(CultureInfo.InvariantCulture) + strS + str + (object) food + str + "); Select last_insert_rowid()");
+    sqlConnection.Sql_calculate("INSERT INTO Department(Dp_Name,Dp_Margin,Dp_Tax,Dp_Food) " + "Values(" + str + Department.Escape(name) + str + strS + margin.ToString(CultureInfo.InvariantCulture) + strS + tax.ToString(CultureInfo.InvariantCulture) + strS + str + food + str + "); Select last_insert_rowid()");
   }
 
   public static string Save_StaticGETID(string name, double margin, double tax, [MarshalAs(UnmanagedType.U1)] bool food)
@@ -80,9 +80,9 @@ public class Department
     SqlConnection sqlConnection = new SqlConnection("Reports");
     string str = "'";
     string strS = ",";
-    object obj = sqlConnection.Sql_calculate2("INSERT INTO Department(Dp_Name,Dp_Margin,Dp_Tax,Dp_Food) " + "Values(" + str + Department.Escape(name) + str + strS + margin.ToString(CultureInfo.InvariantCulture) + strS + tax.ToString(CultureInfo.InvariantCulture) + strS + str + (object) food + str + "); Select last_insert_rowid()");
+    object obj = sqlConnection.Sql_calculate2("INSERT INTO Department(Dp_Name,Dp_Margin,Dp_Tax,Dp_Food) " + "Values(" + str + Department.Escape(name) + str + strS + margin.ToString(CultureInfo.InvariantCulture) + strS + tax.ToString(CultureInfo.InvariantCulture) + strS + str + food + str + "); Select last_insert_rowid()");
     if (obj.ToString().Contains("Fail"))
-      obj = (object) "Fail";
+      obj = "Fail";
     return obj.ToString();
   }
 
@@ -92,7 +92,7 @@ public class Department
     string str = "'";
     string strS = ",";
     // Matches by ID, so a record built with the default constructor updates nothing.
-    sqlConnection.Sql_command("UPDATE Department  SET " + "Dp_Name = " + str + Department.Escape(this.NAME) + str + strS + "Dp_Margin = " + this.MARGIN.ToString(CultureInfo.InvariantCulture) + strS + "Dp_Tax = " + this.TAX.ToString(CultureInfo.InvariantCulture) + strS + "Dp_Food = " + str + (object) this.FOOD + str + " WHERE Dp_Id = " + (object) this.ID);
+    sqlConnection.Sql_command("UPDATE Department  SET " + "Dp_Name = " + str + Department.Escape(this.NAME) + str + strS + "Dp_Margin = " + this.MARGIN.ToString(CultureInfo.InvariantCulture) + strS + "Dp_Tax = " + this.TAX.ToString(CultureInfo.InvariantCulture) + strS + "Dp_Food = " + str + this.FOOD + str + " WHERE Dp_Id = " + this.ID);
   }
 
   public static void CreateTable()
@@ -104,7 +104,7 @@ public class Department
 
   public static void Delete(int id)
   {
-    new SqlConnection("Reports").Sql_command("DELETE FROM Department WHERE Dp_Id = " + (object) id);
+    new SqlConnection("Reports").Sql_command("DELETE FROM Department WHERE Dp_Id = " + id);
   }
 
   public static void Exist(string name)
