@@ -52,13 +52,13 @@ public static int Re_activate_ticket(int CorrectPos,int row_id)
         db_Total = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
        
         con.Sql_command("UPDATE Reportdata SET Rtda_Total = ((Rtda_Close-Rtda_Open)*Rtda_Price) Where Rtda_Id = "+row_id);
-        string EE = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
+        string newTotal = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
         // Negative totals are stored as their absolute value. For example, open 10, close 4 and
         // price 5 gives -30, which is saved as 30.
-        if (EE.Length > 0 && (Convert.ToInt32(EE) < 0))
+        if (newTotal.Length > 0 && (Convert.ToInt32(newTotal) < 0))
         {
-            EE = EE.Replace("-", "").Trim();
-            con.Sql_command("UPDATE Reportdata SET Rtda_Total = " + EE + " Where Rtda_Id = " + row_id);
+            newTotal = newTotal.Replace("-", "").Trim();
+            con.Sql_command("UPDATE Reportdata SET Rtda_Total = " + newTotal + " Where Rtda_Id = " + row_id);
         }
         
         db_Temp = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
@@ -245,11 +245,11 @@ public static void CorrectPosition(int CorrectPos,Object packID,Object packnumbe
         
         con.Sql_command("UPDATE Reportdata SET Rtda_Total = ((Rtda_Close-Rtda_Open)*Rtda_Price) Where Rtda_Id = "+row_id);
        
-        string EE = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
-        if (EE.Length > 0 && (Convert.ToInt32(EE) < 0))
+        string newTotal = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
+        if (newTotal.Length > 0 && (Convert.ToInt32(newTotal) < 0))
         {
-            EE = EE.Replace("-","").Trim();
-            con.Sql_command("UPDATE Reportdata SET Rtda_Total = " + EE + " Where Rtda_Id = " + row_id);
+            newTotal = newTotal.Replace("-","").Trim();
+            con.Sql_command("UPDATE Reportdata SET Rtda_Total = " + newTotal + " Where Rtda_Id = " + row_id);
         }
 
         db_Temp = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
