@@ -38,7 +38,7 @@ private static bool IsSqlNumber(string value)
 /// </summary>
 public static int Re_activate_ticket(int CorrectPos,int row_id)
 {
- string db_packID = "";
+ string db_reportID = "";
  string db_Temp = "";
  string db_Total = "";
  SqlConnection con = null;
@@ -63,16 +63,16 @@ public static int Re_activate_ticket(int CorrectPos,int row_id)
         
         db_Temp = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
 
-    		db_packID = con.Sql_calculate("Select Rtda_ReportID From Reportdata Where Rtda_Id = "+row_id);
+    		db_reportID = con.Sql_calculate("Select Rtda_ReportID From Reportdata Where Rtda_Id = "+row_id);
 
     		db_Temp = db_Temp.Replace("-", "").Trim();
     		db_Total = db_Total.Replace("-", "").Trim();
-    		db_packID = db_packID.Replace("-", "").Trim();
+    		db_reportID = db_reportID.Replace("-", "").Trim();
      }
                                                 
- if(db_packID.Trim().Length > 0)
+ if(db_reportID.Trim().Length > 0)
  {
-  if(Char.IsNumber(db_packID[0]))
+  if(Char.IsNumber(db_reportID[0]))
   {
       if(db_Temp.Trim().Length > 0 && db_Total.Trim().Length > 0)
       {
@@ -81,7 +81,7 @@ public static int Re_activate_ticket(int CorrectPos,int row_id)
           // Adds the old total and subtracts the new one from the active value, and counts one
           // more end pack and one more inventory pack. A conversion failure skips only this stats
           // update.
-          con.Sql_command("UPDATE ReportStats SET Rpst_endcount = (Rpst_endcount+1),Rpst_activevalue = ((Rpst_activevalue+"+System.Convert.ToInt32(db_Total)+")-"+System.Convert.ToInt32(db_Temp)+"),Rpst_inventcount = (Rpst_inventcount+1) Where Rpst_rpid = " +db_packID);
+          con.Sql_command("UPDATE ReportStats SET Rpst_endcount = (Rpst_endcount+1),Rpst_activevalue = ((Rpst_activevalue+"+System.Convert.ToInt32(db_Total)+")-"+System.Convert.ToInt32(db_Temp)+"),Rpst_inventcount = (Rpst_inventcount+1) Where Rpst_rpid = " +db_reportID);
         }
         catch (Exception)
         {
@@ -89,7 +89,7 @@ public static int Re_activate_ticket(int CorrectPos,int row_id)
       }
      
         if (con!=null) con.Dispose();
-      return System.Convert.ToInt32(db_packID);
+      return System.Convert.ToInt32(db_reportID);
   }
   else
   {
@@ -232,7 +232,7 @@ public static double Get_Profit(int id)
 /// </summary>
 public static void CorrectPosition(int CorrectPos,Object packID,Object packnumber,int row_id)
 {
- string db_packID = "";
+ string db_reportID = "";
  string db_Temp = "";
  string db_Total = "";
  SqlConnection con = null;
@@ -254,22 +254,22 @@ public static void CorrectPosition(int CorrectPos,Object packID,Object packnumbe
 
         db_Temp = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
 
-		db_packID = con.Sql_calculate("Select Rtda_ReportID From Reportdata Where Rtda_Id = "+row_id);
+		db_reportID = con.Sql_calculate("Select Rtda_ReportID From Reportdata Where Rtda_Id = "+row_id);
 
 		db_Temp = db_Temp.Replace("-", "").Trim();
 		db_Total = db_Total.Replace("-", "").Trim();
-		db_packID = db_packID.Replace("-", "").Trim();
+		db_reportID = db_reportID.Replace("-", "").Trim();
     }
                                                 
- if(db_packID.Trim().Length > 0)
+ if(db_reportID.Trim().Length > 0)
  {
-  if(Char.IsNumber(db_packID[0]))
+  if(Char.IsNumber(db_reportID[0]))
   {
       if(db_Temp.Trim().Length > 0 && db_Total.Trim().Length > 0)
       {
         try
         {
-            con.Sql_command("UPDATE ReportStats SET Rpst_activevalue = ((Rpst_activevalue+" + System.Convert.ToInt32(db_Total) + ")-" + System.Convert.ToInt32(db_Temp) + ") Where Rpst_rpid = " + db_packID);
+            con.Sql_command("UPDATE ReportStats SET Rpst_activevalue = ((Rpst_activevalue+" + System.Convert.ToInt32(db_Total) + ")-" + System.Convert.ToInt32(db_Temp) + ") Where Rpst_rpid = " + db_reportID);
         }
         catch (Exception)
         {
@@ -284,7 +284,7 @@ public static void CorrectPosition(int CorrectPos,Object packID,Object packnumbe
     return;
   }
   // Sales and profit for the whole report are recalculated from all of its rows.
-  Re_UpdateReport(Get_Total(System.Convert.ToInt32(db_packID)),Get_Profit(System.Convert.ToInt32(db_packID)),System.Convert.ToInt32(db_packID));
+  Re_UpdateReport(Get_Total(System.Convert.ToInt32(db_reportID)),Get_Profit(System.Convert.ToInt32(db_reportID)),System.Convert.ToInt32(db_reportID));
  }
  else
  {
