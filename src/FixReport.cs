@@ -390,7 +390,7 @@ public static void GetActiveValue(int id)
 public static void CreateShiftFiles()
 {
 string text = null;
-System.Data.DataTable X = null;
+System.Data.DataTable packs = null;
 SqlConnection con = null;
 try
 {
@@ -398,7 +398,7 @@ text = "";
 // Only the latest report is used, and only rows of types 0, 1 and 6 are written.
 int id = Convert.ToInt32(Reports.GetLastRow());
 con = new SqlConnection("Reports");
-X = con.Sql_datagrid("Select "+
+packs = con.Sql_datagrid("Select "+
                         "Rtda_PackID,"+
                         "Rtda_PackNumber,"+
                         "Rtda_Close"+
@@ -406,14 +406,14 @@ X = con.Sql_datagrid("Select "+
                         " AND ( Rtda_Type = 0 OR Rtda_Type = 1 OR Rtda_Type = 6)");
 if (con!=null) con.Dispose();
 
-if(X.Rows.Count > 0)
+if(packs.Rows.Count > 0)
 {
-    for (int i=0;i<X.Rows.Count;i++) 
+    for (int i=0;i<packs.Rows.Count;i++) 
 	{
     // Each pack takes six lines: pack id, pack number and close, followed by three "-" lines.
-    text = text + X.Rows[i][0].ToString() + "\n" +
-        X.Rows[i][1].ToString() + "\n" +
-        X.Rows[i][2].ToString()+"\n-\n-\n-\n";
+    text = text + packs.Rows[i][0].ToString() + "\n" +
+        packs.Rows[i][1].ToString() + "\n" +
+        packs.Rows[i][2].ToString()+"\n-\n-\n-\n";
 	}
 }
 
