@@ -237,14 +237,14 @@ public class Reportdata // SQLITE
             cn.Sql_command("UPDATE Reportdata  SET " + "Rtda_ReportID = " + rpid + " WHERE Rtda_ReportID IS NULL");
         }
     }
-    public static void UpdateTrans(int Rtada_ID)
+    public static void UpdateTrans(int reportid)
     {
         using (SqlConnection md = new SqlConnection("Reports"))
         {
             // The parameter is matched against Rtda_ReportID, not Rtda_Id, so all readings of one
             // report are flagged together.
             md.Sql_command("UPDATE Reportdata  SET " + 
-            "Rtda_Trans = 1" + " WHERE Rtda_ReportID =" + Rtada_ID);
+            "Rtda_Trans = 1" + " WHERE Rtda_ReportID =" + reportid);
         }
     }
     //------------------------------------------------------
