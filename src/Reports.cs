@@ -76,13 +76,13 @@ public class Reports
     public void Save()
     {
         SqlConnection md = new SqlConnection("Reports");
-        string comma = "'" + ",";
+        string aposComma = "'" + ",";
         string apos = "'";
         string coma = ",";
         // The numbers are written in the invariant culture, with '.' as the decimal separator.
         // RPID and TRANS are not inserted, so new rows start with Rp_rpid and Rp_Trans as NULL.
-        md.Sql_calculate("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(DATE) + apos + coma + apos + Escape(TIME) + apos + coma + apos + Escape(USER) + comma + apos + Escape(TYPE) + apos + coma + ONLINESALE.ToString(CultureInfo.InvariantCulture) + coma +
-        SCRATCHSALE.ToString(CultureInfo.InvariantCulture) + coma + ONLINECASH.ToString(CultureInfo.InvariantCulture) + coma + SCRATCHCASH.ToString(CultureInfo.InvariantCulture) + coma + PROFIT.ToString(CultureInfo.InvariantCulture) + coma + apos + Escape(IMAGE) + comma + ACTUAL.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()");
+        md.Sql_calculate("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(DATE) + apos + coma + apos + Escape(TIME) + apos + coma + apos + Escape(USER) + aposComma + apos + Escape(TYPE) + apos + coma + ONLINESALE.ToString(CultureInfo.InvariantCulture) + coma +
+        SCRATCHSALE.ToString(CultureInfo.InvariantCulture) + coma + ONLINECASH.ToString(CultureInfo.InvariantCulture) + coma + SCRATCHCASH.ToString(CultureInfo.InvariantCulture) + coma + PROFIT.ToString(CultureInfo.InvariantCulture) + coma + apos + Escape(IMAGE) + aposComma + ACTUAL.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()");
     }
     /// <summary>
     /// Inserts the current object and returns the new row id as text, or "Fail" when the result
@@ -91,11 +91,11 @@ public class Reports
     public string Save_GETID()
     {
         SqlConnection md = new SqlConnection("Reports");
-        string comma = "'" + ",";
+        string aposComma = "'" + ",";
         string apos = "'";
         string coma = ",";
-        object returnvalue=md.Sql_calculate2("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(DATE) + apos + coma + apos + Escape(TIME) + apos + coma + apos + Escape(USER) + comma + apos + Escape(TYPE) + apos + coma + ONLINESALE.ToString(CultureInfo.InvariantCulture) + coma +
-        SCRATCHSALE.ToString(CultureInfo.InvariantCulture) + coma + ONLINECASH.ToString(CultureInfo.InvariantCulture) + coma + SCRATCHCASH.ToString(CultureInfo.InvariantCulture) + coma + PROFIT.ToString(CultureInfo.InvariantCulture) + coma + apos + Escape(IMAGE) + comma + ACTUAL.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()");
+        object returnvalue=md.Sql_calculate2("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(DATE) + apos + coma + apos + Escape(TIME) + apos + coma + apos + Escape(USER) + aposComma + apos + Escape(TYPE) + apos + coma + ONLINESALE.ToString(CultureInfo.InvariantCulture) + coma +
+        SCRATCHSALE.ToString(CultureInfo.InvariantCulture) + coma + ONLINECASH.ToString(CultureInfo.InvariantCulture) + coma + SCRATCHCASH.ToString(CultureInfo.InvariantCulture) + coma + PROFIT.ToString(CultureInfo.InvariantCulture) + coma + apos + Escape(IMAGE) + aposComma + ACTUAL.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()");
         // Any result whose text contains "Fail" is collapsed to exactly "Fail", so callers can
         // compare against one fixed value.
         if (returnvalue.ToString().Contains("Fail"))
@@ -108,11 +108,11 @@ public class Reports
         string image, double actual)
     {
         SqlConnection md = new SqlConnection("Reports");
-        string comma = "'" + ",";
+        string aposComma = "'" + ",";
         string apos = "'";
         string coma = ",";
-        md.Sql_calculate("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(date) + apos + coma + apos + Escape(time) + apos + coma + apos + Escape(user) + comma + apos +
-            Escape(type) + apos + coma + onlinesale.ToString(CultureInfo.InvariantCulture) + coma + scratchsale.ToString(CultureInfo.InvariantCulture) + coma + onlinecash.ToString(CultureInfo.InvariantCulture) + coma + scratchcash.ToString(CultureInfo.InvariantCulture) + coma + profit.ToString(CultureInfo.InvariantCulture) + coma + apos + Escape(image) + comma + actual.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()");
+        md.Sql_calculate("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(date) + apos + coma + apos + Escape(time) + apos + coma + apos + Escape(user) + aposComma + apos +
+            Escape(type) + apos + coma + onlinesale.ToString(CultureInfo.InvariantCulture) + coma + scratchsale.ToString(CultureInfo.InvariantCulture) + coma + onlinecash.ToString(CultureInfo.InvariantCulture) + coma + scratchcash.ToString(CultureInfo.InvariantCulture) + coma + profit.ToString(CultureInfo.InvariantCulture) + coma + apos + Escape(image) + aposComma + actual.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()");
     }
     /// <summary>
     /// Same insert as Save_GETID but from arguments; the result is a row id string or "Fail".
@@ -121,11 +121,11 @@ public class Reports
         string image, double actual)
     {
         SqlConnection md = new SqlConnection("Reports");
-        string comma = "'" + ",";
+        string aposComma = "'" + ",";
         string apos = "'";
         string coma = ",";
-        object returnvalue=md.Sql_calculate2("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(date) + apos + coma + apos + Escape(time) + apos + coma + apos + Escape(user) + comma + apos +
-            Escape(type) + apos + coma + onlinesale.ToString(CultureInfo.InvariantCulture) + coma + scratchsale.ToString(CultureInfo.InvariantCulture) + coma + onlinecash.ToString(CultureInfo.InvariantCulture) + coma + scratchcash.ToString(CultureInfo.InvariantCulture) + coma + profit.ToString(CultureInfo.InvariantCulture) + coma + apos + Escape(image) + comma + actual.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()");
+        object returnvalue=md.Sql_calculate2("INSERT INTO Reports(Rp_Date,Rp_Time,Rp_User,Rp_Type,Rp_OnlineSale,Rp_ScratchSale,Rp_OnlineCash,Rp_ScratchCash,Rp_Profit,Rp_Image,Rp_Actual) Values(" + apos + Escape(date) + apos + coma + apos + Escape(time) + apos + coma + apos + Escape(user) + aposComma + apos +
+            Escape(type) + apos + coma + onlinesale.ToString(CultureInfo.InvariantCulture) + coma + scratchsale.ToString(CultureInfo.InvariantCulture) + coma + onlinecash.ToString(CultureInfo.InvariantCulture) + coma + scratchcash.ToString(CultureInfo.InvariantCulture) + coma + profit.ToString(CultureInfo.InvariantCulture) + coma + apos + Escape(image) + aposComma + actual.ToString(CultureInfo.InvariantCulture) + "); Select last_insert_rowid()");
         if (returnvalue.ToString().Contains("Fail"))
         {
             returnvalue = "Fail";
