@@ -219,8 +219,7 @@ public class Activation
                                 if (exist != true)
                                 {
                                     DateTime dt2 = DateTime.Now;
-                                    DateTime dt3 = Convert.ToDateTime(dtResults.Rows[i][3]);
-                                    TicketTracker.SaveStatic(dtResults.Rows[i][1].ToString(), dtResults.Rows[i][2].ToString(), "System", dt3.ToString("s").Substring(0, 10), dt2.ToShortTimeString(), 0, 0, "Activated");
+                                    TicketTracker.SaveStatic(dtResults.Rows[i][1].ToString(), dtResults.Rows[i][2].ToString(), "System", dt.ToString("s").Substring(0, 10), dt2.ToShortTimeString(), 0, 0, "Activated");
                                 }
                             }
                             catch (Exception)
