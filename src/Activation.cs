@@ -218,8 +218,8 @@ public class Activation
                                 bool exist = TicketTracker.Get_ExistPack("Activated", dtResults.Rows[i][1].ToString(), dtResults.Rows[i][2].ToString());
                                 if (exist != true)
                                 {
-                                    DateTime dt2 = DateTime.Now;
-                                    TicketTracker.SaveStatic(dtResults.Rows[i][1].ToString(), dtResults.Rows[i][2].ToString(), "System", dt.ToString("s").Substring(0, 10), dt2.ToShortTimeString(), 0, 0, "Activated");
+                                    DateTime now = DateTime.Now;
+                                    TicketTracker.SaveStatic(dtResults.Rows[i][1].ToString(), dtResults.Rows[i][2].ToString(), "System", dt.ToString("s").Substring(0, 10), now.ToShortTimeString(), 0, 0, "Activated");
                                 }
                             }
                             catch (Exception)
