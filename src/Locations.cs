@@ -132,9 +132,9 @@ internal class Locations
 			StreamReader streamReader = new StreamReader(stream);
 			try
 			{
-				string result2 = streamReader.ReadToEnd();
+				string result = streamReader.ReadToEnd();
 				streamReader.Close();
-				return result2;
+				return result;
 			}
 			catch (Exception)
 			{
