@@ -125,10 +125,10 @@ internal class Locations
 	{
 		try
 		{
-			WebClient obj = new WebClient();
+			WebClient webClient = new WebClient();
 			// The region name is trimmed and used as the file name of the download.
-			Stream stream = obj.OpenRead("http://packstats.example/GameType/" + state.Trim() + ".txt");
-			((IDisposable)obj).Dispose();
+			Stream stream = webClient.OpenRead("http://packstats.example/GameType/" + state.Trim() + ".txt");
+			((IDisposable)webClient).Dispose();
 			StreamReader streamReader = new StreamReader(stream);
 			try
 			{
