@@ -13,8 +13,8 @@ internal class Locations
 			webRequest = WebRequest.Create("http://checkip.dyndns.org");
 			webRequest.Method = "POST";
 			webRequest.Timeout = 1000;
-			WebResponse responseStream = webRequest.GetResponse();
-			StreamReader streamReader = new StreamReader(responseStream.GetResponseStream());
+			WebResponse response = webRequest.GetResponse();
+			StreamReader streamReader = new StreamReader(response.GetResponseStream());
 			try
 			{
 				// The body is taken as the text after the first ':' and its following character,
@@ -26,9 +26,9 @@ internal class Locations
 				{
 					disposable.Dispose();
 				}
-				if (responseStream != null)
+				if (response != null)
 				{
-					((IDisposable)responseStream).Dispose();
+					((IDisposable)response).Dispose();
 				}
 				streamReader.Close();
 				return text;
@@ -52,8 +52,8 @@ internal class Locations
 		{
 			WebRequest webRequest = WebRequest.Create("http://ip-api.com/xml");
 			webRequest.Timeout = 5000;
-			WebResponse responseStream = webRequest.GetResponse();
-			StreamReader streamReader = new StreamReader(responseStream.GetResponseStream());
+			WebResponse response = webRequest.GetResponse();
+			StreamReader streamReader = new StreamReader(response.GetResponseStream());
 			string result = streamReader.ReadToEnd();
 			streamReader.Close();
 			IDisposable disposable;
@@ -61,9 +61,9 @@ internal class Locations
 			{
 				disposable.Dispose();
 			}
-			if (responseStream != null)
+			if (response != null)
 			{
-				((IDisposable)responseStream).Dispose();
+				((IDisposable)response).Dispose();
 			}
 			return result;
 		}
