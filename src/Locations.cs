@@ -22,7 +22,7 @@ internal class Locations
 				string text = streamReader.ReadToEnd().Split(new char[1] { ':' })[1].Substring(1)
 					.Split(new char[1] { '<' })[0];
 				IDisposable disposable;
-				if ((object)(disposable = webRequest as IDisposable) != null)
+				if ((disposable = webRequest as IDisposable) != null)
 				{
 					disposable.Dispose();
 				}
@@ -57,7 +57,7 @@ internal class Locations
 			string result = streamReader.ReadToEnd();
 			streamReader.Close();
 			IDisposable disposable;
-			if ((object)(disposable = webRequest as IDisposable) != null)
+			if ((disposable = webRequest as IDisposable) != null)
 			{
 				disposable.Dispose();
 			}
@@ -128,7 +128,7 @@ internal class Locations
 			WebClient webClient = new WebClient();
 			// The region name is trimmed and used as the file name of the download.
 			Stream stream = webClient.OpenRead("http://packstats.example/GameType/" + state.Trim() + ".txt");
-			((IDisposable)webClient).Dispose();
+			webClient.Dispose();
 			StreamReader streamReader = new StreamReader(stream);
 			try
 			{
