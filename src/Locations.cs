@@ -76,15 +76,15 @@ internal class Locations
 	/// <summary>
 	/// Returns "" for malformed XML or a missing element, never throws.
 	/// </summary>
-	public static string readXML(string Read, string Value)
+	public static string readXML(string xml, string elementName)
 	{
 		string result = "";
 		try
 		{
-			XmlReader xmlReader = XmlReader.Create(GenerateStreamFromString(Read));
+			XmlReader xmlReader = XmlReader.Create(GenerateStreamFromString(xml));
 			// ReadToDescendant stops at the first element with this name; the next Read moves to
 			// its text node, whose value is returned trimmed.
-			if (xmlReader.ReadToDescendant(Value) && xmlReader.Read())
+			if (xmlReader.ReadToDescendant(elementName) && xmlReader.Read())
 			{
 				result = xmlReader.Value.Trim();
 			}
