@@ -370,13 +370,13 @@ class ConfigValue
     /// A bad index or a non-string value only shows a message box. Save is not reached, so the file
     /// is unchanged.
     /// </summary>
-    public static void Set_ConfigValue(int index, object Lname)
+    public static void Set_ConfigValue(int index, object value)
     {
         String show = "";
         try
         {
             String[] settings = readall().Split('\n');
-            settings[index] = (string)Lname;
+            settings[index] = (string)value;
             for (int step = 0; step < settings.Length; step++)
                 show += settings[step] + "\n";
             Save(show);
