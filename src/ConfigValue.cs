@@ -18,10 +18,10 @@ class ConfigValue
     private static string readall()
     {
         Processdata.processdata.SetConfigLock();
-        StreamReader reader1 = new StreamReader(new FileStream(FilePath.Get("config.txt"), System.IO.FileMode.OpenOrCreate,
+        StreamReader reader = new StreamReader(new FileStream(FilePath.Get("config.txt"), System.IO.FileMode.OpenOrCreate,
           System.IO.FileAccess.Read));
-        String readed = reader1.ReadToEnd();
-        reader1.Close();
+        String readed = reader.ReadToEnd();
+        reader.Close();
         Processdata.processdata.ConfigLock = 0;
         return readed;
     }
