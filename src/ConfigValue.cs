@@ -20,10 +20,10 @@ class ConfigValue
         Processdata.processdata.SetConfigLock();
         StreamReader reader = new StreamReader(new FileStream(FilePath.Get("config.txt"), System.IO.FileMode.OpenOrCreate,
           System.IO.FileAccess.Read));
-        String readed = reader.ReadToEnd();
+        String text = reader.ReadToEnd();
         reader.Close();
         Processdata.processdata.ConfigLock = 0;
-        return readed;
+        return text;
     }
     /// <summary>
     /// FileMode.Create truncates the file first. Trim also strips leading whitespace, so a blank
