@@ -29,12 +29,12 @@ class ConfigValue
     /// FileMode.Create truncates the file first. Trim also strips leading whitespace, so a blank
     /// line 0 would shift every index by one.
     /// </summary>
-    public static void Save(String Read)
+    public static void Save(String text)
     {
         Processdata.processdata.SetConfigLock();
         StreamWriter writer = new StreamWriter(new FileStream(FilePath.Get("config.txt"), System.IO.FileMode.Create,
         System.IO.FileAccess.Write));
-        writer.WriteLine(Read.Trim());
+        writer.WriteLine(text.Trim());
         writer.Close();
         Processdata.processdata.ConfigLock = 0;
     }
