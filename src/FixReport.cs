@@ -323,7 +323,7 @@ using (SqlConnection con = new SqlConnection("Reports"))
 
 public static void FixPrices(int id)
 {
-List<String> TotalArr = new List<String>();
+List<String> lines = new List<String>();
 
 // The file lock is held only while Database.txt is read, and released before any database work
 // begins.
@@ -333,7 +333,7 @@ if (LocalReadstreamer.Peek() != -1)
  {
  while (LocalReadstreamer.Peek() != -1)
  {
- TotalArr.Add(LocalReadstreamer.ReadLine());
+ lines.Add(LocalReadstreamer.ReadLine());
  }
  }
  LocalReadstreamer.Close();
@@ -347,12 +347,12 @@ if (LocalReadstreamer.Peek() != -1)
     {
      // Database.txt holds records of five lines each: pack id, name, price, rate and value.
      // Records that are not numeric are skipped.
-     for (int i = 0; i < TotalArr.Count; i+= 5)
+     for (int i = 0; i < lines.Count; i+= 5)
      {
-        if(TotalArr[i].ToString().Length > 0 && IsSqlNumber(TotalArr[i]) && IsSqlNumber(TotalArr[i+2]) && IsSqlNumber(TotalArr[i+3]) && IsSqlNumber(TotalArr[i+4]))
+        if(lines[i].ToString().Length > 0 && IsSqlNumber(lines[i]) && IsSqlNumber(lines[i+2]) && IsSqlNumber(lines[i+3]) && IsSqlNumber(lines[i+4]))
         {
 
-        con.Sql_command("UPDATE Reportdata SET Rtda_Name = '"+SqlText(TotalArr[i+1])+"',Rtda_Price = "+TotalArr[i+2]+", Rtda_Value = "+TotalArr[i+4]+", Rtda_Rate = "+TotalArr[i+3]+" Where Rtda_ReportID = "+id+" AND Rtda_PackID = "+TotalArr[i]);
+        con.Sql_command("UPDATE Reportdata SET Rtda_Name = '"+SqlText(lines[i+1])+"',Rtda_Price = "+lines[i+2]+", Rtda_Value = "+lines[i+4]+", Rtda_Rate = "+lines[i+3]+" Where Rtda_ReportID = "+id+" AND Rtda_PackID = "+lines[i]);
 
         }
      }
