@@ -349,7 +349,7 @@ if (LocalReadstreamer.Peek() != -1)
      // Records that are not numeric are skipped.
      for (int i = 0; i < lines.Count; i+= 5)
      {
-        if(lines[i].ToString().Length > 0 && IsSqlNumber(lines[i]) && IsSqlNumber(lines[i+2]) && IsSqlNumber(lines[i+3]) && IsSqlNumber(lines[i+4]))
+        if(lines[i].Length > 0 && IsSqlNumber(lines[i]) && IsSqlNumber(lines[i+2]) && IsSqlNumber(lines[i+3]) && IsSqlNumber(lines[i+4]))
         {
 
         con.Sql_command("UPDATE Reportdata SET Rtda_Name = '"+SqlText(lines[i+1])+"',Rtda_Price = "+lines[i+2]+", Rtda_Value = "+lines[i+4]+", Rtda_Rate = "+lines[i+3]+" Where Rtda_ReportID = "+id+" AND Rtda_PackID = "+lines[i]);
