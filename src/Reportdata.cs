@@ -266,7 +266,7 @@ public class Reportdata // SQLITE
             }
             // This is a substring test on a comma joined list, so a name that is part of a longer
             // column name also counts as found.
-            if (columns.ToString().Trim().Contains(ColumnN))
+            if (columns.Trim().Contains(ColumnN))
             {
                 IDisposable disposable = returnvalue as IDisposable; if (disposable != null) disposable.Dispose();
                 return true;
