@@ -18,23 +18,23 @@ class ConfigValue
     private static string readall()
     {
         Processdata.processdata.SetConfigLock();
-        StreamReader reader1 = new StreamReader(new FileStream(FilePath.Get("config.txt"), System.IO.FileMode.OpenOrCreate,
+        StreamReader reader = new StreamReader(new FileStream(FilePath.Get("config.txt"), System.IO.FileMode.OpenOrCreate,
           System.IO.FileAccess.Read));
-        String readed = reader1.ReadToEnd();
-        reader1.Close();
+        String text = reader.ReadToEnd();
+        reader.Close();
         Processdata.processdata.ConfigLock = 0;
-        return readed;
+        return text;
     }
     /// <summary>
     /// FileMode.Create truncates the file first. Trim also strips leading whitespace, so a blank
     /// line 0 would shift every index by one.
     /// </summary>
-    public static void Save(String Read)
+    public static void Save(String text)
     {
         Processdata.processdata.SetConfigLock();
         StreamWriter writer = new StreamWriter(new FileStream(FilePath.Get("config.txt"), System.IO.FileMode.Create,
         System.IO.FileAccess.Write));
-        writer.WriteLine(Read.Trim());
+        writer.WriteLine(text.Trim());
         writer.Close();
         Processdata.processdata.ConfigLock = 0;
     }
@@ -370,13 +370,13 @@ class ConfigValue
     /// A bad index or a non-string value only shows a message box. Save is not reached, so the file
     /// is unchanged.
     /// </summary>
-    public static void Set_ConfigValue(int index, object Lname)
+    public static void Set_ConfigValue(int index, object value)
     {
         String show = "";
         try
         {
             String[] settings = readall().Split('\n');
-            settings[index] = (string)Lname;
+            settings[index] = (string)value;
             for (int step = 0; step < settings.Length; step++)
                 show += settings[step] + "\n";
             Save(show);

@@ -38,7 +38,7 @@ private static bool IsSqlNumber(string value)
 /// </summary>
 public static int Re_activate_ticket(int CorrectPos,int row_id)
 {
- string db_packID = "";
+ string db_reportID = "";
  string db_Temp = "";
  string db_Total = "";
  SqlConnection con = null;
@@ -52,27 +52,27 @@ public static int Re_activate_ticket(int CorrectPos,int row_id)
         db_Total = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
        
         con.Sql_command("UPDATE Reportdata SET Rtda_Total = ((Rtda_Close-Rtda_Open)*Rtda_Price) Where Rtda_Id = "+row_id);
-        string EE = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
+        string newTotal = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
         // Negative totals are stored as their absolute value. For example, open 10, close 4 and
         // price 5 gives -30, which is saved as 30.
-        if (EE.Length > 0 && (Convert.ToInt32(EE) < 0))
+        if (newTotal.Length > 0 && (Convert.ToInt32(newTotal) < 0))
         {
-            EE = EE.Replace("-", "").Trim();
-            con.Sql_command("UPDATE Reportdata SET Rtda_Total = " + EE + " Where Rtda_Id = " + row_id);
+            newTotal = newTotal.Replace("-", "").Trim();
+            con.Sql_command("UPDATE Reportdata SET Rtda_Total = " + newTotal + " Where Rtda_Id = " + row_id);
         }
         
         db_Temp = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
 
-    		db_packID = con.Sql_calculate("Select Rtda_ReportID From Reportdata Where Rtda_Id = "+row_id);
+    		db_reportID = con.Sql_calculate("Select Rtda_ReportID From Reportdata Where Rtda_Id = "+row_id);
 
     		db_Temp = db_Temp.Replace("-", "").Trim();
     		db_Total = db_Total.Replace("-", "").Trim();
-    		db_packID = db_packID.Replace("-", "").Trim();
+    		db_reportID = db_reportID.Replace("-", "").Trim();
      }
                                                 
- if(db_packID.Trim().Length > 0)
+ if(db_reportID.Trim().Length > 0)
  {
-  if(Char.IsNumber(db_packID[0]))
+  if(Char.IsNumber(db_reportID[0]))
   {
       if(db_Temp.Trim().Length > 0 && db_Total.Trim().Length > 0)
       {
@@ -81,7 +81,7 @@ public static int Re_activate_ticket(int CorrectPos,int row_id)
           // Adds the old total and subtracts the new one from the active value, and counts one
           // more end pack and one more inventory pack. A conversion failure skips only this stats
           // update.
-          con.Sql_command("UPDATE ReportStats SET Rpst_endcount = (Rpst_endcount+1),Rpst_activevalue = ((Rpst_activevalue+"+System.Convert.ToInt32(db_Total)+")-"+System.Convert.ToInt32(db_Temp)+"),Rpst_inventcount = (Rpst_inventcount+1) Where Rpst_rpid = " +db_packID);
+          con.Sql_command("UPDATE ReportStats SET Rpst_endcount = (Rpst_endcount+1),Rpst_activevalue = ((Rpst_activevalue+"+System.Convert.ToInt32(db_Total)+")-"+System.Convert.ToInt32(db_Temp)+"),Rpst_inventcount = (Rpst_inventcount+1) Where Rpst_rpid = " +db_reportID);
         }
         catch (Exception)
         {
@@ -89,7 +89,7 @@ public static int Re_activate_ticket(int CorrectPos,int row_id)
       }
      
         if (con!=null) con.Dispose();
-      return System.Convert.ToInt32(db_packID);
+      return System.Convert.ToInt32(db_reportID);
   }
   else
   {
@@ -232,7 +232,7 @@ public static double Get_Profit(int id)
 /// </summary>
 public static void CorrectPosition(int CorrectPos,Object packID,Object packnumber,int row_id)
 {
- string db_packID = "";
+ string db_reportID = "";
  string db_Temp = "";
  string db_Total = "";
  SqlConnection con = null;
@@ -245,31 +245,31 @@ public static void CorrectPosition(int CorrectPos,Object packID,Object packnumbe
         
         con.Sql_command("UPDATE Reportdata SET Rtda_Total = ((Rtda_Close-Rtda_Open)*Rtda_Price) Where Rtda_Id = "+row_id);
        
-        string EE = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
-        if (EE.Length > 0 && (Convert.ToInt32(EE) < 0))
+        string newTotal = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
+        if (newTotal.Length > 0 && (Convert.ToInt32(newTotal) < 0))
         {
-            EE = EE.Replace("-","").Trim();
-            con.Sql_command("UPDATE Reportdata SET Rtda_Total = " + EE + " Where Rtda_Id = " + row_id);
+            newTotal = newTotal.Replace("-","").Trim();
+            con.Sql_command("UPDATE Reportdata SET Rtda_Total = " + newTotal + " Where Rtda_Id = " + row_id);
         }
 
         db_Temp = con.Sql_calculate("Select Rtda_Total From Reportdata Where Rtda_Id = " + row_id);
 
-		db_packID = con.Sql_calculate("Select Rtda_ReportID From Reportdata Where Rtda_Id = "+row_id);
+		db_reportID = con.Sql_calculate("Select Rtda_ReportID From Reportdata Where Rtda_Id = "+row_id);
 
 		db_Temp = db_Temp.Replace("-", "").Trim();
 		db_Total = db_Total.Replace("-", "").Trim();
-		db_packID = db_packID.Replace("-", "").Trim();
+		db_reportID = db_reportID.Replace("-", "").Trim();
     }
                                                 
- if(db_packID.Trim().Length > 0)
+ if(db_reportID.Trim().Length > 0)
  {
-  if(Char.IsNumber(db_packID[0]))
+  if(Char.IsNumber(db_reportID[0]))
   {
       if(db_Temp.Trim().Length > 0 && db_Total.Trim().Length > 0)
       {
         try
         {
-            con.Sql_command("UPDATE ReportStats SET Rpst_activevalue = ((Rpst_activevalue+" + System.Convert.ToInt32(db_Total) + ")-" + System.Convert.ToInt32(db_Temp) + ") Where Rpst_rpid = " + db_packID);
+            con.Sql_command("UPDATE ReportStats SET Rpst_activevalue = ((Rpst_activevalue+" + System.Convert.ToInt32(db_Total) + ")-" + System.Convert.ToInt32(db_Temp) + ") Where Rpst_rpid = " + db_reportID);
         }
         catch (Exception)
         {
@@ -284,7 +284,7 @@ public static void CorrectPosition(int CorrectPos,Object packID,Object packnumbe
     return;
   }
   // Sales and profit for the whole report are recalculated from all of its rows.
-  Re_UpdateReport(Get_Total(System.Convert.ToInt32(db_packID)),Get_Profit(System.Convert.ToInt32(db_packID)),System.Convert.ToInt32(db_packID));
+  Re_UpdateReport(Get_Total(System.Convert.ToInt32(db_reportID)),Get_Profit(System.Convert.ToInt32(db_reportID)),System.Convert.ToInt32(db_reportID));
  }
  else
  {
@@ -323,7 +323,7 @@ using (SqlConnection con = new SqlConnection("Reports"))
 
 public static void FixPrices(int id)
 {
-List<String> TotalArr = new List<String>();
+List<String> lines = new List<String>();
 
 // The file lock is held only while Database.txt is read, and released before any database work
 // begins.
@@ -333,7 +333,7 @@ if (LocalReadstreamer.Peek() != -1)
  {
  while (LocalReadstreamer.Peek() != -1)
  {
- TotalArr.Add(LocalReadstreamer.ReadLine());
+ lines.Add(LocalReadstreamer.ReadLine());
  }
  }
  LocalReadstreamer.Close();
@@ -347,12 +347,12 @@ if (LocalReadstreamer.Peek() != -1)
     {
      // Database.txt holds records of five lines each: pack id, name, price, rate and value.
      // Records that are not numeric are skipped.
-     for (int i = 0; i < TotalArr.Count; i+= 5)
+     for (int i = 0; i < lines.Count; i+= 5)
      {
-        if(TotalArr[i].ToString().Length > 0 && IsSqlNumber(TotalArr[i]) && IsSqlNumber(TotalArr[i+2]) && IsSqlNumber(TotalArr[i+3]) && IsSqlNumber(TotalArr[i+4]))
+        if(lines[i].Length > 0 && IsSqlNumber(lines[i]) && IsSqlNumber(lines[i+2]) && IsSqlNumber(lines[i+3]) && IsSqlNumber(lines[i+4]))
         {
 
-        con.Sql_command("UPDATE Reportdata SET Rtda_Name = '"+SqlText(TotalArr[i+1])+"',Rtda_Price = "+TotalArr[i+2]+", Rtda_Value = "+TotalArr[i+4]+", Rtda_Rate = "+TotalArr[i+3]+" Where Rtda_ReportID = "+id+" AND Rtda_PackID = "+TotalArr[i]);
+        con.Sql_command("UPDATE Reportdata SET Rtda_Name = '"+SqlText(lines[i+1])+"',Rtda_Price = "+lines[i+2]+", Rtda_Value = "+lines[i+4]+", Rtda_Rate = "+lines[i+3]+" Where Rtda_ReportID = "+id+" AND Rtda_PackID = "+lines[i]);
 
         }
      }
@@ -390,7 +390,7 @@ public static void GetActiveValue(int id)
 public static void CreateShiftFiles()
 {
 string text = null;
-System.Data.DataTable X = null;
+System.Data.DataTable packs = null;
 SqlConnection con = null;
 try
 {
@@ -398,7 +398,7 @@ text = "";
 // Only the latest report is used, and only rows of types 0, 1 and 6 are written.
 int id = Convert.ToInt32(Reports.GetLastRow());
 con = new SqlConnection("Reports");
-X = con.Sql_datagrid("Select "+
+packs = con.Sql_datagrid("Select "+
                         "Rtda_PackID,"+
                         "Rtda_PackNumber,"+
                         "Rtda_Close"+
@@ -406,14 +406,14 @@ X = con.Sql_datagrid("Select "+
                         " AND ( Rtda_Type = 0 OR Rtda_Type = 1 OR Rtda_Type = 6)");
 if (con!=null) con.Dispose();
 
-if(X.Rows.Count > 0)
+if(packs.Rows.Count > 0)
 {
-    for (int i=0;i<X.Rows.Count;i++) 
+    for (int i=0;i<packs.Rows.Count;i++) 
 	{
     // Each pack takes six lines: pack id, pack number and close, followed by three "-" lines.
-    text = text + X.Rows[i][0].ToString() + "\n" +
-        X.Rows[i][1].ToString() + "\n" +
-        X.Rows[i][2].ToString()+"\n-\n-\n-\n";
+    text = text + packs.Rows[i][0].ToString() + "\n" +
+        packs.Rows[i][1].ToString() + "\n" +
+        packs.Rows[i][2].ToString()+"\n-\n-\n-\n";
 	}
 }
 

@@ -13,8 +13,8 @@ internal class Locations
 			webRequest = WebRequest.Create("http://checkip.dyndns.org");
 			webRequest.Method = "POST";
 			webRequest.Timeout = 1000;
-			WebResponse responseStream = webRequest.GetResponse();
-			StreamReader streamReader = new StreamReader(responseStream.GetResponseStream());
+			WebResponse response = webRequest.GetResponse();
+			StreamReader streamReader = new StreamReader(response.GetResponseStream());
 			try
 			{
 				// The body is taken as the text after the first ':' and its following character,
@@ -22,13 +22,13 @@ internal class Locations
 				string text = streamReader.ReadToEnd().Split(new char[1] { ':' })[1].Substring(1)
 					.Split(new char[1] { '<' })[0];
 				IDisposable disposable;
-				if ((object)(disposable = webRequest as IDisposable) != null)
+				if ((disposable = webRequest as IDisposable) != null)
 				{
 					disposable.Dispose();
 				}
-				if (responseStream != null)
+				if (response != null)
 				{
-					((IDisposable)responseStream).Dispose();
+					((IDisposable)response).Dispose();
 				}
 				streamReader.Close();
 				return text;
@@ -52,18 +52,18 @@ internal class Locations
 		{
 			WebRequest webRequest = WebRequest.Create("http://ip-api.com/xml");
 			webRequest.Timeout = 5000;
-			WebResponse responseStream = webRequest.GetResponse();
-			StreamReader streamReader = new StreamReader(responseStream.GetResponseStream());
+			WebResponse response = webRequest.GetResponse();
+			StreamReader streamReader = new StreamReader(response.GetResponseStream());
 			string result = streamReader.ReadToEnd();
 			streamReader.Close();
 			IDisposable disposable;
-			if ((object)(disposable = webRequest as IDisposable) != null)
+			if ((disposable = webRequest as IDisposable) != null)
 			{
 				disposable.Dispose();
 			}
-			if (responseStream != null)
+			if (response != null)
 			{
-				((IDisposable)responseStream).Dispose();
+				((IDisposable)response).Dispose();
 			}
 			return result;
 		}
@@ -76,15 +76,15 @@ internal class Locations
 	/// <summary>
 	/// Returns "" for malformed XML or a missing element, never throws.
 	/// </summary>
-	public static string readXML(string Read, string Value)
+	public static string readXML(string xml, string elementName)
 	{
 		string result = "";
 		try
 		{
-			XmlReader xmlReader = XmlReader.Create(GenerateStreamFromString(Read));
+			XmlReader xmlReader = XmlReader.Create(GenerateStreamFromString(xml));
 			// ReadToDescendant stops at the first element with this name; the next Read moves to
 			// its text node, whose value is returned trimmed.
-			if (xmlReader.ReadToDescendant(Value) && xmlReader.Read())
+			if (xmlReader.ReadToDescendant(elementName) && xmlReader.Read())
 			{
 				result = xmlReader.Value.Trim();
 			}
@@ -125,16 +125,16 @@ internal class Locations
 	{
 		try
 		{
-			WebClient obj = new WebClient();
+			WebClient webClient = new WebClient();
 			// The region name is trimmed and used as the file name of the download.
-			Stream stream = obj.OpenRead("http://packstats.example/GameType/" + state.Trim() + ".txt");
-			((IDisposable)obj).Dispose();
+			Stream stream = webClient.OpenRead("http://packstats.example/GameType/" + state.Trim() + ".txt");
+			webClient.Dispose();
 			StreamReader streamReader = new StreamReader(stream);
 			try
 			{
-				string result2 = streamReader.ReadToEnd();
+				string result = streamReader.ReadToEnd();
 				streamReader.Close();
-				return result2;
+				return result;
 			}
 			catch (Exception)
 			{
