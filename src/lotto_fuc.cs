@@ -503,7 +503,7 @@ internal class lotto_fuc
 							{
 								list.assign((IEnumerable<ticket>)retrieve(etc[i].Trim()));
 								cliext.random_access_iterator_tag _Iter_cat = new cliext.random_access_iterator_tag();
-								((cliext.impl.ITicketRangeCopier)active).method_3(
+								((cliext.impl.ITicketRangeCopier)active).insert_range(
 									((cliext.impl.TicketList)active).get_bias(((cliext.impl.TicketList)active).end()), TicketAt(list, 0), list.end(), _Iter_cat); //add to active so it will be added from another system
 								int count = list._Mysize;
 								list.erase_n(0, count);

@@ -85,9 +85,9 @@ public class ContainerTests
         copy.insert_n(copy._Mysize, 1, kept);
         Assert.Equal("a", Bars(copy));
 
-        // Batch merging reaches method_3 through a cast of an object: append [1, end) of another list.
+        // Batch merging reaches insert_range through a cast of an object: append [1, end) of another list.
         object active = copy;
-        ((ITicketRangeCopier)active).method_3(((TicketList)active).get_bias(((TicketList)active).end()),
+        ((ITicketRangeCopier)active).insert_range(((TicketList)active).get_bias(((TicketList)active).end()),
             At(assigned, 1), assigned.end(), new random_access_iterator_tag());
         Assert.Equal("a b c", Bars(copy));
         Assert.Same(assigned[2], copy[2]);

@@ -5,6 +5,6 @@ namespace cliext.impl
     /// </summary>
     public interface ITicketRangeCopier
     {
-        void method_3(int _Where, TicketIterator _First, TicketIterator _Last, random_access_iterator_tag _Tag);
+        void insert_range(int _Where, TicketIterator _First, TicketIterator _Last, random_access_iterator_tag _Tag);
     }
 }	// namespace cliext.impl

@@ -94,7 +94,7 @@ namespace cliext.impl
         /// Inserts at _Where the tickets of _First's container from _First up to _Last; the range
         /// may come from another list, and the tickets are shared, not copied.
         /// </summary>
-        public void method_3(int _Where, TicketIterator _First, TicketIterator _Last, random_access_iterator_tag _Tag)
+        public void insert_range(int _Where, TicketIterator _First, TicketIterator _Last, random_access_iterator_tag _Tag)
         {	// insert [_First, _Last) at _Where, random-access iterators
             ticket[] _Vals = new ticket[_Last._Myoffset - _First._Myoffset];
             Array.Copy(_First._Mycont._Myarray, _First._Myoffset, _Vals, 0, _Vals.Length);
