@@ -142,11 +142,11 @@ internal class Lotto_Data : IDisposable
                         // reaches this check with 45 and gets retired.
                         if ((Convert.ToInt32(dbpList[i + 1]) < 45) && (db[index].num.Length > 0))
                         {
-                            TicketIterator2 first;
+                            PriceIterator first;
                             first._Mycont = db;
                             first._Myoffset = 0;
                             first.move(index);
-                            TicketIterator2 last = first;
+                            PriceIterator last = first;
                             last.move(1);
                             db.erase(first, last);
                         }
@@ -188,11 +188,11 @@ internal class Lotto_Data : IDisposable
                                 time = "0";
                                 int off = dbpList._Mysize;
                                 dbpList.insert_n(off, 1, time);
-                                TicketIterator2 first;
+                                PriceIterator first;
                                 first._Mycont = db;
                                 first._Myoffset = 0;
                                 first.move(k);
-                                TicketIterator2 last = first;
+                                PriceIterator last = first;
                                 last.move(1);
                                 db.erase(first, last);
                                 // New barcodes start at "0" and leave db so they are not retired
@@ -252,11 +252,11 @@ internal class Lotto_Data : IDisposable
                         if (found == flag)
                         {
 							LocalTicketDataSource localData = (LocalTicketDataSource)cLocalTicketData;
-							TicketIterator2 first;
+							PriceIterator first;
 							first._Mycont = localData;
 							first._Myoffset = 0;
 							first.move(index);
-							TicketIterator2 last = first;
+							PriceIterator last = first;
 							last.move(1);
 							((LocalTicketDataSource)cLocalTicketData).erase(first, last);
 							found = false;
@@ -550,11 +550,11 @@ internal class Lotto_Data : IDisposable
             {
                 if (db[i].num.Equals(inventory[j].Bar))
                 {
-                    TicketIterator2 first;
+                    PriceIterator first;
                     first._Mycont = db;
                     first._Myoffset = 0;
                     first.move(i);
-                    TicketIterator2 last = first;
+                    PriceIterator last = first;
                     last.move(1);
                     db.erase(first, last);
                     // After an erase, the scan restarts at index 0.

@@ -28,7 +28,7 @@ namespace cliext.impl
             _Erase(_First, _Last);
         }
 
-        public void erase(TicketIterator2 _First, TicketIterator2 _Last)
+        public void erase(PriceIterator _First, PriceIterator _Last)
         {	// erase [_First, _Last)
             _Erase(_First._Myoffset, _Last._Myoffset);
         }

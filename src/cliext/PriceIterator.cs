@@ -7,7 +7,7 @@ namespace cliext
     /// Position in a LocalTicketDataSource. Callers declare it without new and set both fields,
     /// so it must stay a struct with these two fields only.
     /// </summary>
-    public struct TicketIterator2
+    public struct PriceIterator
     {	// random-access iterator for vector of prices
         internal LocalTicketDataSource _Mycont;
         internal int _Myoffset;
