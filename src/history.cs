@@ -38,10 +38,10 @@ public class history : IDisposable
 
 	public void Save()
 	{
-		SqlConnection oOO0 = new SqlConnection("history");
-		string d = "'";
-		string O0OO = ",";
-		oOO0.Sql_calculate2("INSERT INTO history(His_Date,His_Time,His_Data) Values("+d+Quote(date)+d+O0OO+d+Quote(time)+d+O0OO+d+Quote(data)+d+"); Select last_insert_rowid()");
+		SqlConnection connection = new SqlConnection("history");
+		string apostrophe = "'";
+		string comma = ",";
+		connection.Sql_calculate2("INSERT INTO history(His_Date,His_Time,His_Data) Values("+apostrophe+Quote(date)+apostrophe+comma+apostrophe+Quote(time)+apostrophe+comma+apostrophe+Quote(data)+apostrophe+"); Select last_insert_rowid()");
 		return ;
 	}
 	
@@ -50,16 +50,16 @@ public class history : IDisposable
 	{
 		// Rows come back in insert order (His_Id), not sorted by time. Columns are read by
 		// position: 0 Date, 1 Time, 2 Data.
-		System.Data.DataTable oo0O = new SqlConnection("history").Sql_datagrid("Select His_Date AS Date,His_Time AS Time,His_Data AS Data From history Where His_Date = '"+Quote(date)+"' Order by His_Id");
+		System.Data.DataTable table = new SqlConnection("history").Sql_datagrid("Select His_Date AS Date,His_Time AS Time,His_Data AS Data From history Where His_Date = '"+Quote(date)+"' Order by His_Id");
 		string text = "";
 		int i = 0;
-		while(i < oo0O.Rows.Count)
+		while(i < table.Rows.Count)
 		{
-			text = text + oo0O.Rows[i][1].ToString() + "\n";
+			text = text + table.Rows[i][1].ToString() + "\n";
 			char[] separator = new char[] { '-' };
 			// Each His_Data must contain a '-'. Only the part between the first and second '-' is
 			// shown, so "a-b-c" gives "b".
-			text = text + oo0O.Rows[i][2].ToString().Split(separator)[1] + "\n\n";
+			text = text + table.Rows[i][2].ToString().Split(separator)[1] + "\n\n";
 			i = i + 1;
 		}
 
