@@ -655,9 +655,8 @@ internal class Lotto_Data : IDisposable
 									if( temp._Mysize > 0 )
 									{
 										((LocalTicketDataSource)(cLocalTicketData)).assign((global::System.Collections.Generic.IEnumerable<price>)temp );
-										int num = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
-										int num3 = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
-										NAME = search_ticket_data( pack , ((LocalTicketDataSource)(cLocalTicketData)) , num3/2,0,num-1, select ,NAME );
+										int size = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
+										NAME = search_ticket_data( pack , ((LocalTicketDataSource)(cLocalTicketData)) , size/2,0,size-1, select ,NAME );
 									}
 									if( temp != null )
 										((IDisposable)(temp)).Dispose();
@@ -695,9 +694,8 @@ internal class Lotto_Data : IDisposable
 											if( EmkData.Length > 0 )
 											{
 												update( ((LocalTicketDataSource)(cLocalTicketData)),FilePath.Get("Database.txt") );
-												int num6 = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
-												int num5 = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
-												NAME =  search_ticket_data( pack , ((LocalTicketDataSource)(cLocalTicketData)) , num5 / 2,0,num6 - 1 , select , NAME );
+												int size = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
+												NAME =  search_ticket_data( pack , ((LocalTicketDataSource)(cLocalTicketData)) , size / 2,0,size - 1 , select , NAME );
 											}
 										}
 										catch (Exception)
@@ -1106,9 +1104,8 @@ internal class Lotto_Data : IDisposable
 						{
 							update( V , FilePath.Get( "Database.txt" ) );
 							Sounds.Playsounds( "ready" );
-							int num = V._Mysize;
-							int num2 = V._Mysize;
-							NAME =  search_ticket_data( pack , V , num2 / 2,0,num - 1 , select , NAME );
+							int size = V._Mysize;
+							NAME =  search_ticket_data( pack , V , size / 2,0,size - 1 , select , NAME );
 							TicNetCount = 0;
 						}
 						else
