@@ -1054,17 +1054,17 @@ internal class Lotto_Data : IDisposable
 
 			Sounds.Playsounds( "wait" );
 
-			string var4 = "";
+			string catalogue = "";
 
-			var4 = Ticketdata.CopyAllFromNet( ConfigValue.Get_State() );
+			catalogue = Ticketdata.CopyAllFromNet( ConfigValue.Get_State() );
 			try 
 			{	
-				if( var4.Length > 0 )
+				if( catalogue.Length > 0 )
 				{
 					PriceList TicDatabase = new PriceList();
 
 					char[] sep4 = { ':' };
-					string[] EmkData = var4.Split(sep4);
+					string[] EmkData = catalogue.Split(sep4);
 
 					
 					for( int i = 0; i < EmkData.Length ; i += 5 )
@@ -1190,16 +1190,16 @@ internal class Lotto_Data : IDisposable
 
     private static bool samedata(string bar, LocalTicketDataSource V)
 	{
-		bool flag1 = false;
+		bool found = false;
 		for( int i = 0 ; i < V._Mysize ; i++ )
 		{
 			if( V[i].num.Equals( bar ) )
 			{
-				flag1 = true;
+				found = true;
 				break;
 			}
 		}
-		return flag1;
+		return found;
 	}
 
 	/// <summary>
