@@ -91,7 +91,6 @@ internal class Lotto_Data : IDisposable
 	/// </summary>
 	public static void SyncDatabase( LocalTicketDataSource db)
 	{
-        bool flag = true;
         ConfigStore dbpList = null;
         string str = null;
         PriceList backupList = null;
@@ -135,7 +134,7 @@ internal class Lotto_Data : IDisposable
                         // after the erase.
                         i -= 2;
                     }
-                    else if (found == flag)
+                    else if (found)
                     {
                         // A count read below 45 keeps the pack live, so it leaves db here.
                         // Counting the first sync as 1, a pack still in db on its 46th sync
@@ -200,7 +199,7 @@ internal class Lotto_Data : IDisposable
                                 k--;
                             }
                         }
-                        else if (found == flag)
+                        else if (found)
                         {
                             found = false;
                         }
@@ -249,7 +248,7 @@ internal class Lotto_Data : IDisposable
                             }
                         }
 
-                        if (found == flag)
+                        if (found)
                         {
 							LocalTicketDataSource localData = (LocalTicketDataSource)cLocalTicketData;
 							PriceIterator first;
@@ -442,20 +441,17 @@ internal class Lotto_Data : IDisposable
 				// or "300".
 				if( up[i].Price.Length == 0  || up[i].Price.Equals( " " ))
 				{
-					string var = "1";
-					up[i].Price = var;
+					up[i].Price = "1";
 				}
 
 				if( up[i].Rate.Length == 0 || up[i].Rate.Equals( " " ) )
 				{
-					string var = "0.05";
-					up[i].Rate = var;
+					up[i].Rate = "0.05";
 				}
 
 				if( up[i].packvalue.Length == 0 || up[i].packvalue.Equals( " " ) )
 				{
-					string var = "300";
-					up[i].packvalue = var;
+					up[i].packvalue = "300";
 				}
 
 			}
@@ -671,23 +667,19 @@ internal class Lotto_Data : IDisposable
 									{
 										try
 										{
-											char[] sep4 = { ':' };
-											char[] sep3 = { ':' };
-											char[] sep2 = { ':' };
-											char[] sep1 = { ':' };
+											char[] sep = { ':' };
 											 // The reply is split on ':' as name, price, rate and
 											 // pack size. Fewer than four fields throws and ends
 											 // up in the catch below.
-											 price tempTicData = new price(pack,QuickSearch.Split(sep1)[0],
-																			  QuickSearch.Split(sep2)[1],
-																			  QuickSearch.Split(sep3)[2],
-																			  QuickSearch.Split(sep4)[3]);
+											 price tempTicData = new price(pack,QuickSearch.Split(sep)[0],
+																			  QuickSearch.Split(sep)[1],
+																			  QuickSearch.Split(sep)[2],
+																			  QuickSearch.Split(sep)[3]);
 
 											int position = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
 											((LocalTicketDataSource)(cLocalTicketData)).insert_n(position, 1, tempTicData);
 											
-											char[] sep5 = { ':' };
-											String EmkData = QuickSearch.Split(sep5)[0];
+											String EmkData = QuickSearch.Split(sep)[0];
 
 											// The list is saved only when a name came back. Saving
 											// also sorts, which the binary search below needs.
@@ -1024,8 +1016,7 @@ internal class Lotto_Data : IDisposable
 		{
 			if( data[i].num.Trim().Length == 0 )
 			{
-				string var = "000";
-				data[i].num = var;
+				data[i].num = "000";
 			}
 			else
 			{
@@ -1035,8 +1026,7 @@ internal class Lotto_Data : IDisposable
 				}
 				catch( Exception )
 				{
-					string var = "000";
-					data[i].num = var;
+					data[i].num = "000";
 				}			
 			}
 		}
@@ -1179,8 +1169,7 @@ internal class Lotto_Data : IDisposable
 			return V[index].packvalue;
 		else if( select == 21 )
 		{
-			int var5 = index;
-			return var5.ToString();
+			return index.ToString();
 		}
 		else if( select == 31 )
 			return V[index].Name + "|" +V[index].Price + "|" +V[index].Rate;
