@@ -39,7 +39,7 @@ class lotto_calc
                 // Backward packs count down to StartPosition, so the number sold is the position
                 // minus StartPosition plus one, e.g. position 7 with start 0 gives 8 tickets.
                 times = 1 - StartPosition + Ticket[i].position;
-                sum = Convert.ToInt32(Ticket[i].value) * times;
+                sum = Ticket[i].value * times;
             }
             else
             {
@@ -132,18 +132,18 @@ class lotto_calc
             {
                 position = StartPosition - 1;
                 times = 1 - StartPosition + Ticket[i].position;
-                sum = Convert.ToInt32(Ticket[i].value) * times;
+                sum = Ticket[i].value * times;
             }
 
 //ticket is active but not in the file
             ticket Tic = new ticket(Ticket[i].barcode, Ticket[i].packnumber, position,
             Ticket[i].name, sum, Ticket[i].percent);
-            int s = Convert.ToInt32(Ticket4._Mysize);
+            int s = Ticket4._Mysize;
             Ticket4.insert_n(s, 1, Tic);
 //ticket is sold
             ticket Tic2 = new ticket(Ticket[i].barcode, Ticket[i].packnumber, position,
             Ticket[i].name, sum, Ticket[i].percent);
-            int u = Convert.ToInt32(Ticket3._Mysize);
+            int u = Ticket3._Mysize;
             Ticket3.insert_n(u, 1, Tic2);
         }
 
@@ -250,7 +250,7 @@ class lotto_calc
             {
                 position = StartPosition - 1 ;
                 int times = 1 - StartPosition + Ticket[i].position;
-                sum = Convert.ToInt32(Ticket[i].value) * times;
+                sum = Ticket[i].value * times;
             }
 
             ticket tic = new ticket(Ticket[i].barcode, Ticket[i].packnumber, position,
@@ -1797,7 +1797,7 @@ int StartPosition, bool Demo)
                             continue;
 
                         k1 = lotto_fuc.getindex(p, TicketPos);
-                        int y = Convert.ToInt32(p[k1].position);
+                        int y = p[k1].position;
 
                         // The adjacent position is one step inward: up for positions 0 and 1, down
                         // for the rest.
@@ -1806,7 +1806,7 @@ int StartPosition, bool Demo)
 
                         else y = y - 1;
 
-                        if (y != Convert.ToInt32(Ticket[j2].position))
+                        if (y != Ticket[j2].position)
                             continue;
 
                         Ticket[j2].position = StartPosition;
@@ -1819,14 +1819,14 @@ int StartPosition, bool Demo)
                             continue;
 
                         k1 = lotto_fuc.getindex(p, TicketPos);
-                        int y = Convert.ToInt32(p[k1].position);
+                        int y = p[k1].position;
 
                         if (y < 2)
                             y = y + 1;
 
                         else y = y - 1;
 
-                        if (y != Convert.ToInt32(Ticket[j2].position))
+                        if (y != Ticket[j2].position)
                             continue;
 
                         w = "";

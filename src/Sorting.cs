@@ -439,9 +439,9 @@ internal class Sorting
 
 		/* partition */
 		while (i <= j) {
-			while (Convert.ToInt32(BoxClass.getbox(Ticket[i].barcode + Ticket[i].packnumber)) > pivot)
+			while (BoxClass.getbox(Ticket[i].barcode + Ticket[i].packnumber) > pivot)
 				i++;
-			while (Convert.ToInt32(BoxClass.getbox(Ticket[j].barcode + Ticket[j].packnumber)) < pivot)
+			while (BoxClass.getbox(Ticket[j].barcode + Ticket[j].packnumber) < pivot)
 				j--;
 			if (i <= j) {
 				ticket tmp = Ticket[i];
@@ -479,9 +479,9 @@ internal class Sorting
 
 		/* partition */
 		while (i <= j) {
-			while (Convert.ToInt32(BoxClass.getbox(Ticket[i].barcode + Ticket[i].packnumber)) < pivot)
+			while (BoxClass.getbox(Ticket[i].barcode + Ticket[i].packnumber) < pivot)
 				i++;
-			while (Convert.ToInt32(BoxClass.getbox(Ticket[j].barcode + Ticket[j].packnumber)) > pivot)
+			while (BoxClass.getbox(Ticket[j].barcode + Ticket[j].packnumber) > pivot)
 				j--;
 			if (i <= j) {
 				ticket tmp = Ticket[i];
@@ -518,10 +518,10 @@ internal class Sorting
 			for (i = 0; i < Ticket._Mysize; i++)
 			{
 				tmpMin = Ticket[i];
-				m = Convert.ToInt32(Ticket[i].value);
+				m = Ticket[i].value;
 				for (j = i + 1; j < Ticket._Mysize; j++)
 				{
-					int jj = Convert.ToInt32(Ticket[j].value);
+					int jj = Ticket[j].value;
 					if (jj < m)
 					{
 						m = jj;

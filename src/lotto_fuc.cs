@@ -385,9 +385,9 @@ internal class lotto_fuc
 			if (NewPosition._Mysize == 0) {
 				for (int i = 0; i < print._Mysize; i++) {
 					if (back != backwards) //forwards
-						lossMoney = sum1(Convert.ToInt32(print[i].value), print[i].position - StartPosition, Convert.ToInt32(Lotto_Data.getdata(print[i].barcode, "", "", 10, 0))) + lossMoney; //sum1
+						lossMoney = sum1(print[i].value, print[i].position - StartPosition, Convert.ToInt32(Lotto_Data.getdata(print[i].barcode, "", "", 10, 0))) + lossMoney; //sum1
 					else
-						lossMoney = Convert.ToInt32(print[i].value) * (1 - StartPosition + print[i].position) + lossMoney; //add 1 because pos 0 is not zero 0r 1 whatever start position is is plus won cash value
+						lossMoney = print[i].value * (1 - StartPosition + print[i].position) + lossMoney; //add 1 because pos 0 is not zero 0r 1 whatever start position is is plus won cash value
 				}
 			}
 			else
@@ -401,9 +401,9 @@ internal class lotto_fuc
 							// Either direction counts as a positive distance, so a closing
 							// position on the wrong side of the current one still adds money.
 							if (NewPosition[j].position < print[i].position)
-								lossMoney = Convert.ToInt32(print[i].value) * (print[i].position - NewPosition[j].position) + lossMoney;
+								lossMoney = print[i].value * (print[i].position - NewPosition[j].position) + lossMoney;
 							else //greater
-								lossMoney = Convert.ToInt32(print[i].value) * (NewPosition[j].position - print[i].position) + lossMoney;
+								lossMoney = print[i].value * (NewPosition[j].position - print[i].position) + lossMoney;
 							found = true;
 							break;
 						}
@@ -411,9 +411,9 @@ internal class lotto_fuc
 
 					if (!found) {
 						if (backwards == back)
-							lossMoney = Convert.ToInt32(print[i].value) * (1 - StartPosition + print[i].position) + lossMoney; //add 1 because pos 0 is not zero 0r 1 whatever start position is is plus won cash value
+							lossMoney = print[i].value * (1 - StartPosition + print[i].position) + lossMoney; //add 1 because pos 0 is not zero 0r 1 whatever start position is is plus won cash value
 						else
-							lossMoney = sum1(Convert.ToInt32(print[i].value), print[i].position - StartPosition, Convert.ToInt32(Lotto_Data.getdata(print[i].barcode, "", "", 10, 0))) + lossMoney; //sum1, max value
+							lossMoney = sum1(print[i].value, print[i].position - StartPosition, Convert.ToInt32(Lotto_Data.getdata(print[i].barcode, "", "", 10, 0))) + lossMoney; //sum1, max value
 					}
 				}//for
 			}//if
