@@ -506,7 +506,7 @@ internal class Lotto_Data : IDisposable
 			// After saving Database.txt, the shared list is reloaded from it. readdata sets the
 			// file lock itself, so the lock is cleared before this.
 			if( filename.Equals( FilePath.Get("Database.txt") ) )
-				((LocalTicketDataSource)(cLocalTicketData)).assign((global::System.Collections.Generic.IEnumerable<price>)readdata( FilePath.Get("Database.txt") ));
+				((LocalTicketDataSource)(cLocalTicketData)).assign(readdata( FilePath.Get("Database.txt") ));
 		}
 		catch( Exception )
 		{
@@ -650,7 +650,7 @@ internal class Lotto_Data : IDisposable
 									PriceList temp = new PriceList( readdata( FilePath.Get("Database.txt") ) );//for Shared Devices//
 									if( temp._Mysize > 0 )
 									{
-										((LocalTicketDataSource)(cLocalTicketData)).assign((global::System.Collections.Generic.IEnumerable<price>)temp );
+										((LocalTicketDataSource)(cLocalTicketData)).assign(temp );
 										int size = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
 										NAME = search_ticket_data( pack , ((LocalTicketDataSource)(cLocalTicketData)) , size/2,0,size-1, select ,NAME );
 									}

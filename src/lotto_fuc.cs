@@ -501,7 +501,7 @@ internal class lotto_fuc
 						for (int i = 0; i < etc.Length; i++)
 							if (etc[i].Trim().Length > 0 && etc[i].Trim().Length > 0)
 							{
-								list.assign((IEnumerable<ticket>)retrieve(etc[i].Trim()));
+								list.assign(retrieve(etc[i].Trim()));
 								cliext.random_access_iterator_tag _Iter_cat = new cliext.random_access_iterator_tag();
 								((cliext.impl.ITicketRangeCopier)active).insert_range(
 									((cliext.impl.TicketList)active).get_bias(((cliext.impl.TicketList)active).end()), TicketAt(list, 0), list.end(), _Iter_cat); //add to active so it will be added from another system
@@ -1156,12 +1156,12 @@ internal class lotto_fuc
 
 			//reinsert back into sold
 			Ticket4.erase_n(0, Ticket4._Mysize);
-			Ticket4.assign((IEnumerable<ticket>)retrieve2(FilePath.Get("sold.txt")));//get sold
+			Ticket4.assign(retrieve2(FilePath.Get("sold.txt")));//get sold
 			Ticket4.insert_n(Ticket4._Mysize, 1, Tic);//add new
 			storeticket(Ticket4, FilePath.Get("sold.txt")); //Update *sold.txt
 
 			Ticket4.erase_n(0, Ticket4._Mysize);
-			Ticket4.assign((IEnumerable<ticket>)retrieve(FilePath.Get("tactive.txt")));//if activated, but still active
+			Ticket4.assign(retrieve(FilePath.Get("tactive.txt")));//if activated, but still active
 
 			if (same(Ticket4, barcode) == false)
 				removeticket(barcode, FilePath.Get("first.txt"));//undo new start positions file/activated shifts
@@ -1217,7 +1217,7 @@ internal class lotto_fuc
 
 			int size = Ticket4._Mysize;
 			Ticket4.erase_n(0, size);
-			Ticket4.assign((IEnumerable<ticket>)retrieve(FilePath.Get("NewPackPos.txt")));
+			Ticket4.assign(retrieve(FilePath.Get("NewPackPos.txt")));
 			if (same(Ticket4, bar + pack) == false) { //new pos
 				try {
 					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == truth) {
@@ -1290,7 +1290,7 @@ internal class lotto_fuc
 			string ret = "";
 			int size = Ticket4._Mysize;
 			Ticket4.erase_n(0, size);
-			Ticket4.assign((IEnumerable<ticket>)retrieve(FilePath.Get("NewPackPos.txt")));
+			Ticket4.assign(retrieve(FilePath.Get("NewPackPos.txt")));
 			if (same(Ticket4, bar + pack) == false) { //new pos
 				try {
 					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == truth) {
