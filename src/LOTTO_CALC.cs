@@ -19,7 +19,6 @@ class lotto_calc
     public static void calculate1(TicketList Ticket, TicketList Ticket2, TicketList Ticket3, TicketList Ticket4, int sum, int sale,
                                   int cot, int cot2, int position, int times, bool rev, String Tic1,int StartPosition)
     {
-        bool backwards = true;
         
         for (int i = 0; i < cot; i++)
         {
@@ -32,7 +31,7 @@ class lotto_calc
 
             String w = "";
 
-            if (rev == backwards)
+            if (rev == true)
             {
                 // StartPosition - 1 marks a backward pack as fully sold past its first ticket.
                 position = StartPosition - 1;
@@ -75,7 +74,7 @@ class lotto_calc
             if (lotto_fuc.same(Ticket3, Tic1) == true)
                 continue;
 
-            if (rev == backwards)
+            if (rev == true)
             {
                 string w = "";
 
@@ -113,13 +112,12 @@ class lotto_calc
     public static void calculate2(TicketList Ticket, TicketList Ticket2, TicketList Ticket3, TicketList Ticket4, int sum, int sale,
                                   int cot, int position, int times, bool NO, bool NO2, bool rev, int StartPosition)
     {
-        bool forward = false;
 
         for (int i = 0; i < cot; i++)
         {
             string w = "";
 
-            if (rev == forward)
+            if (rev == false)
             {
                 position = Convert.ToInt32((Lotto_Data.getdata(Ticket[i].barcode, w, w, 10, 0))) / Ticket[i].value
                 + StartPosition;
@@ -163,7 +161,7 @@ class lotto_calc
             for (int j = 0; j < cot; j++)
             {
                 // Counted from StartPosition, or down from the last position, as calculate1 does.
-                if (rev == forward)
+                if (rev == false)
                     times = Ticket2[j].position - StartPosition;
                 else
                 {
@@ -231,13 +229,12 @@ class lotto_calc
     public static void calculate4(TicketList Ticket, TicketList Ticket3, TicketList Ticket4,
     int sum, int position, int cot, bool rev, int StartPosition)
     {
-        bool forward = false;
 
         for (int i = 0; i < cot; i++)
         {
             string w = "";
 
-            if (rev == forward)
+            if (rev == false)
             {
                 position = Convert.ToInt32((Lotto_Data.getdata(Ticket[i].barcode, w, w, 10, 0))) / Ticket[i].value
                 + StartPosition;
@@ -343,27 +340,26 @@ class lotto_calc
     /// </summary>
     public static bool calculate7(object dates, bool one, bool two, bool three, bool zero, int firstcount)
     {
-        bool backward = true;
 
-        if (Lotto_Data.counter() >= 1 && three == backward && firstcount > 0)
+        if (Lotto_Data.counter() >= 1 && three == true && firstcount > 0)
         {
             FileManager.ClearFile(FilePath.Get("count.txt"));
             return true;
         }
 
-        if (Lotto_Data.counter() >= 2 && one == backward && firstcount > 0)
+        if (Lotto_Data.counter() >= 2 && one == true && firstcount > 0)
         {
             FileManager.ClearFile(FilePath.Get("count.txt"));
             return true;
         }
 
-        if (Lotto_Data.counter() >= 3 && two == backward && firstcount > 0)
+        if (Lotto_Data.counter() >= 3 && two == true && firstcount > 0)
         {
             FileManager.ClearFile(FilePath.Get("count.txt"));
             return true;
         }
 
-        if (Lotto_Data.counter() >= 4 && zero == backward && firstcount > 0)
+        if (Lotto_Data.counter() >= 4 && zero == true && firstcount > 0)
         {
             FileManager.ClearFile(FilePath.Get("count.txt"));
             return true;
@@ -389,7 +385,6 @@ int StartPosition, bool Demo)
         string date = "";
         int sReportid = 0;
         int rp = 0;
-        bool boxmachine = true;
 
         int ticketSize = Ticket6._Mysize;
 
@@ -405,7 +400,7 @@ int StartPosition, bool Demo)
 
             // With the machine option on, packs in the machine file are merged into the active
             // list.
-            if (Machine == boxmachine)
+            if (Machine == true)
                 Ticket6.assign(lotto_fuc.AddTicket(lotto_fuc.retrieve(FilePath.Get("tactive.txt")),
                 lotto_fuc.retrieve(FilePath.Get("TMachine.txt"))));
 
@@ -423,7 +418,7 @@ int StartPosition, bool Demo)
         {
             Ticket5.assign(lotto_fuc.retrieve(FilePath.Get("dis.txt")));
             
-            if (Machine == boxmachine)
+            if (Machine == true)
                 Ticket6.assign(lotto_fuc.AddTicket(lotto_fuc.retrieve(FilePath.Get("active.txt")),
                 lotto_fuc.retrieve(FilePath.Get("Machine.txt"))));
 
@@ -476,7 +471,7 @@ int StartPosition, bool Demo)
                         {                            
                             if (!TicketTracker.Get_ExistPack("Activated", Ticket6[i].barcode, Ticket6[i].packnumber))
                             {
-                                if (boxes == boxmachine)
+                                if (boxes == true)
                                 {
                                     lotto_fuc.savestats(Ticket6[i].barcode, Ticket6[i].packnumber, "System",
                                     "Activated", Ticket6[i].position.ToString(), BoxClass.getbox(Ticket6[i].barcode +
@@ -495,9 +490,9 @@ int StartPosition, bool Demo)
 
                 // Sales are added only for packs in both the previous list and NewPackPos whose
                 // backward position was never fixed ("-10").
-                if (lotto_fuc.same(Ticket2, Ticket6[i].barcode + Ticket6[i].packnumber) == boxmachine &&
+                if (lotto_fuc.same(Ticket2, Ticket6[i].barcode + Ticket6[i].packnumber) == true &&
                 lotto_fuc.same(p,
-                Ticket6[i].barcode + Ticket6[i].packnumber) == boxmachine &&
+                Ticket6[i].barcode + Ticket6[i].packnumber) == true &&
                 xmlmissing.get_position(Ticket6[i].barcode, Ticket6[i].packnumber, "Backward position fixed").Equals("-10"))
                 {
                     // A pack that has not moved since activation adds nothing.
@@ -554,7 +549,7 @@ int StartPosition, bool Demo)
             {
                 //total sold fifty
 
-                if (Machine == boxmachine)
+                if (Machine == true)
                 {
                     // On a day close, discontinued and machine packs are removed from the pack
                     // count.
@@ -573,7 +568,7 @@ int StartPosition, bool Demo)
             }
             else
             {
-                if (Machine == boxmachine)
+                if (Machine == true)
                 {
                     packsold = Ticket2._Mysize - disize -
                     lotto_fuc.retrieve(FilePath.Get("Machine.txt"))._Mysize;
@@ -1201,14 +1196,13 @@ int StartPosition, bool Demo)
     string threefive, bool twothree, object config84, int addon)
     {
         
-        bool backward = true;
         Exception Er = null;
 
         // The email goes out only when the email option is on and this is a day close or the
         // shift-email flag is set; send errors are ignored.
-        if (oneeight == backward)
+        if (oneeight == true)
         {
-            if (trep == 1 || twofive == backward)
+            if (trep == 1 || twofive == true)
             {
                 try
                 {
@@ -1237,7 +1231,7 @@ int StartPosition, bool Demo)
             FileManager.ClearFile(FilePath.Get("holdmissed.txt"));
         }
 
-        if (threethree == backward && trep != 10)
+        if (threethree == true && trep != 10)
         {
             //copy the report pdf to the report folder, named with the date
 
@@ -1725,7 +1719,6 @@ int StartPosition, bool Demo)
     public static TicketCollection autoactivate(TicketList Ticket, bool backwards, String fname, int StartPosition)
     {
 
-        bool change = true;
 
         TicketCollection t = null;
         TicketCollection k = null;
@@ -1783,7 +1776,7 @@ int StartPosition, bool Demo)
                     if (Ticket3.Equals(TicketPos) == false)
                         continue;
 
-                    if (backwards == change)
+                    if (backwards == true)
                     {
                         w = "";
 

@@ -8,7 +8,6 @@ class TextFormats
 
     public static void showinventory(RichTextBox richTextBox2)
     {
-        const bool True = true;
 
         Font f1 = null;
         Font f2 = null;
@@ -21,7 +20,7 @@ class TextFormats
         Font font3 = null;
         Font font4 = null;
 
-        bool status = True;
+        bool status = true;
 
         Processdata.processdata.SetFileLock();
         StreamReader streamReader = new StreamReader(new FileStream(FilePath.Get("view.txt"), FileMode.OpenOrCreate, FileAccess.Read));
@@ -141,7 +140,7 @@ class TextFormats
                         richTextBox2.SelectedText = str + "\n";
                         status = false;
                     }
-                    else if (status == True)
+                    else if (status == true)
                     {
                        
 

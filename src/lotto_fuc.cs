@@ -375,7 +375,6 @@ internal class lotto_fuc
 	/// </summary>
 	public static int getactivetotals(cliext.impl.TicketList print, bool backwards, int StartPosition)
 	{
-		bool back = true;
 		int lossMoney = 0;
 
 		if (print._Mysize != 0)
@@ -384,7 +383,7 @@ internal class lotto_fuc
 
 			if (NewPosition._Mysize == 0) {
 				for (int i = 0; i < print._Mysize; i++) {
-					if (back != backwards) //forwards
+					if (backwards == false) //forwards
 						lossMoney = sum1(print[i].value, print[i].position - StartPosition, Convert.ToInt32(Lotto_Data.getdata(print[i].barcode, "", "", 10, 0))) + lossMoney; //sum1
 					else
 						lossMoney = print[i].value * (1 - StartPosition + print[i].position) + lossMoney; //add 1 because pos 0 is not zero 0r 1 whatever start position is is plus won cash value
@@ -410,7 +409,7 @@ internal class lotto_fuc
 					}//new for
 
 					if (!found) {
-						if (backwards == back)
+						if (backwards == true)
 							lossMoney = print[i].value * (1 - StartPosition + print[i].position) + lossMoney; //add 1 because pos 0 is not zero 0r 1 whatever start position is is plus won cash value
 						else
 							lossMoney = sum1(print[i].value, print[i].position - StartPosition, Convert.ToInt32(Lotto_Data.getdata(print[i].barcode, "", "", 10, 0))) + lossMoney; //sum1, max value
@@ -429,10 +428,9 @@ internal class lotto_fuc
 	/// </summary>
 	public static int getinactivecount(bool value)
 	{
-		bool back = true;
 		int count = 0;
 
-		if (value == back)
+		if (value == true)
 		{
 			storeinactive(retrieve(FilePath.Get("start.txt")), "start.txt");
 			cliext.TicketCollection test = retrieve(FilePath.Get("end.txt"));
@@ -469,7 +467,6 @@ internal class lotto_fuc
 	/// </summary>
 	public static void storeinactive(object active, string file)
 	{
-		bool back = true;
 
 		try {
 			cliext.InventoryPackList Invent = lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"));
@@ -516,8 +513,8 @@ internal class lotto_fuc
 
 			for (int i = 0; i < Invent._Mysize; i++)
 			{
-				if ((same((cliext.impl.TicketList)active, Invent[i].Bar + Invent[i].Packnumber) != back)
-					&& (same(start, Invent[i].Bar + Invent[i].Packnumber) != back))	//not in current active
+				if ((same((cliext.impl.TicketList)active, Invent[i].Bar + Invent[i].Packnumber) != true)
+					&& (same(start, Invent[i].Bar + Invent[i].Packnumber) != true))	//not in current active
 				{
 					ticket tic = new ticket(Invent[i].Bar, Invent[i].Packnumber, 0, "", 0, 0.0);
 					inactive.insert_n(inactive._Mysize, 1, tic);
@@ -586,7 +583,6 @@ internal class lotto_fuc
 	/// </summary>
 	public static string CheckForBadStartingNumbers(cliext.impl.TicketList Ticket, cliext.impl.TicketList Ticket4, string user, bool boxnumbers)
 	{
-		bool truth = true;
 		string warnings = "\nFor following tickets pos changed,deleted or missed\n";
 		cliext.TicketCollection end2 = new cliext.TicketCollection(retrieve(FilePath.Get("end2.txt")));
 
@@ -598,7 +594,7 @@ internal class lotto_fuc
 						string data = "";
 						warnings = warnings + "$" + Lotto_Data.getdata(Ticket[i].barcode, data, data, 2, 0) + " " + Lotto_Data.getdata(Ticket[i].barcode, data, data, 1, 0) + " " + Ticket[i].barcode + "-" + Ticket[i].packnumber + " from  position " + end2[j].position + " to " + Ticket[i].position + "\n";
 
-						if (boxnumbers == truth) {
+						if (boxnumbers == true) {
 							int xu = Ticket[i].position;
 							savestats(Ticket[i].barcode, Ticket[i].packnumber, user,
 								"Change Start Position (sys)" + end2[j].position + " to " + Ticket[i].position, xu.ToString(), BoxClass.getbox(Ticket[i].barcode + Ticket[i].packnumber));
@@ -614,13 +610,13 @@ internal class lotto_fuc
 		for (int j = 0; j < end2._Mysize; j++) {
 			if (same(Ticket, end2[j].barcode + end2[j].packnumber))
 				continue;
-			if (same(Ticket4, end2[j].barcode + end2[j].packnumber) == truth)
+			if (same(Ticket4, end2[j].barcode + end2[j].packnumber) == true)
 				Ticket.insert_n(Ticket._Mysize, 1, end2[j]);	//missed or extra pack
 			else {
 				string data = "";
 				warnings = warnings + "$" + Lotto_Data.getdata(end2[j].barcode, data, data, 2, 0) + " " + Lotto_Data.getdata(end2[j].barcode, data, data, 1, 0) + "-" + end2[j].packnumber + " missed at position: " + end2[j].position + "\n";
 
-				if (boxnumbers == truth) {
+				if (boxnumbers == true) {
 					int xu = end2[j].position;
 					savestats(end2[j].barcode, end2[j].packnumber, user, "Missed at " + end2[j].position, xu.ToString(), BoxClass.getbox(end2[j].barcode + end2[j].packnumber));
 				}
@@ -903,7 +899,6 @@ internal class lotto_fuc
 	/// </summary>
 	public static void activation_history_data(cliext.impl.TicketList Ticket, int color1, int color2, int color3)
 	{
-		bool back = true;
 		StreamWriter writer = null;
 		string value = "";
 
@@ -912,13 +907,13 @@ internal class lotto_fuc
 		color3 = -color3;
 
 		for (int i = 0; i < Ticket._Mysize; i++) {
-			if (xmlmissing.get_old_activation(Ticket[i].barcode, Ticket[i].packnumber, "Activated", DateTime.Now.Date.AddDays(color3)) == back)
+			if (xmlmissing.get_old_activation(Ticket[i].barcode, Ticket[i].packnumber, "Activated", DateTime.Now.Date.AddDays(color3)) == true)
 				value = value + (Ticket[i].barcode + Ticket[i].packnumber) + "\n3\n";
 			else
-				if (xmlmissing.get_old_activation(Ticket[i].barcode, Ticket[i].packnumber, "Activated", DateTime.Now.Date.AddDays(color2)) == back)
+				if (xmlmissing.get_old_activation(Ticket[i].barcode, Ticket[i].packnumber, "Activated", DateTime.Now.Date.AddDays(color2)) == true)
 				value = value + (Ticket[i].barcode + Ticket[i].packnumber) + "\n2\n";
 			else
-				if (xmlmissing.get_old_activation(Ticket[i].barcode, Ticket[i].packnumber, "Activated", DateTime.Now.Date.AddDays(color1)) == back)
+				if (xmlmissing.get_old_activation(Ticket[i].barcode, Ticket[i].packnumber, "Activated", DateTime.Now.Date.AddDays(color1)) == true)
 				value = value + (Ticket[i].barcode + Ticket[i].packnumber) + "\n1\n";
 		}//for
 
@@ -960,7 +955,6 @@ internal class lotto_fuc
 	/// </summary>
 	public static bool Check_backward_order(string bar, string pack, bool backwards)
 	{
-		bool truth = true;
 		if (xmlmissing.get_stats_Count(bar, pack, "Enter EndShift") <= 2)
 			return true;
 
@@ -975,7 +969,7 @@ internal class lotto_fuc
 
 		int count = 0;
 		for (int ix = 1; ix < positionCount.Length; ix++)
-			if (backwards == truth) {
+			if (backwards == true) {
 				if (Convert.ToInt32(positionCount[ix - 1]) < Convert.ToInt32(positionCount[ix]))
 					count++;
 			}
@@ -1009,11 +1003,10 @@ internal class lotto_fuc
 
 	public static void remove_common_packs(cliext.impl.TicketList Ticket, cliext.impl.TicketList Ticket2, string savelist)
 	{
-		bool truth = true;
 		int size = Ticket._Mysize;
 		if (size > 0) {
 			for (int i = 0; i < Ticket._Mysize; i++) {
-				if (same(Ticket2, Ticket[i].barcode + Ticket[i].packnumber) == truth)
+				if (same(Ticket2, Ticket[i].barcode + Ticket[i].packnumber) == true)
 					Ticket.erase(TicketAt(Ticket, i--));
 			}
 
@@ -1029,7 +1022,6 @@ internal class lotto_fuc
 	/// </summary>
 	public static int ticketpositiondiffer(int position, cliext.impl.TicketList Ticket, ticket trak, bool backwards, bool boxnumber)
 	{
-		bool truth = true;
 		int value = -10;
 		ticket track = trak;
 
@@ -1040,7 +1032,7 @@ internal class lotto_fuc
 					if ((Ticket[i].barcode + Ticket[i].packnumber).Equals(track.barcode + track.packnumber))
 					{
 						if (((Ticket[i].position > track.position) && backwards == false) ||
-							((Ticket[i].position < track.position) && backwards == truth))
+							((Ticket[i].position < track.position) && backwards == true))
 						{
 							if (!same(retrieve(FilePath.Get("active.txt")), Ticket[i].barcode + Ticket[i].packnumber))
 								value = Ticket[i].position;
@@ -1059,7 +1051,7 @@ internal class lotto_fuc
 					&& (xmlmissing.get_stats_Count(track.barcode, track.packnumber, "Backward position fixed") > 0) && backwards == false)
 				||
 				((Ticket[getindex(Ticket, track.barcode + track.packnumber)].position > track.position)
-					&& (xmlmissing.get_stats_Count(track.barcode, track.packnumber, "Backward position fixed") > 0) && backwards == truth))
+					&& (xmlmissing.get_stats_Count(track.barcode, track.packnumber, "Backward position fixed") > 0) && backwards == true))
 			{
 				if (boxnumber == true) {
 					int xu = track.position;
@@ -1148,8 +1140,7 @@ internal class lotto_fuc
 
 	public static void undoshiftpack(cliext.impl.TicketList Ticket4, string barcode, ticket Tic)
 	{
-		bool truth = true;
-		if (same(Ticket4, barcode) == truth) { //still active or returned
+		if (same(Ticket4, barcode) == true) { //still active or returned
 			//delete from missed pack
 			removeticket(barcode, FilePath.Get("missed.txt"));
 			removeticket(barcode, FilePath.Get("end2.txt"));
@@ -1187,8 +1178,6 @@ internal class lotto_fuc
 
 	public static bool iscorrectpos(string bar, int pos, int StartPosition)
 	{
-		bool truth = true;
-		bool falsee = false;
 		try {
 			string data = "";
 			// The upper bound is the pack's last position, found as pack value over ticket price
@@ -1196,12 +1185,12 @@ internal class lotto_fuc
 			double end = Convert.ToDouble(Lotto_Data.getdata(bar, data, data, 10, 0)) / Convert.ToDouble(Lotto_Data.getdata(bar, data, data, 2, 0)) + StartPosition;
 			if (pos + 1 <= end && pos >= StartPosition)
 			{
-				return truth;
+				return true;
 			}
 
-			return falsee;
+			return false;
 		}
-		catch (Exception) { return falsee; }
+		catch (Exception) { return false; }
 	}
 
 	/// <summary>
@@ -1213,14 +1202,13 @@ internal class lotto_fuc
 	{
 		//Forwards
 		try {
-			bool truth = true;
 
 			int size = Ticket4._Mysize;
 			Ticket4.erase_n(0, size);
 			Ticket4.assign(retrieve(FilePath.Get("NewPackPos.txt")));
 			if (same(Ticket4, bar + pack) == false) { //new pos
 				try {
-					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == truth) {
+					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == true) {
 						if (backwards == false) //forward normal
 						{
 							if (!bfix)
@@ -1251,7 +1239,7 @@ internal class lotto_fuc
 			}
 			else { //new pos revised
 				try {
-					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == truth) {
+					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == true) {
 						if (backwards == false) { //forward normal
 							if (!bfix)
 								Ticket4[getindex(Ticket4, bar + pack)].position = Convert.ToInt32(pos) + 1;
@@ -1286,14 +1274,13 @@ internal class lotto_fuc
 	{
 		//Forwards
 		try {
-			bool truth = true;
 			string ret = "";
 			int size = Ticket4._Mysize;
 			Ticket4.erase_n(0, size);
 			Ticket4.assign(retrieve(FilePath.Get("NewPackPos.txt")));
 			if (same(Ticket4, bar + pack) == false) { //new pos
 				try {
-					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == truth) {
+					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == true) {
 						if (backwards == false) //forward normal
 						{
 							if (!bfix)
@@ -1333,7 +1320,7 @@ internal class lotto_fuc
 			else { //new pos revised
 				ret = "";
 				try {
-					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == truth) {
+					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == true) {
 						if (backwards == false) { //forward normal
 							if (!bfix)
 								Ticket4[getindex(Ticket4, bar + pack)].position = Convert.ToInt32(pos) + 1;
