@@ -595,14 +595,12 @@ internal class lotto_fuc
 						warnings = warnings + "$" + Lotto_Data.getdata(Ticket[i].barcode, data, data, 2, 0) + " " + Lotto_Data.getdata(Ticket[i].barcode, data, data, 1, 0) + " " + Ticket[i].barcode + "-" + Ticket[i].packnumber + " from  position " + end2[j].position + " to " + Ticket[i].position + "\n";
 
 						if (boxnumbers == true) {
-							int xu = Ticket[i].position;
 							savestats(Ticket[i].barcode, Ticket[i].packnumber, user,
-								"Change Start Position (sys)" + end2[j].position + " to " + Ticket[i].position, xu.ToString(), BoxClass.getbox(Ticket[i].barcode + Ticket[i].packnumber));
+								"Change Start Position (sys)" + end2[j].position + " to " + Ticket[i].position, Ticket[i].position.ToString(), BoxClass.getbox(Ticket[i].barcode + Ticket[i].packnumber));
 						}
 						else {
-							int xu = Ticket[i].position;
 							savestats(Ticket[i].barcode, Ticket[i].packnumber, user,
-								"Change Start Position (sys)" + end2[j].position + " to " + Ticket[i].position, xu.ToString(), 0);
+								"Change Start Position (sys)" + end2[j].position + " to " + Ticket[i].position, Ticket[i].position.ToString(), 0);
 						}
 					}//change position
 
@@ -617,12 +615,10 @@ internal class lotto_fuc
 				warnings = warnings + "$" + Lotto_Data.getdata(end2[j].barcode, data, data, 2, 0) + " " + Lotto_Data.getdata(end2[j].barcode, data, data, 1, 0) + "-" + end2[j].packnumber + " missed at position: " + end2[j].position + "\n";
 
 				if (boxnumbers == true) {
-					int xu = end2[j].position;
-					savestats(end2[j].barcode, end2[j].packnumber, user, "Missed at " + end2[j].position, xu.ToString(), BoxClass.getbox(end2[j].barcode + end2[j].packnumber));
+					savestats(end2[j].barcode, end2[j].packnumber, user, "Missed at " + end2[j].position, end2[j].position.ToString(), BoxClass.getbox(end2[j].barcode + end2[j].packnumber));
 				}
 				else {
-					int xu = end2[j].position;
-					savestats(end2[j].barcode, end2[j].packnumber, user, "Missed at " + end2[j].position, xu.ToString(), 0);
+					savestats(end2[j].barcode, end2[j].packnumber, user, "Missed at " + end2[j].position, end2[j].position.ToString(), 0);
 				}
 			}//missed
 		}
@@ -1054,12 +1050,10 @@ internal class lotto_fuc
 					&& (xmlmissing.get_stats_Count(track.barcode, track.packnumber, "Backward position fixed") > 0) && backwards == true))
 			{
 				if (boxnumber == true) {
-					int xu = track.position;
-					savestats(track.barcode, track.packnumber, "system", "undo backward fix", xu.ToString(), BoxClass.getbox(track.barcode + track.packnumber));
+					savestats(track.barcode, track.packnumber, "system", "undo backward fix", track.position.ToString(), BoxClass.getbox(track.barcode + track.packnumber));
 				}
 				else {
-					int xu = track.position;
-					savestats(track.barcode, track.packnumber, "system", "undo backward fix", xu.ToString(), 0);
+					savestats(track.barcode, track.packnumber, "system", "undo backward fix", track.position.ToString(), 0);
 				}
 				Ticket4.erase(TicketAt(Ticket4, getindex(Ticket4, track.barcode + track.packnumber)));
 			}//undo
