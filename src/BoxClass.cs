@@ -89,55 +89,55 @@ class BoxClass
     }
 
     // Search algorithm that binary searches the boxes for specified barcode
-    public static int search_BoxNumber(String pack, List<BoxClass> boxes, int index, int start, int end, int NAME)
+    public static int search_BoxNumber(String pack, List<BoxClass> boxes, int index, int start, int end, int boxnum)
     {
         // Binary search over a list sorted by numeric barcode, as SortBoxnumbers leaves it.
         // Returns 0 when the barcode is not found, so 0 can never be a real box number. Callers
         // pass index = Count/2, start = 0, end = Count-1.
         if (boxes.Count == 0)
         {
-            NAME = 0;
+            boxnum = 0;
        }
         else if (pack.Equals(boxes[index].Barcode))
         {
-            NAME = boxes[index].Box;
+            boxnum = boxes[index].Box;
         }
         else if (end - start == 1)
         {
             if (pack.Equals(boxes[end].Barcode))
             {
-                NAME = boxes[end].Box;
+                boxnum = boxes[end].Box;
              }
             else if (pack.Equals(boxes[start].Barcode))
             {
-                NAME = boxes[start].Box;
+                boxnum = boxes[start].Box;
             }
             else
             {
-                NAME = 0;
+                boxnum = 0;
             }
         }
         else if (start + end == 0)
         {
-            NAME = 0;
+            boxnum = 0;
         }
         else if (Convert.ToInt64(boxes[index].Barcode) > Convert.ToInt64(pack))
         {
             // The range keeps index as its new end, so the range shrinks without skipping a
             // candidate. For example, with start 0, index 5 and end 10, the next call searches 0
             // to 5 with index 2.
-            NAME = search_BoxNumber(pack, boxes, ((index + start) / 2), start, index, NAME);
+            boxnum = search_BoxNumber(pack, boxes, ((index + start) / 2), start, index, boxnum);
         }
         else if (Convert.ToInt64(boxes[index].Barcode) < Convert.ToInt64(pack))
         {
-            NAME = search_BoxNumber(pack, boxes, ((index + end) / 2), index, end, NAME);
+            boxnum = search_BoxNumber(pack, boxes, ((index + end) / 2), index, end, boxnum);
         }
         else if (Convert.ToInt64(boxes[index].Barcode) == Convert.ToInt64(pack))
         {
-            NAME = boxes[index].Box;
+            boxnum = boxes[index].Box;
         }
         
-        return NAME;
+        return boxnum;
     }
 
     //Drawing function for graphical results
@@ -551,7 +551,7 @@ class BoxClass
     // Sort algorithm that sorts the barcodes and boxes in based on the the box
     public static List<String> sortbox(List<string> Box)
     {
-        int num2 = 0;
+        int innerBox = 0;
        
 
         if (Box.Count > 0)
@@ -564,17 +564,17 @@ class BoxClass
                 {
                     try
                     {
-                        num2 = Convert.ToInt32(Box[loop2]);
+                        innerBox = Convert.ToInt32(Box[loop2]);
 
                     }
                     catch (Exception e)
                     {
                         Box[loop2] = "1";
-                        num2 = Convert.ToInt32(Box[loop2]);
+                        innerBox = Convert.ToInt32(Box[loop2]);
                     }
 
                     // compares box numbers
-                    if (Convert.ToInt32(Box[loop]) < num2)
+                    if (Convert.ToInt32(Box[loop]) < innerBox)
                     {
                         String tempString;
                         String tempString2 = Box[loop + 1];
