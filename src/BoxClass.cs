@@ -791,10 +791,9 @@ class BoxClass
      {
 
         int countsame = 0;
-        int tp1 = 0;
         for (int i = 0; i < Ticket._Mysize; i++)
         {
-            if (search_BoxNumber((Ticket[i].barcode + Ticket[i].packnumber), box, (box.Count / 2), 0, (box.Count - 1), tp1) == boxnum)
+            if (search_BoxNumber((Ticket[i].barcode + Ticket[i].packnumber), box, (box.Count / 2), 0, (box.Count - 1), 0) == boxnum)
              {
                     countsame++;
                     if (countsame > 1) break;
