@@ -15,7 +15,7 @@ class TextFormats
         Font f4 = null;
         Font f5 = null;
         Font f6 = null;
-        Font array = null;
+        Font allPacksFont = null;
         Font font = null;
         Font font3 = null;
         Font font4 = null;
@@ -122,8 +122,8 @@ class TextFormats
 
                     if (str.Substring(0, 9).Equals("ALL PACKS"))
                     {
-                        array = new Font("Times New Roman", 14f, FontStyle.Regular);
-                        richTextBox2.SelectionFont = array;
+                        allPacksFont = new Font("Times New Roman", 14f, FontStyle.Regular);
+                        richTextBox2.SelectionFont = allPacksFont;
                         richTextBox2.SelectedText = "\t\t\t\t\t" + str + "\n";
                         status = false;
                     }
