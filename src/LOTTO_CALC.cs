@@ -974,7 +974,7 @@ int StartPosition, bool Demo)
 
     #endregion
 
-    #region Compact Fix Report
+    #region Report Totals
     /// <summary>
     /// Totals value and percent-weighted profit from Ticket3, stores the day total, updates
     /// inventory and runs calculate8. Returns the summed sale.
@@ -1089,7 +1089,7 @@ int StartPosition, bool Demo)
 
     #endregion
 
-    #region Report Stub
+    #region Shift Start, Sorting and Report Rows
     /// <summary>
     /// Moves the active packs to their starting positions and stores the start and backup files and
     /// the counters. The day close uses tactive.txt and writes begin.txt.
@@ -1711,7 +1711,7 @@ int StartPosition, bool Demo)
         full.Dispose();
     }
 
-    #region Report Detailed
+    #region Auto Activation
     /// <summary>
     /// Resets packs listed in fname to the start position for their direction. A NewPackPos entry
     /// one step away switches the pack to the opposite end.
