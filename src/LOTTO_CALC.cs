@@ -1633,8 +1633,7 @@ int StartPosition, bool Demo)
             {
                 // No earlier reading exists, so the file is reset and this entry becomes the base
                 // for the next one.
-                int packsold = DailySales._Mysize;
-                DailySales.erase_n(0, packsold);
+                DailySales.erase_n(0, DailySales._Mysize);
 
                 String data1 = lotto_views.gettime("date");
 
