@@ -82,13 +82,13 @@ internal class lotto_fuc
 		StreamReader sr = null;
 		int value = 0;
 		cliext.TicketCollection Ticket = new cliext.TicketCollection();
-		string var = null;
+		string text = null;
 
 		try {
 			Processdata.processdata.SetFileLock();
 			sr = new StreamReader(new FileStream(filepath, FileMode.OpenOrCreate));
-			var = sr.ReadToEnd();
-			data = var.Split('\n');
+			text = sr.ReadToEnd();
+			data = text.Split('\n');
 			sr.Close();
 			Processdata.processdata.FileLock = 0;
 			int size = data.Length;
@@ -106,17 +106,17 @@ internal class lotto_fuc
 						value = 0;
 					}
 					try {
-						var = Lotto_Data.Get_QkData((cliext.impl.LocalTicketDataSource)Lotto_Data.cLocalTicketData, data[i].Trim(), 31);
+						text = Lotto_Data.Get_QkData((cliext.impl.LocalTicketDataSource)Lotto_Data.cLocalTicketData, data[i].Trim(), 31);
 
 						// Only barcodes that the local ticket data knows are kept; an unknown
 						// barcode or a malformed record is skipped silently by the inner catch.
-						if (!var.Equals("not found") && var.Length > 0)
+						if (!text.Equals("not found") && text.Length > 0)
 						{
 							// Each record in the ticket file spans six lines: barcode, pack
 							// number, position, name and two "-" filler lines, so i, i+1 and i+2
 							// of one record are read together here.
 							tic = new ticket(data[i].Trim(), data[i + 1].Trim(), value,
-								var.Split('|')[0], Convert.ToInt32(var.Split('|')[1]), Convert.ToDouble(var.Split('|')[2]));
+								text.Split('|')[0], Convert.ToInt32(text.Split('|')[1]), Convert.ToDouble(text.Split('|')[2]));
 
 							Ticket.insert_n(Ticket._Mysize, 1, tic);
 						}//not found
