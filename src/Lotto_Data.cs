@@ -334,17 +334,16 @@ internal class Lotto_Data : IDisposable
 
 	/// <summary>
 	/// Records are five lines in the order update writes them: barcode, name, price, rate, pack
-	/// size. The locals are each one field ahead of what they hold. The filename "net" reads from
-	/// the online source instead of a file.
+	/// size. The filename "net" reads from the online source instead of a file.
 	/// </summary>
 	public static  PriceList readdata( String filename )
 	{
         StreamReader sr = null;
         string data = null;
+        string barcode = null;
         string name = null;
         string nprice = null;
         string nrate = null;
-        string npack = null;
         price tic = null;
 
         PriceList temptic = new PriceList();
@@ -361,26 +360,26 @@ internal class Lotto_Data : IDisposable
 				sr = new StreamReader( new FileStream( filename, FileMode.OpenOrCreate, FileAccess.Read ) );
 
 			data = null;
+			barcode = null;
 			name = null;
 			nprice = null;
 			nrate = null;
-			npack = null;
 			// The first barcode is read ahead of the loop. Each pass ends by reading the next
 			// record's barcode, so Peek sees the end of the file after the last record.
 			data = sr.ReadLine();
 
 			while( sr.Peek() != -1 )
 			{
-				name = data;
+				barcode = data;
+
+				data = sr.ReadLine();
+				name = data;		
 
 				data = sr.ReadLine();
 				nprice = data;		
 
 				data = sr.ReadLine();
 				nrate = data;		
-
-				data = sr.ReadLine();
-				npack = data;		
 
 				data = sr.ReadLine();
 
@@ -391,7 +390,7 @@ internal class Lotto_Data : IDisposable
                     data = sr.ReadLine();
                 }
 
-				tic = new price ( name , nprice , nrate , npack ,data );
+				tic = new price ( barcode , name , nprice , nrate ,data );
 				int position = temptic._Mysize; 
 				temptic.insert_n(position, 1, tic);
 				data = sr.ReadLine();
