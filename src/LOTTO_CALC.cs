@@ -136,13 +136,11 @@ class lotto_calc
 //ticket is active but not in the file
             ticket Tic = new ticket(Ticket[i].barcode, Ticket[i].packnumber, position,
             Ticket[i].name, sum, Ticket[i].percent);
-            int s = Ticket4._Mysize;
-            Ticket4.insert_n(s, 1, Tic);
+            Ticket4.insert_n(Ticket4._Mysize, 1, Tic);
 //ticket is sold
             ticket Tic2 = new ticket(Ticket[i].barcode, Ticket[i].packnumber, position,
             Ticket[i].name, sum, Ticket[i].percent);
-            int u = Ticket3._Mysize;
-            Ticket3.insert_n(u, 1, Tic2);
+            Ticket3.insert_n(Ticket3._Mysize, 1, Tic2);
         }
 
         //check if Ticket2 exists
