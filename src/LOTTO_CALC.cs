@@ -19,7 +19,6 @@ class lotto_calc
     public static void calculate1(TicketList Ticket, TicketList Ticket2, TicketList Ticket3, TicketList Ticket4, int sum, int sale,
                                   int cot, int cot2, int position, int times, bool rev, String Tic1,int StartPosition)
     {
-        bool backwards = true;
         
         for (int i = 0; i < cot; i++)
         {
@@ -32,14 +31,14 @@ class lotto_calc
 
             String w = "";
 
-            if (rev == backwards)
+            if (rev == true)
             {
                 // StartPosition - 1 marks a backward pack as fully sold past its first ticket.
                 position = StartPosition - 1;
                 // Backward packs count down to StartPosition, so the number sold is the position
                 // minus StartPosition plus one, e.g. position 7 with start 0 gives 8 tickets.
                 times = 1 - StartPosition + Ticket[i].position;
-                sum = Convert.ToInt32(Ticket[i].value) * times;
+                sum = Ticket[i].value * times;
             }
             else
             {
@@ -75,7 +74,7 @@ class lotto_calc
             if (lotto_fuc.same(Ticket3, Tic1) == true)
                 continue;
 
-            if (rev == backwards)
+            if (rev == true)
             {
                 string w = "";
 
@@ -113,13 +112,12 @@ class lotto_calc
     public static void calculate2(TicketList Ticket, TicketList Ticket2, TicketList Ticket3, TicketList Ticket4, int sum, int sale,
                                   int cot, int position, int times, bool NO, bool NO2, bool rev, int StartPosition)
     {
-        bool forward = false;
 
         for (int i = 0; i < cot; i++)
         {
             string w = "";
 
-            if (rev == forward)
+            if (rev == false)
             {
                 position = Convert.ToInt32((Lotto_Data.getdata(Ticket[i].barcode, w, w, 10, 0))) / Ticket[i].value
                 + StartPosition;
@@ -132,19 +130,17 @@ class lotto_calc
             {
                 position = StartPosition - 1;
                 times = 1 - StartPosition + Ticket[i].position;
-                sum = Convert.ToInt32(Ticket[i].value) * times;
+                sum = Ticket[i].value * times;
             }
 
 //ticket is active but not in the file
             ticket Tic = new ticket(Ticket[i].barcode, Ticket[i].packnumber, position,
             Ticket[i].name, sum, Ticket[i].percent);
-            int s = Convert.ToInt32(Ticket4._Mysize);
-            Ticket4.insert_n(s, 1, Tic);
+            Ticket4.insert_n(Ticket4._Mysize, 1, Tic);
 //ticket is sold
             ticket Tic2 = new ticket(Ticket[i].barcode, Ticket[i].packnumber, position,
             Ticket[i].name, sum, Ticket[i].percent);
-            int u = Convert.ToInt32(Ticket3._Mysize);
-            Ticket3.insert_n(u, 1, Tic2);
+            Ticket3.insert_n(Ticket3._Mysize, 1, Tic2);
         }
 
         //check if Ticket2 exists
@@ -163,7 +159,7 @@ class lotto_calc
             for (int j = 0; j < cot; j++)
             {
                 // Counted from StartPosition, or down from the last position, as calculate1 does.
-                if (rev == forward)
+                if (rev == false)
                     times = Ticket2[j].position - StartPosition;
                 else
                 {
@@ -231,13 +227,12 @@ class lotto_calc
     public static void calculate4(TicketList Ticket, TicketList Ticket3, TicketList Ticket4,
     int sum, int position, int cot, bool rev, int StartPosition)
     {
-        bool forward = false;
 
         for (int i = 0; i < cot; i++)
         {
             string w = "";
 
-            if (rev == forward)
+            if (rev == false)
             {
                 position = Convert.ToInt32((Lotto_Data.getdata(Ticket[i].barcode, w, w, 10, 0))) / Ticket[i].value
                 + StartPosition;
@@ -250,7 +245,7 @@ class lotto_calc
             {
                 position = StartPosition - 1 ;
                 int times = 1 - StartPosition + Ticket[i].position;
-                sum = Convert.ToInt32(Ticket[i].value) * times;
+                sum = Ticket[i].value * times;
             }
 
             ticket tic = new ticket(Ticket[i].barcode, Ticket[i].packnumber, position,
@@ -343,27 +338,26 @@ class lotto_calc
     /// </summary>
     public static bool calculate7(object dates, bool one, bool two, bool three, bool zero, int firstcount)
     {
-        bool backward = true;
 
-        if (Lotto_Data.counter() >= 1 && three == backward && firstcount > 0)
+        if (Lotto_Data.counter() >= 1 && three == true && firstcount > 0)
         {
             FileManager.ClearFile(FilePath.Get("count.txt"));
             return true;
         }
 
-        if (Lotto_Data.counter() >= 2 && one == backward && firstcount > 0)
+        if (Lotto_Data.counter() >= 2 && one == true && firstcount > 0)
         {
             FileManager.ClearFile(FilePath.Get("count.txt"));
             return true;
         }
 
-        if (Lotto_Data.counter() >= 3 && two == backward && firstcount > 0)
+        if (Lotto_Data.counter() >= 3 && two == true && firstcount > 0)
         {
             FileManager.ClearFile(FilePath.Get("count.txt"));
             return true;
         }
 
-        if (Lotto_Data.counter() >= 4 && zero == backward && firstcount > 0)
+        if (Lotto_Data.counter() >= 4 && zero == true && firstcount > 0)
         {
             FileManager.ClearFile(FilePath.Get("count.txt"));
             return true;
@@ -389,7 +383,6 @@ int StartPosition, bool Demo)
         string date = "";
         int sReportid = 0;
         int rp = 0;
-        bool boxmachine = true;
 
         int ticketSize = Ticket6._Mysize;
 
@@ -405,7 +398,7 @@ int StartPosition, bool Demo)
 
             // With the machine option on, packs in the machine file are merged into the active
             // list.
-            if (Machine == boxmachine)
+            if (Machine == true)
                 Ticket6.assign(lotto_fuc.AddTicket(lotto_fuc.retrieve(FilePath.Get("tactive.txt")),
                 lotto_fuc.retrieve(FilePath.Get("TMachine.txt"))));
 
@@ -423,7 +416,7 @@ int StartPosition, bool Demo)
         {
             Ticket5.assign(lotto_fuc.retrieve(FilePath.Get("dis.txt")));
             
-            if (Machine == boxmachine)
+            if (Machine == true)
                 Ticket6.assign(lotto_fuc.AddTicket(lotto_fuc.retrieve(FilePath.Get("active.txt")),
                 lotto_fuc.retrieve(FilePath.Get("Machine.txt"))));
 
@@ -476,7 +469,7 @@ int StartPosition, bool Demo)
                         {                            
                             if (!TicketTracker.Get_ExistPack("Activated", Ticket6[i].barcode, Ticket6[i].packnumber))
                             {
-                                if (boxes == boxmachine)
+                                if (boxes == true)
                                 {
                                     lotto_fuc.savestats(Ticket6[i].barcode, Ticket6[i].packnumber, "System",
                                     "Activated", Ticket6[i].position.ToString(), BoxClass.getbox(Ticket6[i].barcode +
@@ -495,9 +488,9 @@ int StartPosition, bool Demo)
 
                 // Sales are added only for packs in both the previous list and NewPackPos whose
                 // backward position was never fixed ("-10").
-                if (lotto_fuc.same(Ticket2, Ticket6[i].barcode + Ticket6[i].packnumber) == boxmachine &&
+                if (lotto_fuc.same(Ticket2, Ticket6[i].barcode + Ticket6[i].packnumber) == true &&
                 lotto_fuc.same(p,
-                Ticket6[i].barcode + Ticket6[i].packnumber) == boxmachine &&
+                Ticket6[i].barcode + Ticket6[i].packnumber) == true &&
                 xmlmissing.get_position(Ticket6[i].barcode, Ticket6[i].packnumber, "Backward position fixed").Equals("-10"))
                 {
                     // A pack that has not moved since activation adds nothing.
@@ -554,7 +547,7 @@ int StartPosition, bool Demo)
             {
                 //total sold fifty
 
-                if (Machine == boxmachine)
+                if (Machine == true)
                 {
                     // On a day close, discontinued and machine packs are removed from the pack
                     // count.
@@ -573,7 +566,7 @@ int StartPosition, bool Demo)
             }
             else
             {
-                if (Machine == boxmachine)
+                if (Machine == true)
                 {
                     packsold = Ticket2._Mysize - disize -
                     lotto_fuc.retrieve(FilePath.Get("Machine.txt"))._Mysize;
@@ -979,7 +972,7 @@ int StartPosition, bool Demo)
 
     #endregion
 
-    #region Compact Fix Report
+    #region Report Totals
     /// <summary>
     /// Totals value and percent-weighted profit from Ticket3, stores the day total, updates
     /// inventory and runs calculate8. Returns the summed sale.
@@ -1094,7 +1087,7 @@ int StartPosition, bool Demo)
 
     #endregion
 
-    #region Report Stub
+    #region Shift Start, Sorting and Report Rows
     /// <summary>
     /// Moves the active packs to their starting positions and stores the start and backup files and
     /// the counters. The day close uses tactive.txt and writes begin.txt.
@@ -1201,14 +1194,13 @@ int StartPosition, bool Demo)
     string threefive, bool twothree, object config84, int addon)
     {
         
-        bool backward = true;
         Exception Er = null;
 
         // The email goes out only when the email option is on and this is a day close or the
         // shift-email flag is set; send errors are ignored.
-        if (oneeight == backward)
+        if (oneeight == true)
         {
-            if (trep == 1 || twofive == backward)
+            if (trep == 1 || twofive == true)
             {
                 try
                 {
@@ -1237,7 +1229,7 @@ int StartPosition, bool Demo)
             FileManager.ClearFile(FilePath.Get("holdmissed.txt"));
         }
 
-        if (threethree == backward && trep != 10)
+        if (threethree == true && trep != 10)
         {
             //copy the report pdf to the report folder, named with the date
 
@@ -1639,8 +1631,7 @@ int StartPosition, bool Demo)
             {
                 // No earlier reading exists, so the file is reset and this entry becomes the base
                 // for the next one.
-                int packsold = DailySales._Mysize;
-                DailySales.erase_n(0, packsold);
+                DailySales.erase_n(0, DailySales._Mysize);
 
                 String data1 = lotto_views.gettime("date");
 
@@ -1717,7 +1708,7 @@ int StartPosition, bool Demo)
         full.Dispose();
     }
 
-    #region Report Detailed
+    #region Auto Activation
     /// <summary>
     /// Resets packs listed in fname to the start position for their direction. A NewPackPos entry
     /// one step away switches the pack to the opposite end.
@@ -1725,7 +1716,6 @@ int StartPosition, bool Demo)
     public static TicketCollection autoactivate(TicketList Ticket, bool backwards, String fname, int StartPosition)
     {
 
-        bool change = true;
 
         TicketCollection t = null;
         TicketCollection k = null;
@@ -1783,7 +1773,7 @@ int StartPosition, bool Demo)
                     if (Ticket3.Equals(TicketPos) == false)
                         continue;
 
-                    if (backwards == change)
+                    if (backwards == true)
                     {
                         w = "";
 
@@ -1797,7 +1787,7 @@ int StartPosition, bool Demo)
                             continue;
 
                         k1 = lotto_fuc.getindex(p, TicketPos);
-                        int y = Convert.ToInt32(p[k1].position);
+                        int y = p[k1].position;
 
                         // The adjacent position is one step inward: up for positions 0 and 1, down
                         // for the rest.
@@ -1806,7 +1796,7 @@ int StartPosition, bool Demo)
 
                         else y = y - 1;
 
-                        if (y != Convert.ToInt32(Ticket[j2].position))
+                        if (y != Ticket[j2].position)
                             continue;
 
                         Ticket[j2].position = StartPosition;
@@ -1819,14 +1809,14 @@ int StartPosition, bool Demo)
                             continue;
 
                         k1 = lotto_fuc.getindex(p, TicketPos);
-                        int y = Convert.ToInt32(p[k1].position);
+                        int y = p[k1].position;
 
                         if (y < 2)
                             y = y + 1;
 
                         else y = y - 1;
 
-                        if (y != Convert.ToInt32(Ticket[j2].position))
+                        if (y != Ticket[j2].position)
                             continue;
 
                         w = "";

@@ -91,7 +91,6 @@ internal class Lotto_Data : IDisposable
 	/// </summary>
 	public static void SyncDatabase( LocalTicketDataSource db)
 	{
-        bool flag = true;
         ConfigStore dbpList = null;
         string str = null;
         PriceList backupList = null;
@@ -135,18 +134,18 @@ internal class Lotto_Data : IDisposable
                         // after the erase.
                         i -= 2;
                     }
-                    else if (found == flag)
+                    else if (found)
                     {
                         // A count read below 45 keeps the pack live, so it leaves db here.
                         // Counting the first sync as 1, a pack still in db on its 46th sync
                         // reaches this check with 45 and gets retired.
                         if ((Convert.ToInt32(dbpList[i + 1]) < 45) && (db[index].num.Length > 0))
                         {
-                            TicketIterator2 first;
+                            PriceIterator first;
                             first._Mycont = db;
                             first._Myoffset = 0;
                             first.move(index);
-                            TicketIterator2 last = first;
+                            PriceIterator last = first;
                             last.move(1);
                             db.erase(first, last);
                         }
@@ -188,11 +187,11 @@ internal class Lotto_Data : IDisposable
                                 time = "0";
                                 int off = dbpList._Mysize;
                                 dbpList.insert_n(off, 1, time);
-                                TicketIterator2 first;
+                                PriceIterator first;
                                 first._Mycont = db;
                                 first._Myoffset = 0;
                                 first.move(k);
-                                TicketIterator2 last = first;
+                                PriceIterator last = first;
                                 last.move(1);
                                 db.erase(first, last);
                                 // New barcodes start at "0" and leave db so they are not retired
@@ -200,7 +199,7 @@ internal class Lotto_Data : IDisposable
                                 k--;
                             }
                         }
-                        else if (found == flag)
+                        else if (found)
                         {
                             found = false;
                         }
@@ -249,14 +248,14 @@ internal class Lotto_Data : IDisposable
                             }
                         }
 
-                        if (found == flag)
+                        if (found)
                         {
 							LocalTicketDataSource localData = (LocalTicketDataSource)cLocalTicketData;
-							TicketIterator2 first;
+							PriceIterator first;
 							first._Mycont = localData;
 							first._Myoffset = 0;
 							first.move(index);
-							TicketIterator2 last = first;
+							PriceIterator last = first;
 							last.move(1);
 							((LocalTicketDataSource)cLocalTicketData).erase(first, last);
 							found = false;
@@ -335,17 +334,16 @@ internal class Lotto_Data : IDisposable
 
 	/// <summary>
 	/// Records are five lines in the order update writes them: barcode, name, price, rate, pack
-	/// size. The locals are each one field ahead of what they hold. The filename "net" reads from
-	/// the online source instead of a file.
+	/// size. The filename "net" reads from the online source instead of a file.
 	/// </summary>
 	public static  PriceList readdata( String filename )
 	{
         StreamReader sr = null;
         string data = null;
+        string barcode = null;
         string name = null;
         string nprice = null;
         string nrate = null;
-        string npack = null;
         price tic = null;
 
         PriceList temptic = new PriceList();
@@ -362,26 +360,26 @@ internal class Lotto_Data : IDisposable
 				sr = new StreamReader( new FileStream( filename, FileMode.OpenOrCreate, FileAccess.Read ) );
 
 			data = null;
+			barcode = null;
 			name = null;
 			nprice = null;
 			nrate = null;
-			npack = null;
 			// The first barcode is read ahead of the loop. Each pass ends by reading the next
 			// record's barcode, so Peek sees the end of the file after the last record.
 			data = sr.ReadLine();
 
 			while( sr.Peek() != -1 )
 			{
-				name = data;
+				barcode = data;
+
+				data = sr.ReadLine();
+				name = data;		
 
 				data = sr.ReadLine();
 				nprice = data;		
 
 				data = sr.ReadLine();
 				nrate = data;		
-
-				data = sr.ReadLine();
-				npack = data;		
 
 				data = sr.ReadLine();
 
@@ -392,7 +390,7 @@ internal class Lotto_Data : IDisposable
                     data = sr.ReadLine();
                 }
 
-				tic = new price ( name , nprice , nrate , npack ,data );
+				tic = new price ( barcode , name , nprice , nrate ,data );
 				int position = temptic._Mysize; 
 				temptic.insert_n(position, 1, tic);
 				data = sr.ReadLine();
@@ -442,20 +440,17 @@ internal class Lotto_Data : IDisposable
 				// or "300".
 				if( up[i].Price.Length == 0  || up[i].Price.Equals( " " ))
 				{
-					string var = "1";
-					up[i].Price = var;
+					up[i].Price = "1";
 				}
 
 				if( up[i].Rate.Length == 0 || up[i].Rate.Equals( " " ) )
 				{
-					string var = "0.05";
-					up[i].Rate = var;
+					up[i].Rate = "0.05";
 				}
 
 				if( up[i].packvalue.Length == 0 || up[i].packvalue.Equals( " " ) )
 				{
-					string var = "300";
-					up[i].packvalue = var;
+					up[i].packvalue = "300";
 				}
 
 			}
@@ -510,7 +505,7 @@ internal class Lotto_Data : IDisposable
 			// After saving Database.txt, the shared list is reloaded from it. readdata sets the
 			// file lock itself, so the lock is cleared before this.
 			if( filename.Equals( FilePath.Get("Database.txt") ) )
-				((LocalTicketDataSource)(cLocalTicketData)).assign((global::System.Collections.Generic.IEnumerable<price>)readdata( FilePath.Get("Database.txt") ));
+				((LocalTicketDataSource)(cLocalTicketData)).assign(readdata( FilePath.Get("Database.txt") ));
 		}
 		catch( Exception )
 		{
@@ -550,11 +545,11 @@ internal class Lotto_Data : IDisposable
             {
                 if (db[i].num.Equals(inventory[j].Bar))
                 {
-                    TicketIterator2 first;
+                    PriceIterator first;
                     first._Mycont = db;
                     first._Myoffset = 0;
                     first.move(i);
-                    TicketIterator2 last = first;
+                    PriceIterator last = first;
                     last.move(1);
                     db.erase(first, last);
                     // After an erase, the scan restarts at index 0.
@@ -654,10 +649,9 @@ internal class Lotto_Data : IDisposable
 									PriceList temp = new PriceList( readdata( FilePath.Get("Database.txt") ) );//for Shared Devices//
 									if( temp._Mysize > 0 )
 									{
-										((LocalTicketDataSource)(cLocalTicketData)).assign((global::System.Collections.Generic.IEnumerable<price>)temp );
-										int num = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
-										int num3 = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
-										NAME = search_ticket_data( pack , ((LocalTicketDataSource)(cLocalTicketData)) , num3/2,0,num-1, select ,NAME );
+										((LocalTicketDataSource)(cLocalTicketData)).assign(temp );
+										int size = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
+										NAME = search_ticket_data( pack , ((LocalTicketDataSource)(cLocalTicketData)) , size/2,0,size-1, select ,NAME );
 									}
 									if( temp != null )
 										((IDisposable)(temp)).Dispose();
@@ -672,32 +666,27 @@ internal class Lotto_Data : IDisposable
 									{
 										try
 										{
-											char[] sep4 = { ':' };
-											char[] sep3 = { ':' };
-											char[] sep2 = { ':' };
-											char[] sep1 = { ':' };
+											char[] sep = { ':' };
 											 // The reply is split on ':' as name, price, rate and
 											 // pack size. Fewer than four fields throws and ends
 											 // up in the catch below.
-											 price tempTicData = new price(pack,QuickSearch.Split(sep1)[0],
-																			  QuickSearch.Split(sep2)[1],
-																			  QuickSearch.Split(sep3)[2],
-																			  QuickSearch.Split(sep4)[3]);
+											 price tempTicData = new price(pack,QuickSearch.Split(sep)[0],
+																			  QuickSearch.Split(sep)[1],
+																			  QuickSearch.Split(sep)[2],
+																			  QuickSearch.Split(sep)[3]);
 
 											int position = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
 											((LocalTicketDataSource)(cLocalTicketData)).insert_n(position, 1, tempTicData);
 											
-											char[] sep5 = { ':' };
-											String EmkData = QuickSearch.Split(sep5)[0];
+											String EmkData = QuickSearch.Split(sep)[0];
 
 											// The list is saved only when a name came back. Saving
 											// also sorts, which the binary search below needs.
 											if( EmkData.Length > 0 )
 											{
 												update( ((LocalTicketDataSource)(cLocalTicketData)),FilePath.Get("Database.txt") );
-												int num6 = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
-												int num5 = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
-												NAME =  search_ticket_data( pack , ((LocalTicketDataSource)(cLocalTicketData)) , num5 / 2,0,num6 - 1 , select , NAME );
+												int size = ((LocalTicketDataSource)(cLocalTicketData))._Mysize;
+												NAME =  search_ticket_data( pack , ((LocalTicketDataSource)(cLocalTicketData)) , size / 2,0,size - 1 , select , NAME );
 											}
 										}
 										catch (Exception)
@@ -1026,8 +1015,7 @@ internal class Lotto_Data : IDisposable
 		{
 			if( data[i].num.Trim().Length == 0 )
 			{
-				string var = "000";
-				data[i].num = var;
+				data[i].num = "000";
 			}
 			else
 			{
@@ -1037,8 +1025,7 @@ internal class Lotto_Data : IDisposable
 				}
 				catch( Exception )
 				{
-					string var = "000";
-					data[i].num = var;
+					data[i].num = "000";
 				}			
 			}
 		}
@@ -1056,17 +1043,17 @@ internal class Lotto_Data : IDisposable
 
 			Sounds.Playsounds( "wait" );
 
-			string var4 = "";
+			string catalogue = "";
 
-			var4 = Ticketdata.CopyAllFromNet( ConfigValue.Get_State() );
+			catalogue = Ticketdata.CopyAllFromNet( ConfigValue.Get_State() );
 			try 
 			{	
-				if( var4.Length > 0 )
+				if( catalogue.Length > 0 )
 				{
 					PriceList TicDatabase = new PriceList();
 
 					char[] sep4 = { ':' };
-					string[] EmkData = var4.Split(sep4);
+					string[] EmkData = catalogue.Split(sep4);
 
 					
 					for( int i = 0; i < EmkData.Length ; i += 5 )
@@ -1106,9 +1093,8 @@ internal class Lotto_Data : IDisposable
 						{
 							update( V , FilePath.Get( "Database.txt" ) );
 							Sounds.Playsounds( "ready" );
-							int num = V._Mysize;
-							int num2 = V._Mysize;
-							NAME =  search_ticket_data( pack , V , num2 / 2,0,num - 1 , select , NAME );
+							int size = V._Mysize;
+							NAME =  search_ticket_data( pack , V , size / 2,0,size - 1 , select , NAME );
 							TicNetCount = 0;
 						}
 						else
@@ -1182,8 +1168,7 @@ internal class Lotto_Data : IDisposable
 			return V[index].packvalue;
 		else if( select == 21 )
 		{
-			int var5 = index;
-			return var5.ToString();
+			return index.ToString();
 		}
 		else if( select == 31 )
 			return V[index].Name + "|" +V[index].Price + "|" +V[index].Rate;
@@ -1193,16 +1178,16 @@ internal class Lotto_Data : IDisposable
 
     private static bool samedata(string bar, LocalTicketDataSource V)
 	{
-		bool flag1 = false;
+		bool found = false;
 		for( int i = 0 ; i < V._Mysize ; i++ )
 		{
 			if( V[i].num.Equals( bar ) )
 			{
-				flag1 = true;
+				found = true;
 				break;
 			}
 		}
-		return flag1;
+		return found;
 	}
 
 	/// <summary>

@@ -8,7 +8,6 @@ class TextFormats
 
     public static void showinventory(RichTextBox richTextBox2)
     {
-        const bool True = true;
 
         Font f1 = null;
         Font f2 = null;
@@ -16,12 +15,12 @@ class TextFormats
         Font f4 = null;
         Font f5 = null;
         Font f6 = null;
-        Font array = null;
+        Font allPacksFont = null;
         Font font = null;
         Font font3 = null;
         Font font4 = null;
 
-        bool status = True;
+        bool status = true;
 
         Processdata.processdata.SetFileLock();
         StreamReader streamReader = new StreamReader(new FileStream(FilePath.Get("view.txt"), FileMode.OpenOrCreate, FileAccess.Read));
@@ -123,8 +122,8 @@ class TextFormats
 
                     if (str.Substring(0, 9).Equals("ALL PACKS"))
                     {
-                        array = new Font("Times New Roman", 14f, FontStyle.Regular);
-                        richTextBox2.SelectionFont = array;
+                        allPacksFont = new Font("Times New Roman", 14f, FontStyle.Regular);
+                        richTextBox2.SelectionFont = allPacksFont;
                         richTextBox2.SelectedText = "\t\t\t\t\t" + str + "\n";
                         status = false;
                     }
@@ -141,7 +140,7 @@ class TextFormats
                         richTextBox2.SelectedText = str + "\n";
                         status = false;
                     }
-                    else if (status == True)
+                    else if (status == true)
                     {
                        
 

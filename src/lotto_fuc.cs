@@ -82,13 +82,13 @@ internal class lotto_fuc
 		StreamReader sr = null;
 		int value = 0;
 		cliext.TicketCollection Ticket = new cliext.TicketCollection();
-		string var = null;
+		string text = null;
 
 		try {
 			Processdata.processdata.SetFileLock();
 			sr = new StreamReader(new FileStream(filepath, FileMode.OpenOrCreate));
-			var = sr.ReadToEnd();
-			data = var.Split('\n');
+			text = sr.ReadToEnd();
+			data = text.Split('\n');
 			sr.Close();
 			Processdata.processdata.FileLock = 0;
 			int size = data.Length;
@@ -106,17 +106,17 @@ internal class lotto_fuc
 						value = 0;
 					}
 					try {
-						var = Lotto_Data.Get_QkData((cliext.impl.LocalTicketDataSource)Lotto_Data.cLocalTicketData, data[i].Trim(), 31);
+						text = Lotto_Data.Get_QkData((cliext.impl.LocalTicketDataSource)Lotto_Data.cLocalTicketData, data[i].Trim(), 31);
 
 						// Only barcodes that the local ticket data knows are kept; an unknown
 						// barcode or a malformed record is skipped silently by the inner catch.
-						if (!var.Equals("not found") && var.Length > 0)
+						if (!text.Equals("not found") && text.Length > 0)
 						{
 							// Each record in the ticket file spans six lines: barcode, pack
 							// number, position, name and two "-" filler lines, so i, i+1 and i+2
 							// of one record are read together here.
 							tic = new ticket(data[i].Trim(), data[i + 1].Trim(), value,
-								var.Split('|')[0], Convert.ToInt32(var.Split('|')[1]), Convert.ToDouble(var.Split('|')[2]));
+								text.Split('|')[0], Convert.ToInt32(text.Split('|')[1]), Convert.ToDouble(text.Split('|')[2]));
 
 							Ticket.insert_n(Ticket._Mysize, 1, tic);
 						}//not found
@@ -375,7 +375,6 @@ internal class lotto_fuc
 	/// </summary>
 	public static int getactivetotals(cliext.impl.TicketList print, bool backwards, int StartPosition)
 	{
-		bool back = true;
 		int lossMoney = 0;
 
 		if (print._Mysize != 0)
@@ -384,10 +383,10 @@ internal class lotto_fuc
 
 			if (NewPosition._Mysize == 0) {
 				for (int i = 0; i < print._Mysize; i++) {
-					if (back != backwards) //forwards
-						lossMoney = sum1(Convert.ToInt32(print[i].value), print[i].position - StartPosition, Convert.ToInt32(Lotto_Data.getdata(print[i].barcode, "", "", 10, 0))) + lossMoney; //sum1
+					if (backwards == false) //forwards
+						lossMoney = sum1(print[i].value, print[i].position - StartPosition, Convert.ToInt32(Lotto_Data.getdata(print[i].barcode, "", "", 10, 0))) + lossMoney; //sum1
 					else
-						lossMoney = Convert.ToInt32(print[i].value) * (1 - StartPosition + print[i].position) + lossMoney; //add 1 because pos 0 is not zero 0r 1 whatever start position is is plus won cash value
+						lossMoney = print[i].value * (1 - StartPosition + print[i].position) + lossMoney; //add 1 because pos 0 is not zero 0r 1 whatever start position is is plus won cash value
 				}
 			}
 			else
@@ -401,19 +400,19 @@ internal class lotto_fuc
 							// Either direction counts as a positive distance, so a closing
 							// position on the wrong side of the current one still adds money.
 							if (NewPosition[j].position < print[i].position)
-								lossMoney = Convert.ToInt32(print[i].value) * (print[i].position - NewPosition[j].position) + lossMoney;
+								lossMoney = print[i].value * (print[i].position - NewPosition[j].position) + lossMoney;
 							else //greater
-								lossMoney = Convert.ToInt32(print[i].value) * (NewPosition[j].position - print[i].position) + lossMoney;
+								lossMoney = print[i].value * (NewPosition[j].position - print[i].position) + lossMoney;
 							found = true;
 							break;
 						}
 					}//new for
 
 					if (!found) {
-						if (backwards == back)
-							lossMoney = Convert.ToInt32(print[i].value) * (1 - StartPosition + print[i].position) + lossMoney; //add 1 because pos 0 is not zero 0r 1 whatever start position is is plus won cash value
+						if (backwards == true)
+							lossMoney = print[i].value * (1 - StartPosition + print[i].position) + lossMoney; //add 1 because pos 0 is not zero 0r 1 whatever start position is is plus won cash value
 						else
-							lossMoney = sum1(Convert.ToInt32(print[i].value), print[i].position - StartPosition, Convert.ToInt32(Lotto_Data.getdata(print[i].barcode, "", "", 10, 0))) + lossMoney; //sum1, max value
+							lossMoney = sum1(print[i].value, print[i].position - StartPosition, Convert.ToInt32(Lotto_Data.getdata(print[i].barcode, "", "", 10, 0))) + lossMoney; //sum1, max value
 					}
 				}//for
 			}//if
@@ -429,10 +428,9 @@ internal class lotto_fuc
 	/// </summary>
 	public static int getinactivecount(bool value)
 	{
-		bool back = true;
 		int count = 0;
 
-		if (value == back)
+		if (value == true)
 		{
 			storeinactive(retrieve(FilePath.Get("start.txt")), "start.txt");
 			cliext.TicketCollection test = retrieve(FilePath.Get("end.txt"));
@@ -469,7 +467,6 @@ internal class lotto_fuc
 	/// </summary>
 	public static void storeinactive(object active, string file)
 	{
-		bool back = true;
 
 		try {
 			cliext.InventoryPackList Invent = lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"));
@@ -501,9 +498,9 @@ internal class lotto_fuc
 						for (int i = 0; i < etc.Length; i++)
 							if (etc[i].Trim().Length > 0 && etc[i].Trim().Length > 0)
 							{
-								list.assign((IEnumerable<ticket>)retrieve(etc[i].Trim()));
+								list.assign(retrieve(etc[i].Trim()));
 								cliext.random_access_iterator_tag _Iter_cat = new cliext.random_access_iterator_tag();
-								((cliext.impl.ITicketRangeCopier)active).method_3(
+								((cliext.impl.ITicketRangeCopier)active).insert_range(
 									((cliext.impl.TicketList)active).get_bias(((cliext.impl.TicketList)active).end()), TicketAt(list, 0), list.end(), _Iter_cat); //add to active so it will be added from another system
 								int count = list._Mysize;
 								list.erase_n(0, count);
@@ -516,8 +513,8 @@ internal class lotto_fuc
 
 			for (int i = 0; i < Invent._Mysize; i++)
 			{
-				if ((same((cliext.impl.TicketList)active, Invent[i].Bar + Invent[i].Packnumber) != back)
-					&& (same(start, Invent[i].Bar + Invent[i].Packnumber) != back))	//not in current active
+				if ((same((cliext.impl.TicketList)active, Invent[i].Bar + Invent[i].Packnumber) != true)
+					&& (same(start, Invent[i].Bar + Invent[i].Packnumber) != true))	//not in current active
 				{
 					ticket tic = new ticket(Invent[i].Bar, Invent[i].Packnumber, 0, "", 0, 0.0);
 					inactive.insert_n(inactive._Mysize, 1, tic);
@@ -586,7 +583,6 @@ internal class lotto_fuc
 	/// </summary>
 	public static string CheckForBadStartingNumbers(cliext.impl.TicketList Ticket, cliext.impl.TicketList Ticket4, string user, bool boxnumbers)
 	{
-		bool truth = true;
 		string warnings = "\nFor following tickets pos changed,deleted or missed\n";
 		cliext.TicketCollection end2 = new cliext.TicketCollection(retrieve(FilePath.Get("end2.txt")));
 
@@ -598,15 +594,13 @@ internal class lotto_fuc
 						string data = "";
 						warnings = warnings + "$" + Lotto_Data.getdata(Ticket[i].barcode, data, data, 2, 0) + " " + Lotto_Data.getdata(Ticket[i].barcode, data, data, 1, 0) + " " + Ticket[i].barcode + "-" + Ticket[i].packnumber + " from  position " + end2[j].position + " to " + Ticket[i].position + "\n";
 
-						if (boxnumbers == truth) {
-							int xu = Ticket[i].position;
+						if (boxnumbers == true) {
 							savestats(Ticket[i].barcode, Ticket[i].packnumber, user,
-								"Change Start Position (sys)" + end2[j].position + " to " + Ticket[i].position, xu.ToString(), BoxClass.getbox(Ticket[i].barcode + Ticket[i].packnumber));
+								"Change Start Position (sys)" + end2[j].position + " to " + Ticket[i].position, Ticket[i].position.ToString(), BoxClass.getbox(Ticket[i].barcode + Ticket[i].packnumber));
 						}
 						else {
-							int xu = Ticket[i].position;
 							savestats(Ticket[i].barcode, Ticket[i].packnumber, user,
-								"Change Start Position (sys)" + end2[j].position + " to " + Ticket[i].position, xu.ToString(), 0);
+								"Change Start Position (sys)" + end2[j].position + " to " + Ticket[i].position, Ticket[i].position.ToString(), 0);
 						}
 					}//change position
 
@@ -614,19 +608,17 @@ internal class lotto_fuc
 		for (int j = 0; j < end2._Mysize; j++) {
 			if (same(Ticket, end2[j].barcode + end2[j].packnumber))
 				continue;
-			if (same(Ticket4, end2[j].barcode + end2[j].packnumber) == truth)
+			if (same(Ticket4, end2[j].barcode + end2[j].packnumber) == true)
 				Ticket.insert_n(Ticket._Mysize, 1, end2[j]);	//missed or extra pack
 			else {
 				string data = "";
 				warnings = warnings + "$" + Lotto_Data.getdata(end2[j].barcode, data, data, 2, 0) + " " + Lotto_Data.getdata(end2[j].barcode, data, data, 1, 0) + "-" + end2[j].packnumber + " missed at position: " + end2[j].position + "\n";
 
-				if (boxnumbers == truth) {
-					int xu = end2[j].position;
-					savestats(end2[j].barcode, end2[j].packnumber, user, "Missed at " + end2[j].position, xu.ToString(), BoxClass.getbox(end2[j].barcode + end2[j].packnumber));
+				if (boxnumbers == true) {
+					savestats(end2[j].barcode, end2[j].packnumber, user, "Missed at " + end2[j].position, end2[j].position.ToString(), BoxClass.getbox(end2[j].barcode + end2[j].packnumber));
 				}
 				else {
-					int xu = end2[j].position;
-					savestats(end2[j].barcode, end2[j].packnumber, user, "Missed at " + end2[j].position, xu.ToString(), 0);
+					savestats(end2[j].barcode, end2[j].packnumber, user, "Missed at " + end2[j].position, end2[j].position.ToString(), 0);
 				}
 			}//missed
 		}
@@ -903,7 +895,6 @@ internal class lotto_fuc
 	/// </summary>
 	public static void activation_history_data(cliext.impl.TicketList Ticket, int color1, int color2, int color3)
 	{
-		bool back = true;
 		StreamWriter writer = null;
 		string value = "";
 
@@ -912,13 +903,13 @@ internal class lotto_fuc
 		color3 = -color3;
 
 		for (int i = 0; i < Ticket._Mysize; i++) {
-			if (xmlmissing.get_old_activation(Ticket[i].barcode, Ticket[i].packnumber, "Activated", DateTime.Now.Date.AddDays(color3)) == back)
+			if (xmlmissing.get_old_activation(Ticket[i].barcode, Ticket[i].packnumber, "Activated", DateTime.Now.Date.AddDays(color3)) == true)
 				value = value + (Ticket[i].barcode + Ticket[i].packnumber) + "\n3\n";
 			else
-				if (xmlmissing.get_old_activation(Ticket[i].barcode, Ticket[i].packnumber, "Activated", DateTime.Now.Date.AddDays(color2)) == back)
+				if (xmlmissing.get_old_activation(Ticket[i].barcode, Ticket[i].packnumber, "Activated", DateTime.Now.Date.AddDays(color2)) == true)
 				value = value + (Ticket[i].barcode + Ticket[i].packnumber) + "\n2\n";
 			else
-				if (xmlmissing.get_old_activation(Ticket[i].barcode, Ticket[i].packnumber, "Activated", DateTime.Now.Date.AddDays(color1)) == back)
+				if (xmlmissing.get_old_activation(Ticket[i].barcode, Ticket[i].packnumber, "Activated", DateTime.Now.Date.AddDays(color1)) == true)
 				value = value + (Ticket[i].barcode + Ticket[i].packnumber) + "\n1\n";
 		}//for
 
@@ -960,7 +951,6 @@ internal class lotto_fuc
 	/// </summary>
 	public static bool Check_backward_order(string bar, string pack, bool backwards)
 	{
-		bool truth = true;
 		if (xmlmissing.get_stats_Count(bar, pack, "Enter EndShift") <= 2)
 			return true;
 
@@ -975,7 +965,7 @@ internal class lotto_fuc
 
 		int count = 0;
 		for (int ix = 1; ix < positionCount.Length; ix++)
-			if (backwards == truth) {
+			if (backwards == true) {
 				if (Convert.ToInt32(positionCount[ix - 1]) < Convert.ToInt32(positionCount[ix]))
 					count++;
 			}
@@ -1009,11 +999,10 @@ internal class lotto_fuc
 
 	public static void remove_common_packs(cliext.impl.TicketList Ticket, cliext.impl.TicketList Ticket2, string savelist)
 	{
-		bool truth = true;
 		int size = Ticket._Mysize;
 		if (size > 0) {
 			for (int i = 0; i < Ticket._Mysize; i++) {
-				if (same(Ticket2, Ticket[i].barcode + Ticket[i].packnumber) == truth)
+				if (same(Ticket2, Ticket[i].barcode + Ticket[i].packnumber) == true)
 					Ticket.erase(TicketAt(Ticket, i--));
 			}
 
@@ -1029,7 +1018,6 @@ internal class lotto_fuc
 	/// </summary>
 	public static int ticketpositiondiffer(int position, cliext.impl.TicketList Ticket, ticket trak, bool backwards, bool boxnumber)
 	{
-		bool truth = true;
 		int value = -10;
 		ticket track = trak;
 
@@ -1040,7 +1028,7 @@ internal class lotto_fuc
 					if ((Ticket[i].barcode + Ticket[i].packnumber).Equals(track.barcode + track.packnumber))
 					{
 						if (((Ticket[i].position > track.position) && backwards == false) ||
-							((Ticket[i].position < track.position) && backwards == truth))
+							((Ticket[i].position < track.position) && backwards == true))
 						{
 							if (!same(retrieve(FilePath.Get("active.txt")), Ticket[i].barcode + Ticket[i].packnumber))
 								value = Ticket[i].position;
@@ -1059,15 +1047,13 @@ internal class lotto_fuc
 					&& (xmlmissing.get_stats_Count(track.barcode, track.packnumber, "Backward position fixed") > 0) && backwards == false)
 				||
 				((Ticket[getindex(Ticket, track.barcode + track.packnumber)].position > track.position)
-					&& (xmlmissing.get_stats_Count(track.barcode, track.packnumber, "Backward position fixed") > 0) && backwards == truth))
+					&& (xmlmissing.get_stats_Count(track.barcode, track.packnumber, "Backward position fixed") > 0) && backwards == true))
 			{
 				if (boxnumber == true) {
-					int xu = track.position;
-					savestats(track.barcode, track.packnumber, "system", "undo backward fix", xu.ToString(), BoxClass.getbox(track.barcode + track.packnumber));
+					savestats(track.barcode, track.packnumber, "system", "undo backward fix", track.position.ToString(), BoxClass.getbox(track.barcode + track.packnumber));
 				}
 				else {
-					int xu = track.position;
-					savestats(track.barcode, track.packnumber, "system", "undo backward fix", xu.ToString(), 0);
+					savestats(track.barcode, track.packnumber, "system", "undo backward fix", track.position.ToString(), 0);
 				}
 				Ticket4.erase(TicketAt(Ticket4, getindex(Ticket4, track.barcode + track.packnumber)));
 			}//undo
@@ -1148,20 +1134,19 @@ internal class lotto_fuc
 
 	public static void undoshiftpack(cliext.impl.TicketList Ticket4, string barcode, ticket Tic)
 	{
-		bool truth = true;
-		if (same(Ticket4, barcode) == truth) { //still active or returned
+		if (same(Ticket4, barcode) == true) { //still active or returned
 			//delete from missed pack
 			removeticket(barcode, FilePath.Get("missed.txt"));
 			removeticket(barcode, FilePath.Get("end2.txt"));
 
 			//reinsert back into sold
 			Ticket4.erase_n(0, Ticket4._Mysize);
-			Ticket4.assign((IEnumerable<ticket>)retrieve2(FilePath.Get("sold.txt")));//get sold
+			Ticket4.assign(retrieve2(FilePath.Get("sold.txt")));//get sold
 			Ticket4.insert_n(Ticket4._Mysize, 1, Tic);//add new
 			storeticket(Ticket4, FilePath.Get("sold.txt")); //Update *sold.txt
 
 			Ticket4.erase_n(0, Ticket4._Mysize);
-			Ticket4.assign((IEnumerable<ticket>)retrieve(FilePath.Get("tactive.txt")));//if activated, but still active
+			Ticket4.assign(retrieve(FilePath.Get("tactive.txt")));//if activated, but still active
 
 			if (same(Ticket4, barcode) == false)
 				removeticket(barcode, FilePath.Get("first.txt"));//undo new start positions file/activated shifts
@@ -1187,8 +1172,6 @@ internal class lotto_fuc
 
 	public static bool iscorrectpos(string bar, int pos, int StartPosition)
 	{
-		bool truth = true;
-		bool falsee = false;
 		try {
 			string data = "";
 			// The upper bound is the pack's last position, found as pack value over ticket price
@@ -1196,12 +1179,12 @@ internal class lotto_fuc
 			double end = Convert.ToDouble(Lotto_Data.getdata(bar, data, data, 10, 0)) / Convert.ToDouble(Lotto_Data.getdata(bar, data, data, 2, 0)) + StartPosition;
 			if (pos + 1 <= end && pos >= StartPosition)
 			{
-				return truth;
+				return true;
 			}
 
-			return falsee;
+			return false;
 		}
-		catch (Exception) { return falsee; }
+		catch (Exception) { return false; }
 	}
 
 	/// <summary>
@@ -1213,14 +1196,13 @@ internal class lotto_fuc
 	{
 		//Forwards
 		try {
-			bool truth = true;
 
 			int size = Ticket4._Mysize;
 			Ticket4.erase_n(0, size);
-			Ticket4.assign((IEnumerable<ticket>)retrieve(FilePath.Get("NewPackPos.txt")));
+			Ticket4.assign(retrieve(FilePath.Get("NewPackPos.txt")));
 			if (same(Ticket4, bar + pack) == false) { //new pos
 				try {
-					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == truth) {
+					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == true) {
 						if (backwards == false) //forward normal
 						{
 							if (!bfix)
@@ -1251,7 +1233,7 @@ internal class lotto_fuc
 			}
 			else { //new pos revised
 				try {
-					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == truth) {
+					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == true) {
 						if (backwards == false) { //forward normal
 							if (!bfix)
 								Ticket4[getindex(Ticket4, bar + pack)].position = Convert.ToInt32(pos) + 1;
@@ -1286,14 +1268,13 @@ internal class lotto_fuc
 	{
 		//Forwards
 		try {
-			bool truth = true;
 			string ret = "";
 			int size = Ticket4._Mysize;
 			Ticket4.erase_n(0, size);
-			Ticket4.assign((IEnumerable<ticket>)retrieve(FilePath.Get("NewPackPos.txt")));
+			Ticket4.assign(retrieve(FilePath.Get("NewPackPos.txt")));
 			if (same(Ticket4, bar + pack) == false) { //new pos
 				try {
-					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == truth) {
+					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == true) {
 						if (backwards == false) //forward normal
 						{
 							if (!bfix)
@@ -1333,7 +1314,7 @@ internal class lotto_fuc
 			else { //new pos revised
 				ret = "";
 				try {
-					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == truth) {
+					if (iscorrectpos(bar, Convert.ToInt32(pos), StartPosition) == true) {
 						if (backwards == false) { //forward normal
 							if (!bfix)
 								Ticket4[getindex(Ticket4, bar + pack)].position = Convert.ToInt32(pos) + 1;
