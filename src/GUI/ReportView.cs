@@ -63,9 +63,9 @@ namespace GUI
         public string reportAddress;
         private Container components;
 
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
