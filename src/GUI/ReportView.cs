@@ -209,43 +209,43 @@ namespace GUI
         /// </summary>
         private Document createReport(int rpid)
         {
-            DataTable table5 = new DataTable();
-            DataTable table8 = new DataTable();
+            DataTable vending = new DataTable();
+            DataTable ticketValues = new DataTable();
             this.Badpos = "";
             // Per-price totals, one row per distinct Rtda_Price. Each row holds the summed
             // Rtda_Total for that price within the report.
             if (ConfigValue.Get_ShowTicketValueT())
             {
-                table8 = this.mycon.Sql_datagrid(("Select " + "P.Rtda_Price AS 'Price'" + ",(Select SUM(Rtda_Total) From Reportdata Where P.Rtda_Price = Rtda_Price AND Rtda_ReportID = " + this.reportId.ToString()) + ") AS 'Total'" + " From Reportdata AS P Where Rtda_ReportID = " + this.reportId.ToString() + " GROUP BY Rtda_Price");
+                ticketValues = this.mycon.Sql_datagrid(("Select " + "P.Rtda_Price AS 'Price'" + ",(Select SUM(Rtda_Total) From Reportdata Where P.Rtda_Price = Rtda_Price AND Rtda_ReportID = " + this.reportId.ToString()) + ") AS 'Total'" + " From Reportdata AS P Where Rtda_ReportID = " + this.reportId.ToString() + " GROUP BY Rtda_Price");
             }
             // Rp_Date is stored as yyyy-MM-dd and shown as MM/dd/yyyy. SQLite's SubStr with start
             // 0 returns only the first 4 characters, which gives the year.
-            DataTable table = this.mycon.Sql_datagrid("Select Case(Length(Rp_Date > 0)) WHEN 1 THEN (SubStr(Rp_Date,6,2) || '/' || SubStr(Rp_Date,9,2) || '/' || SubStr(Rp_Date,0,5)) END AS 'Rp Date'" + ",Rp_Time,Rp_User,Rp_Type" + " From Reports Where Rp_Id = " + this.reportId);
+            DataTable reportInfo = this.mycon.Sql_datagrid("Select Case(Length(Rp_Date > 0)) WHEN 1 THEN (SubStr(Rp_Date,6,2) || '/' || SubStr(Rp_Date,9,2) || '/' || SubStr(Rp_Date,0,5)) END AS 'Rp Date'" + ",Rp_Time,Rp_User,Rp_Type" + " From Reports Where Rp_Id = " + this.reportId);
             // All money values are prefixed with '$' in SQL. createDataRowTable strips that sign
             // again before formatting a value to two decimals.
-            DataTable table2 = this.mycon.Sql_datagrid("Select " + "('$' || Rp_ScratchSale) AS 'Total',('$' || Rp_ScratchCash) AS 'Cashes',('$' || Rp_OnlineSale) AS 'Online',('$' || Rp_OnlineCash) AS 'Online Cashes'" + ",('$' || ((SUM(Rp_ScratchSale)+SUM(Rp_OnlineSale)))) AS 'Total Sales'" + ",('$' || ((SUM(Rp_ScratchCash)+SUM(Rp_OnlineCash)))) AS 'Total Cashes'" + this.getDropValue() + this.getProfitValue() + " From Reports Where Rp_Id = " + this.reportId);
+            DataTable totals = this.mycon.Sql_datagrid("Select " + "('$' || Rp_ScratchSale) AS 'Total',('$' || Rp_ScratchCash) AS 'Cashes',('$' || Rp_OnlineSale) AS 'Online',('$' || Rp_OnlineCash) AS 'Online Cashes'" + ",('$' || ((SUM(Rp_ScratchSale)+SUM(Rp_OnlineSale)))) AS 'Total Sales'" + ",('$' || ((SUM(Rp_ScratchCash)+SUM(Rp_OnlineCash)))) AS 'Total Cashes'" + this.getDropValue() + this.getProfitValue() + " From Reports Where Rp_Id = " + this.reportId);
             // The last column, Type, is never printed. createReportDataView skips the final column
             // and uses its code only to pick the row colour.
-            DataTable table3 = this.mycon.Sql_datagrid("Select " + ("Rtda_BoxNumber AS '" + this.GetBoxOrNum()) + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Name AS 'Name'" + ",Rtda_Open AS 'Open'" + ",Rtda_Close AS 'Close'" + ",Rtda_Price AS 'Price'" + ",Rtda_Total AS 'Total'" + ",Rtda_Type AS 'Type'" + " From Reportdata Where Rtda_ReportID = " + this.reportId);
-            string str2 = "(Select COUNT(Rtda_Id) From Reportdata Where Rtda_ReportID = ";
+            DataTable packs = this.mycon.Sql_datagrid("Select " + ("Rtda_BoxNumber AS '" + this.GetBoxOrNum()) + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Name AS 'Name'" + ",Rtda_Open AS 'Open'" + ",Rtda_Close AS 'Close'" + ",Rtda_Price AS 'Price'" + ",Rtda_Total AS 'Total'" + ",Rtda_Type AS 'Type'" + " From Reportdata Where Rtda_ReportID = " + this.reportId);
+            string countQuery = "(Select COUNT(Rtda_Id) From Reportdata Where Rtda_ReportID = ";
             // Type codes counted per category: activations 1,3,4,5,6; sold 2,3,8; discontinued
             // 5,7,10. One code can appear in more than one count, so the counts may overlap.
-            DataTable table4 = this.mycon.Sql_datagrid("Select " + "Rpst_startcount AS 'Opening Count'," + "Rpst_endcount AS 'Ending Count'," + str2 + this.reportId.ToString() + " AND (Rtda_Type = 1 OR Rtda_Type = 4 OR Rtda_Type = 5 OR Rtda_Type = 6 OR Rtda_Type = 3)) AS 'Activations'," + str2 + this.reportId.ToString() + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)) AS 'Sold'," + str2 + this.reportId.ToString() + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)) AS 'Discontinued'," + "(Select COUNT(DISTINCT Rd_PackID ||'-'|| Rd_PackNumber) From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid)) AS 'Removed'," + "Rpst_inactive AS 'Back Inventory'," + "Rpst_inventcount AS 'Total Inventory'," + "Rpst_activevalue AS 'Active Value'" + " From ReportStats Where Rpst_rpid = " + this.reportId.ToString());
+            DataTable stats = this.mycon.Sql_datagrid("Select " + "Rpst_startcount AS 'Opening Count'," + "Rpst_endcount AS 'Ending Count'," + countQuery + this.reportId.ToString() + " AND (Rtda_Type = 1 OR Rtda_Type = 4 OR Rtda_Type = 5 OR Rtda_Type = 6 OR Rtda_Type = 3)) AS 'Activations'," + countQuery + this.reportId.ToString() + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)) AS 'Sold'," + countQuery + this.reportId.ToString() + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)) AS 'Discontinued'," + "(Select COUNT(DISTINCT Rd_PackID ||'-'|| Rd_PackNumber) From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid)) AS 'Removed'," + "Rpst_inactive AS 'Back Inventory'," + "Rpst_inventcount AS 'Total Inventory'," + "Rpst_activevalue AS 'Active Value'" + " From ReportStats Where Rpst_rpid = " + this.reportId.ToString());
             // The vending-machine setting drops type 4 from this list. Those rows then appear only
             // in the separate "Vending Machine" table built below.
-            DataTable dgv = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + this.getVendingString());
+            DataTable activations = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + this.getVendingString());
             if (ConfigValue.Get_vendingMachine())
             {
                 // In this table, box 1 is shown as '-'. Any other box number gives NULL from the
                 // CASE, which shows as an empty cell.
-                table5 = this.mycon.Sql_datagrid("Select " + "Case(Rtda_BoxNumber=1) WHEN 1 THEN '-' END AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + " AND Rtda_Type = 4");
+                vending = this.mycon.Sql_datagrid("Select " + "Case(Rtda_BoxNumber=1) WHEN 1 THEN '-' END AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + " AND Rtda_Type = 4");
             }
-            DataTable table6 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)");
-            DataTable table7 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)");
+            DataTable sold = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)");
+            DataTable discontinued = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)");
             // The removed packs are grouped by pack ID and number, so a pack matched through both
             // branches of the OR is listed once.
-            DataTable table9 = this.mycon.Sql_datagrid("Select (Rd_PackID ||'-'|| Rd_PackNumber) AS 'Pack Number',Rd_Price AS 'Price',Rd_Name AS 'Name' " + "From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid) GROUP BY Rd_PackID,Rd_PackNumber");
-            DataTable table10 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 9 OR Rtda_Type = 10)");
+            DataTable removed = this.mycon.Sql_datagrid("Select (Rd_PackID ||'-'|| Rd_PackNumber) AS 'Pack Number',Rd_Price AS 'Price',Rd_Name AS 'Name' " + "From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid) GROUP BY Rd_PackID,Rd_PackNumber");
+            DataTable missed = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 9 OR Rtda_Type = 10)");
             this.Badpos = this.mycon.Sql_calculate(("Select Rpst_badpos" + " From ReportStats Where Rpst_rpid = ") + this.reportId);
             ParagraphFormat format6 = new ParagraphFormat {
                 Font = { 
@@ -273,11 +273,11 @@ namespace GUI
             };
             item.PageSetup = setup2;
             // Column 3 of the header row is Rp_Type. It gives the title text, e.g. "Day Report".
-            if (table.Rows.Count > 0)
+            if (reportInfo.Rows.Count > 0)
             {
                 paragraph2 = item.AddParagraph();
                 paragraph2.Format = format6;
-                paragraph2.AddText(table.Rows[0][3].ToString() + " Report");
+                paragraph2.AddText(reportInfo.Rows[0][3].ToString() + " Report");
             }
             Paragraph paragraph3 = item.AddParagraph();
             paragraph3.Format.Font.Bold = true;
@@ -291,73 +291,73 @@ namespace GUI
                 item.AddParagraph();
             }
             paragraph3 = item.AddParagraph();
-            if (table.Rows.Count > 0)
+            if (reportInfo.Rows.Count > 0)
             {
-                paragraph3.AddText("User ID: " + table.Rows[0][2].ToString());
+                paragraph3.AddText("User ID: " + reportInfo.Rows[0][2].ToString());
                 paragraph3 = item.AddParagraph();
                 paragraph3.Format = format2;
-                paragraph3.AddText(table.Rows[0][0].ToString());
+                paragraph3.AddText(reportInfo.Rows[0][0].ToString());
                 paragraph3.AddTab();
-                paragraph3.AddText(table.Rows[0][1].ToString());
+                paragraph3.AddText(reportInfo.Rows[0][1].ToString());
                 item.AddParagraph();
             }
             item.AddParagraph();
             // The detailed pack table is shown only when the summary setting is off.
             if (!ConfigValue.Get_ShowSummary())
             {
-                this.createReportDataView(table3, item, 1);
+                this.createReportDataView(packs, item, 1);
             }
             if (ConfigValue.Get_ShowTicketValueT())
             {
                 item.AddParagraph();
-                this.createTicketValueTable(table8, item);
+                this.createTicketValueTable(ticketValues, item);
             }
             item.AddParagraph();
-            this.createDataRowTable(table2, item, 1);
+            this.createDataRowTable(totals, item, 1);
             paragraph3 = item.AddParagraph();
             paragraph3.Format.Font.Bold = true;
             paragraph3.Format.Font.Size = "0.45cm";
             paragraph3.AddText("Inventory Stats");
             item.AddParagraph();
-            this.createDataRowTable(table4, item, 2);
-            if (dgv.Rows.Count > 0)
+            this.createDataRowTable(stats, item, 2);
+            if (activations.Rows.Count > 0)
             {
                 item.AddParagraph();
                 // When the vending-machine setting is on, every report type except "Day" titles
                 // this table "Activations for Slots".
-                if (ConfigValue.Get_vendingMachine() && !table.Rows[0][3].ToString().Equals("Day"))
+                if (ConfigValue.Get_vendingMachine() && !reportInfo.Rows[0][3].ToString().Equals("Day"))
                 {
-                    this.createDataTable(dgv, item, "Activations for Slots");
+                    this.createDataTable(activations, item, "Activations for Slots");
                 }
                 else
                 {
-                    this.createDataTable(dgv, item, "Activations");
+                    this.createDataTable(activations, item, "Activations");
                 }
             }
-            if (table5.Rows.Count > 0)
+            if (vending.Rows.Count > 0)
             {
                 item.AddParagraph();
-                this.createDataTable(table5, item, "Vending Machine");
+                this.createDataTable(vending, item, "Vending Machine");
             }
-            if (table6.Rows.Count > 0)
+            if (sold.Rows.Count > 0)
             {
                 item.AddParagraph();
-                this.createDataTable(table6, item, "Sold");
+                this.createDataTable(sold, item, "Sold");
             }
-            if (table7.Rows.Count > 0)
+            if (discontinued.Rows.Count > 0)
             {
                 item.AddParagraph();
-                this.createDataTable(table7, item, "Discontinued");
+                this.createDataTable(discontinued, item, "Discontinued");
             }
-            if (table9.Rows.Count > 0)
+            if (removed.Rows.Count > 0)
             {
                 item.AddParagraph();
-                this.createDataTable(table9, item, "Removed Packs");
+                this.createDataTable(removed, item, "Removed Packs");
             }
-            if (table10.Rows.Count > 0)
+            if (missed.Rows.Count > 0)
             {
                 item.AddParagraph();
-                this.createDataTable(table10, item, "Missed");
+                this.createDataTable(missed, item, "Missed");
             }
             if (this.Badpos.Length > 0)
             {
