@@ -1486,74 +1486,74 @@ namespace GUI
         /// </summary>
         private void CreateExcelReport(int rpid)
         {
-            DataTable table2 = new DataTable();
-            DataTable table5 = new DataTable();
+            DataTable vending = new DataTable();
+            DataTable ticketValues = new DataTable();
             this.Badpos = "";
             if (ConfigValue.Get_ShowTicketValueT())
             {
-                table5 = this.mycon.Sql_datagrid(("Select " + "P.Rtda_Price AS 'Price'" + ",(Select SUM(Rtda_Total) From Reportdata Where P.Rtda_Price = Rtda_Price AND Rtda_ReportID = " + this.reportId.ToString()) + ") AS 'Total'" + " From Reportdata AS P Where Rtda_ReportID = " + this.reportId.ToString() + " GROUP BY Rtda_Price");
+                ticketValues = this.mycon.Sql_datagrid(("Select " + "P.Rtda_Price AS 'Price'" + ",(Select SUM(Rtda_Total) From Reportdata Where P.Rtda_Price = Rtda_Price AND Rtda_ReportID = " + this.reportId.ToString()) + ") AS 'Total'" + " From Reportdata AS P Where Rtda_ReportID = " + this.reportId.ToString() + " GROUP BY Rtda_Price");
             }
-            DataTable table = this.mycon.Sql_datagrid("Select Case(Length(Rp_Date > 0)) WHEN 1 THEN (SubStr(Rp_Date,6,2) || '/' || SubStr(Rp_Date,9,2) || '/' || SubStr(Rp_Date,0,5)) END AS 'Rp Date'" + ",Rp_Time,Rp_User,Rp_Type" + " From Reports Where Rp_Id = " + this.reportId);
-            DataTable table4 = this.mycon.Sql_datagrid("Select " + "('$' || Rp_ScratchSale) AS 'Total',('$' || Rp_ScratchCash) AS 'Cashes',('$' || Rp_OnlineSale) AS 'Online',('$' || Rp_OnlineCash) AS 'Online Cashes'" + ",('$' || ((SUM(Rp_ScratchSale)+SUM(Rp_OnlineSale)))) AS 'Total Sales'" + ",('$' || ((SUM(Rp_ScratchCash)+SUM(Rp_OnlineCash)))) AS 'Total Cashes'" + this.getDropValue() + this.getProfitValue() + " From Reports Where Rp_Id = " + this.reportId);
-            DataTable table6 = this.mycon.Sql_datagrid("Select " + ("Rtda_BoxNumber AS '" + this.GetBoxOrNum()) + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Name AS 'Name'" + ",Rtda_Open AS 'Open'" + ",Rtda_Close AS 'Close'" + ",Rtda_Price AS 'Price'" + ",Rtda_Total AS 'Total'" + ",Rtda_Type AS 'Type'" + " From Reportdata Where Rtda_ReportID = " + this.reportId);
-            string str2 = "(Select COUNT(Rtda_Id) From Reportdata Where Rtda_ReportID = ";
-            DataTable table7 = this.mycon.Sql_datagrid("Select " + "Rpst_startcount AS 'Opening Count'," + "Rpst_endcount AS 'Ending Count'," + str2 + this.reportId.ToString() + " AND (Rtda_Type = 1 OR Rtda_Type = 4 OR Rtda_Type = 5 OR Rtda_Type = 6 OR Rtda_Type = 3)) AS 'Activations'," + str2 + this.reportId.ToString() + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)) AS 'Sold'," + str2 + this.reportId.ToString() + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)) AS 'Discontinued'," + "(Select COUNT(DISTINCT Rd_PackID ||'-'|| Rd_PackNumber) From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid)) AS 'Removed'," + "Rpst_inactive AS 'Back Inventory'," + "Rpst_inventcount AS 'Total Inventory'," + "Rpst_activevalue AS 'Active Value'" + " From ReportStats Where Rpst_rpid = " + this.reportId.ToString());
-            DataTable table3 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + this.getVendingString());
+            DataTable reportInfo = this.mycon.Sql_datagrid("Select Case(Length(Rp_Date > 0)) WHEN 1 THEN (SubStr(Rp_Date,6,2) || '/' || SubStr(Rp_Date,9,2) || '/' || SubStr(Rp_Date,0,5)) END AS 'Rp Date'" + ",Rp_Time,Rp_User,Rp_Type" + " From Reports Where Rp_Id = " + this.reportId);
+            DataTable totals = this.mycon.Sql_datagrid("Select " + "('$' || Rp_ScratchSale) AS 'Total',('$' || Rp_ScratchCash) AS 'Cashes',('$' || Rp_OnlineSale) AS 'Online',('$' || Rp_OnlineCash) AS 'Online Cashes'" + ",('$' || ((SUM(Rp_ScratchSale)+SUM(Rp_OnlineSale)))) AS 'Total Sales'" + ",('$' || ((SUM(Rp_ScratchCash)+SUM(Rp_OnlineCash)))) AS 'Total Cashes'" + this.getDropValue() + this.getProfitValue() + " From Reports Where Rp_Id = " + this.reportId);
+            DataTable packs = this.mycon.Sql_datagrid("Select " + ("Rtda_BoxNumber AS '" + this.GetBoxOrNum()) + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Name AS 'Name'" + ",Rtda_Open AS 'Open'" + ",Rtda_Close AS 'Close'" + ",Rtda_Price AS 'Price'" + ",Rtda_Total AS 'Total'" + ",Rtda_Type AS 'Type'" + " From Reportdata Where Rtda_ReportID = " + this.reportId);
+            string countQuery = "(Select COUNT(Rtda_Id) From Reportdata Where Rtda_ReportID = ";
+            DataTable stats = this.mycon.Sql_datagrid("Select " + "Rpst_startcount AS 'Opening Count'," + "Rpst_endcount AS 'Ending Count'," + countQuery + this.reportId.ToString() + " AND (Rtda_Type = 1 OR Rtda_Type = 4 OR Rtda_Type = 5 OR Rtda_Type = 6 OR Rtda_Type = 3)) AS 'Activations'," + countQuery + this.reportId.ToString() + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)) AS 'Sold'," + countQuery + this.reportId.ToString() + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)) AS 'Discontinued'," + "(Select COUNT(DISTINCT Rd_PackID ||'-'|| Rd_PackNumber) From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid)) AS 'Removed'," + "Rpst_inactive AS 'Back Inventory'," + "Rpst_inventcount AS 'Total Inventory'," + "Rpst_activevalue AS 'Active Value'" + " From ReportStats Where Rpst_rpid = " + this.reportId.ToString());
+            DataTable activations = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + this.getVendingString());
             if (ConfigValue.Get_vendingMachine())
             {
-                table2 = this.mycon.Sql_datagrid("Select " + "Case(Rtda_BoxNumber=1) WHEN 1 THEN '-' END AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + " AND Rtda_Type = 4");
+                vending = this.mycon.Sql_datagrid("Select " + "Case(Rtda_BoxNumber=1) WHEN 1 THEN '-' END AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + " AND Rtda_Type = 4");
             }
-            DataTable table11 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)");
-            DataTable table8 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)");
-            DataTable table9 = this.mycon.Sql_datagrid("Select (Rd_PackID ||'-'|| Rd_PackNumber) AS 'Pack Number',Rd_Price AS 'Price',Rd_Name AS 'Name' " + "From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid) GROUP BY Rd_PackID,Rd_PackNumber");
-            DataTable table10 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 9 OR Rtda_Type = 10)");
+            DataTable sold = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)");
+            DataTable discontinued = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)");
+            DataTable removed = this.mycon.Sql_datagrid("Select (Rd_PackID ||'-'|| Rd_PackNumber) AS 'Pack Number',Rd_Price AS 'Price',Rd_Name AS 'Name' " + "From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid) GROUP BY Rd_PackID,Rd_PackNumber");
+            DataTable missed = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 9 OR Rtda_Type = 10)");
             this.Badpos = this.mycon.Sql_calculate(("Select Rpst_badpos" + " From ReportStats Where Rpst_rpid = ") + this.reportId);
             CreateExcel excel = new CreateExcel();
             excel.createHeaders(1, 2, ConfigValue.Get_Address(1), "B1", "D1", 2, "GAINSBORO", true, 12, "Black", 12);
             excel.createHeaders(2, 2, ConfigValue.Get_Address(2), "B2", "D2", 2, "GAINSBORO", true, 12, "Black", 12);
             excel.createHeaders(3, 2, ConfigValue.Get_Address(3), "B3", "D3", 2, "GAINSBORO", true, 12, "Black", 12);
-            excel.addData(4, 2, "User ID: " + table.Rows[0][2].ToString(), "B4", "D4", "Black", false);
-            if (table.Rows.Count > 0)
+            excel.addData(4, 2, "User ID: " + reportInfo.Rows[0][2].ToString(), "B4", "D4", "Black", false);
+            if (reportInfo.Rows.Count > 0)
             {
-                excel.createHeaders(6, 3, table.Rows[0][3].ToString() + " Report", "C6", "E6", 3, "Turquoise", true, 12, "Black", 12);
-                excel.createHeaders(1, 7, table.Rows[0][0].ToString() + "  " + table.Rows[0][1].ToString(), "G1", "H1", 2, "", false, 12, "Black", 1);
+                excel.createHeaders(6, 3, reportInfo.Rows[0][3].ToString() + " Report", "C6", "E6", 3, "Turquoise", true, 12, "Black", 12);
+                excel.createHeaders(1, 7, reportInfo.Rows[0][0].ToString() + "  " + reportInfo.Rows[0][1].ToString(), "G1", "H1", 2, "", false, 12, "Black", 1);
             }
             // The offsets pull the next block up toward the previous one. showOnExcel and
             // showOnExcel2 add 3 again, so the totals and, beside them, the stats start on the row
             // after the last pack; the next block follows the longer of the two.
-            int disrow = this.showOnExcel(excel, 6, rpid.ToString(), table6, "Report") - 4;
-            disrow = Math.Max(this.showOnExcel2(excel, disrow, rpid.ToString(), table4, 5, "Center"),
-                this.showOnExcel2(excel, disrow, rpid.ToString(), table7, 1, "Center")) - 3;
-            if (table3.Rows.Count > 0)
+            int disrow = this.showOnExcel(excel, 6, rpid.ToString(), packs, "Report") - 4;
+            disrow = Math.Max(this.showOnExcel2(excel, disrow, rpid.ToString(), totals, 5, "Center"),
+                this.showOnExcel2(excel, disrow, rpid.ToString(), stats, 1, "Center")) - 3;
+            if (activations.Rows.Count > 0)
             {
-                if (ConfigValue.Get_vendingMachine() && !table.Rows[0][3].ToString().Equals("Day"))
+                if (ConfigValue.Get_vendingMachine() && !reportInfo.Rows[0][3].ToString().Equals("Day"))
                 {
-                    disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table3, "Activations for Slots");
+                    disrow = this.showOnExcel(excel, disrow, rpid.ToString(), activations, "Activations for Slots");
                 }
                 else
                 {
-                    disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table3, "Activations");
+                    disrow = this.showOnExcel(excel, disrow, rpid.ToString(), activations, "Activations");
                 }
             }
-            if (table2.Rows.Count > 0)
+            if (vending.Rows.Count > 0)
             {
-                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table2, "Vending Machine");
+                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), vending, "Vending Machine");
             }
-            if (table11.Rows.Count > 0)
+            if (sold.Rows.Count > 0)
             {
-                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table11, "Sold");
+                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), sold, "Sold");
             }
-            if (table8.Rows.Count > 0)
+            if (discontinued.Rows.Count > 0)
             {
-                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table8, "Discontinued");
+                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), discontinued, "Discontinued");
             }
-            if (table9.Rows.Count > 0)
+            if (removed.Rows.Count > 0)
             {
-                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table9, "Removed Packs");
+                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), removed, "Removed Packs");
             }
-            if (table10.Rows.Count > 0)
+            if (missed.Rows.Count > 0)
             {
-                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table10, "Missed");
+                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), missed, "Missed");
             }
             if (this.Badpos.Length > 0)
             {
@@ -1565,49 +1565,49 @@ namespace GUI
             {
                 (excel as IDisposable).Dispose();
             }
-            if (table != null)
+            if (reportInfo != null)
             {
-                table.Dispose();
+                reportInfo.Dispose();
             }
-            if (table6 != null)
+            if (packs != null)
             {
-                table6.Dispose();
+                packs.Dispose();
             }
-            if (table7 != null)
+            if (stats != null)
             {
-                table7.Dispose();
+                stats.Dispose();
             }
-            if (table4 != null)
+            if (totals != null)
             {
-                table4.Dispose();
+                totals.Dispose();
             }
-            if (table3 != null)
+            if (activations != null)
             {
-                table3.Dispose();
+                activations.Dispose();
             }
-            if (table2 != null)
+            if (vending != null)
             {
-                table2.Dispose();
+                vending.Dispose();
             }
-            if (table11 != null)
+            if (sold != null)
             {
-                table11.Dispose();
+                sold.Dispose();
             }
-            if (table8 != null)
+            if (discontinued != null)
             {
-                table8.Dispose();
+                discontinued.Dispose();
             }
-            if (table9 != null)
+            if (removed != null)
             {
-                table9.Dispose();
+                removed.Dispose();
             }
-            if (table10 != null)
+            if (missed != null)
             {
-                table10.Dispose();
+                missed.Dispose();
             }
-            if (table5 != null)
+            if (ticketValues != null)
             {
-                table5.Dispose();
+                ticketValues.Dispose();
             }
         }
 
