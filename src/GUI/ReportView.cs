@@ -402,7 +402,7 @@ namespace GUI
             // 16.51 cm is split evenly across the columns. With 3 or more columns the first column
             // gets half a share and the last gets one and a half, so the total stays 16.51.
             // Example with 4 columns: share 4.13, widths 2.06, 4.13, 4.13, 6.19.
-            double num = 16.51 / ((double) dgv.Columns.Count);
+            double share = 16.51 / ((double) dgv.Columns.Count);
             int index = 0;
             if (0 < dgv.Columns.Count)
             {
@@ -410,15 +410,15 @@ namespace GUI
                 {
                     if ((index == 0) && (dgv.Columns.Count >= 3))
                     {
-                        column = table.AddColumn(Unit.FromCentimeter((double) (num * 0.5)));
+                        column = table.AddColumn(Unit.FromCentimeter((double) (share * 0.5)));
                     }
                     else if ((index == (dgv.Columns.Count - 1)) && (dgv.Columns.Count >= 3))
                     {
-                        column = table.AddColumn(Unit.FromCentimeter((double) (num * 1.5)));
+                        column = table.AddColumn(Unit.FromCentimeter((double) (share * 1.5)));
                     }
                     else
                     {
-                        column = table.AddColumn(Unit.FromCentimeter(num));
+                        column = table.AddColumn(Unit.FromCentimeter(share));
                     }
                     column.Format.Alignment = ParagraphAlignment.Left;
                     index++;
@@ -439,18 +439,18 @@ namespace GUI
             // The title spans cells 0 and 1. Borders are hidden on cells from index 2 onward, so
             // only the title box is framed on that row.
             row.Cells[0].MergeRight = 1;
-            int num3 = 0;
+            int titleCol = 0;
             if (0 < dgv.Columns.Count)
             {
                 do
                 {
-                    if (num3 > 1)
+                    if (titleCol > 1)
                     {
-                        row.Cells[num3].Borders.Visible = false;
+                        row.Cells[titleCol].Borders.Visible = false;
                     }
-                    num3++;
+                    titleCol++;
                 }
-                while (num3 < dgv.Columns.Count);
+                while (titleCol < dgv.Columns.Count);
             }
             Row targetRow = table.AddRow();
             targetRow.HeadingFormat = true;
@@ -458,18 +458,18 @@ namespace GUI
             targetRow.Format.Font.Bold = true;
             targetRow.Format.Font.Size = 10.0;
             targetRow.Shading.Color = Colors.White;
-            int num7 = 0;
+            int headerCol = 0;
             if (0 < dgv.Columns.Count)
             {
                 do
                 {
-                    targetRow.Cells[num7].AddParagraph(dgv.Columns[num7].ColumnName);
-                    targetRow.Cells[num7].Format.Font.Bold = true;
-                    targetRow.Cells[num7].Format.Alignment = ParagraphAlignment.Center;
-                    targetRow.Cells[num7].Shading.Color = Colors.LightGray;
-                    num7++;
+                    targetRow.Cells[headerCol].AddParagraph(dgv.Columns[headerCol].ColumnName);
+                    targetRow.Cells[headerCol].Format.Font.Bold = true;
+                    targetRow.Cells[headerCol].Format.Alignment = ParagraphAlignment.Center;
+                    targetRow.Cells[headerCol].Shading.Color = Colors.LightGray;
+                    headerCol++;
                 }
-                while (num7 < dgv.Columns.Count);
+                while (headerCol < dgv.Columns.Count);
             }
             int rowIndex = 0;
             if (0 < dgv.Rows.Count)
@@ -482,17 +482,17 @@ namespace GUI
                     targetRow.Format.Font.Bold = false;
                     targetRow.Shading.Color = Colors.White;
                     targetRow.Borders.Visible = true;
-                    int num5 = 0;
+                    int dataCol = 0;
                     if (0 < dgv.Columns.Count)
                     {
                         do
                         {
-                            targetRow.Cells[num5].AddParagraph(dgv.Rows[rowIndex][num5].ToString());
-                            targetRow.Cells[num5].Format.Alignment = ParagraphAlignment.Center;
-                            targetRow.Cells[num5].Format.Alignment = ParagraphAlignment.Center;
-                            num5++;
+                            targetRow.Cells[dataCol].AddParagraph(dgv.Rows[rowIndex][dataCol].ToString());
+                            targetRow.Cells[dataCol].Format.Alignment = ParagraphAlignment.Center;
+                            targetRow.Cells[dataCol].Format.Alignment = ParagraphAlignment.Center;
+                            dataCol++;
                         }
-                        while (num5 < dgv.Columns.Count);
+                        while (dataCol < dgv.Columns.Count);
                     }
                     rowIndex++;
                 }
@@ -534,24 +534,24 @@ namespace GUI
             }
             table.KeepTogether = false;
             table.Format.Font.Size = 10.0;
-            double num = 0.0;
+            double columnWidth = 0.0;
             if (type == 2)
             {
-                num = 6.255;
+                columnWidth = 6.255;
             }
             else
             {
-                num = 4.255;
+                columnWidth = 4.255;
             }
             Column column = null;
-            uint num3 = 2;
+            uint columnsLeft = 2;
             do
             {
-                column = table.AddColumn(Unit.FromCentimeter(num));
+                column = table.AddColumn(Unit.FromCentimeter(columnWidth));
                 column.Format.Alignment = ParagraphAlignment.Right;
-                num3--;
+                columnsLeft--;
             }
-            while (num3 > 0);
+            while (columnsLeft > 0);
             Row row = null;
             int index = 0;
             while (index < dgv.Columns.Count)
@@ -577,8 +577,8 @@ namespace GUI
                         }
                         else
                         {
-                            double num4 = Convert.ToDouble(dgv.Rows[0][index].ToString().Replace("$", ""));
-                            row.Cells[1].AddParagraph("$" + num4.ToString("N2"));
+                            double amount = Convert.ToDouble(dgv.Rows[0][index].ToString().Replace("$", ""));
+                            row.Cells[1].AddParagraph("$" + amount.ToString("N2"));
                         }
                     }
                     else
@@ -803,8 +803,8 @@ namespace GUI
         {
             // The next box number expected. It starts at 1, so a gap before the first box is
             // filled with empty slots as well.
-            int num = 1;
-            bool flag = false;
+            int nextBox = 1;
+            bool merged = false;
             Table table = section.AddTable();
             table.Style = "Table";
             table.Borders.Color = Colors.Black;
@@ -818,7 +818,7 @@ namespace GUI
             // With the 8 columns of the report query, 7 are printed and each share is 16.45 / 7 ≈
             // 2.35 cm. For type 1 the factors are 0.65, 1.5, 1.5, 0.75, 0.75, 0.65, 1.0, about
             // 15.98 cm in total.
-            double num2 = 16.45 / ((double) (dgv.Columns.Count - 1));
+            double share = 16.45 / ((double) (dgv.Columns.Count - 1));
             int index = 0;
             if (0 < (dgv.Columns.Count - 1))
             {
@@ -830,27 +830,27 @@ namespace GUI
                         {
                             case 0:
                             case 5:
-                                column = table.AddColumn(Unit.FromCentimeter((double) (num2 * 0.65)));
+                                column = table.AddColumn(Unit.FromCentimeter((double) (share * 0.65)));
                                 break;
 
                             case 3:
                             case 4:
-                                column = table.AddColumn(Unit.FromCentimeter((double) (num2 * 0.75)));
+                                column = table.AddColumn(Unit.FromCentimeter((double) (share * 0.75)));
                                 break;
 
                             case 1:
                             case 2:
-                                column = table.AddColumn(Unit.FromCentimeter((double) (num2 * 1.5)));
+                                column = table.AddColumn(Unit.FromCentimeter((double) (share * 1.5)));
                                 break;
 
                             default:
-                                column = table.AddColumn(Unit.FromCentimeter(num2));
+                                column = table.AddColumn(Unit.FromCentimeter(share));
                                 break;
                         }
                     }
                     else
                     {
-                        column = table.AddColumn(Unit.FromCentimeter(num2));
+                        column = table.AddColumn(Unit.FromCentimeter(share));
                     }
                     column.Format.Alignment = ParagraphAlignment.Left;
                     index++;
@@ -863,22 +863,22 @@ namespace GUI
             row.Format.Font.Bold = true;
             row.Format.Font.Size = 10.0;
             row.Shading.Color = Colors.White;
-            int num5 = 0;
+            int headerCol = 0;
             if (0 < (dgv.Columns.Count - 1))
             {
                 do
                 {
-                    if ((type == 1) && (num5 == 1))
+                    if ((type == 1) && (headerCol == 1))
                     {
                         row.Cells[1].Format.Alignment = ParagraphAlignment.Center;
                     }
-                    row.Cells[num5].AddParagraph(dgv.Columns[num5].ColumnName);
-                    row.Cells[num5].Format.Font.Bold = true;
-                    row.Cells[num5].Shading.Color = Colors.LightGray;
-                    row.Cells[num5].Format.Alignment = ParagraphAlignment.Center;
-                    num5++;
+                    row.Cells[headerCol].AddParagraph(dgv.Columns[headerCol].ColumnName);
+                    row.Cells[headerCol].Format.Font.Bold = true;
+                    row.Cells[headerCol].Shading.Color = Colors.LightGray;
+                    row.Cells[headerCol].Format.Alignment = ParagraphAlignment.Center;
+                    headerCol++;
                 }
-                while (num5 < (dgv.Columns.Count - 1));
+                while (headerCol < (dgv.Columns.Count - 1));
             }
             int rowIndex = 0;
             if (0 < dgv.Rows.Count)
@@ -892,24 +892,24 @@ namespace GUI
                         // be numeric text; anything else makes Convert.ToInt32 throw.
                         if (!dgv.Rows[rowIndex][0].ToString().Equals("1") && (rowIndex == 0))
                         {
-                            if (num < Convert.ToInt32(dgv.Rows[0][0].ToString()))
+                            if (nextBox < Convert.ToInt32(dgv.Rows[0][0].ToString()))
                             {
                                 do
                                 {
-                                    row = this.ShowEmptySlots(table, row, num.ToString());
-                                    num++;
+                                    row = this.ShowEmptySlots(table, row, nextBox.ToString());
+                                    nextBox++;
                                 }
-                                while (!num.ToString().Equals(dgv.Rows[0][0].ToString()) && (this.SlotCount >= num) && (num < Convert.ToInt32(dgv.Rows[0][0].ToString())));
+                                while (!nextBox.ToString().Equals(dgv.Rows[0][0].ToString()) && (this.SlotCount >= nextBox) && (nextBox < Convert.ToInt32(dgv.Rows[0][0].ToString())));
                             }
                         }
-                        else if (((((rowIndex + 1) < dgv.Rows.Count) && (rowIndex != 0)) || (rowIndex == (dgv.Rows.Count - 1))) && !num.ToString().Equals(dgv.Rows[rowIndex][0].ToString()) && (num < Convert.ToInt32(dgv.Rows[rowIndex][0].ToString())))
+                        else if (((((rowIndex + 1) < dgv.Rows.Count) && (rowIndex != 0)) || (rowIndex == (dgv.Rows.Count - 1))) && !nextBox.ToString().Equals(dgv.Rows[rowIndex][0].ToString()) && (nextBox < Convert.ToInt32(dgv.Rows[rowIndex][0].ToString())))
                         {
                             do
                             {
-                                row = this.ShowEmptySlots(table, row, num.ToString());
-                                num++;
+                                row = this.ShowEmptySlots(table, row, nextBox.ToString());
+                                nextBox++;
                             }
-                            while (!num.ToString().Equals(dgv.Rows[rowIndex][0].ToString()) && (this.SlotCount >= num) && (num < Convert.ToInt32(dgv.Rows[rowIndex][0].ToString())));
+                            while (!nextBox.ToString().Equals(dgv.Rows[rowIndex][0].ToString()) && (this.SlotCount >= nextBox) && (nextBox < Convert.ToInt32(dgv.Rows[rowIndex][0].ToString())));
                         }
                     }
                     row = table.AddRow();
@@ -917,9 +917,9 @@ namespace GUI
                     row.Format.Alignment = ParagraphAlignment.Center;
                     row.Format.Font.Bold = false;
                     row.Shading.Color = Colors.White;
-                    // num advances once per printed pack. The merge block below undoes that
+                    // nextBox advances once per printed pack. The merge block below undoes that
                     // advance for each further row with the same box.
-                    num++;
+                    nextBox++;
                     if (type == 0)
                     {
                         row.Borders.Visible = false;
@@ -928,39 +928,39 @@ namespace GUI
                     {
                         row.Borders.Visible = true;
                     }
-                    int num6 = 0;
+                    int mergeDown = 0;
                     // A run of rows with the same box gets one box cell spanning the run through
                     // MergeDown. This assumes the rows are ordered by box; an unordered run would
                     // merge rows that do not belong together.
                     if ((this.BoxSort && (rowIndex < (dgv.Rows.Count - 1))) && dgv.Rows[rowIndex + 1][0].ToString().Equals(dgv.Rows[rowIndex][0].ToString()))
                     {
-                        flag = true;
-                        int num7 = rowIndex + 1;
+                        merged = true;
+                        int nextRow = rowIndex + 1;
                         do
                         {
-                            num6++;
-                            num7++;
+                            mergeDown++;
+                            nextRow++;
                             row.Cells[0].VerticalAlignment = VerticalAlignment.Center;
-                            num--;
+                            nextBox--;
                         }
-                        while ((num7 <= (dgv.Rows.Count - 1)) && dgv.Rows[num7][0].ToString().Equals(dgv.Rows[rowIndex][0].ToString()));
-                        // After a run, num is set to the run's box value if it fell below it. The
+                        while ((nextRow <= (dgv.Rows.Count - 1)) && dgv.Rows[nextRow][0].ToString().Equals(dgv.Rows[rowIndex][0].ToString()));
+                        // After a run, nextBox is set to the run's box value if it fell below it. The
                         // next pass then compares against the box that follows instead of
                         // refilling slots.
-                        if ((num < Convert.ToInt32(dgv.Rows[rowIndex][0].ToString())) && flag)
+                        if ((nextBox < Convert.ToInt32(dgv.Rows[rowIndex][0].ToString())) && merged)
                         {
-                            flag = false;
-                            num = Convert.ToInt32(dgv.Rows[rowIndex][0].ToString());
+                            merged = false;
+                            nextBox = Convert.ToInt32(dgv.Rows[rowIndex][0].ToString());
                         }
-                        row.Cells[0].MergeDown = num6;
+                        row.Cells[0].MergeDown = mergeDown;
                     }
-                    int num8 = 0;
+                    int dataCol = 0;
                     if (0 < (dgv.Columns.Count - 1))
                     {
                         do
                         {
-                            row.Cells[num8].AddParagraph(dgv.Rows[rowIndex][num8].ToString());
-                            row.Cells[num8].Format.Alignment = ParagraphAlignment.Center;
+                            row.Cells[dataCol].AddParagraph(dgv.Rows[rowIndex][dataCol].ToString());
+                            row.Cells[dataCol].Format.Alignment = ParagraphAlignment.Center;
                             // Colour by type code: 8 or 2 pink; 4, 5, 1 or 6 green; 3 gold; any
                             // other code uncoloured. The box cell stays white in every case.
                             if (!(dgv.Rows[rowIndex][dgv.Columns.Count - 1].ToString().Equals("8") ? true : dgv.Rows[rowIndex][dgv.Columns.Count - 1].ToString().Equals("2")))
@@ -986,13 +986,13 @@ namespace GUI
                                 row.Format.Shading.Color = Colors.LightPink;
                                 row.Cells[0].Format.Shading.Color = Colors.White;
                             }
-                            if ((type == 1) && (num8 == 1))
+                            if ((type == 1) && (dataCol == 1))
                             {
                                 row.Cells[1].Format.Alignment = ParagraphAlignment.Center;
                             }
-                            num8++;
+                            dataCol++;
                         }
-                        while (num8 < (dgv.Columns.Count - 1));
+                        while (dataCol < (dgv.Columns.Count - 1));
                     }
                     rowIndex++;
                 }
@@ -1645,14 +1645,14 @@ namespace GUI
                 table.Format.Font.Size = 7.0;
             }
             Column column = null;
-            double num = 0.0;
+            double columnWidth = 0.0;
             if ((type == 2) || (type == 4))
             {
-                num = 16.51 / ((double) (dgv.Columns.Count - 1));
+                columnWidth = 16.51 / ((double) (dgv.Columns.Count - 1));
             }
             else
             {
-                num = 8.51 / ((double) dgv.Columns.Count);
+                columnWidth = 8.51 / ((double) dgv.Columns.Count);
             }
             if ((type == 2) || (type == 4))
             {
@@ -1661,7 +1661,7 @@ namespace GUI
                 {
                     do
                     {
-                        column = table.AddColumn(Unit.FromCentimeter(num));
+                        column = table.AddColumn(Unit.FromCentimeter(columnWidth));
                         column.Format.Alignment = ParagraphAlignment.Left;
                         index++;
                     }
@@ -1670,16 +1670,16 @@ namespace GUI
             }
             else
             {
-                int num5 = 0;
+                int index = 0;
                 if (0 < dgv.Columns.Count)
                 {
                     do
                     {
-                        column = table.AddColumn(Unit.FromCentimeter(num));
+                        column = table.AddColumn(Unit.FromCentimeter(columnWidth));
                         column.Format.Alignment = ParagraphAlignment.Left;
-                        num5++;
+                        index++;
                     }
-                    while (num5 < dgv.Columns.Count);
+                    while (index < dgv.Columns.Count);
                 }
             }
             Row row = null;
@@ -1718,21 +1718,21 @@ namespace GUI
                 row.Format.Font.Bold = true;
                 row.Format.Font.Size = 10.0;
                 row.Shading.Color = Colors.White;
-                int num3 = 0;
+                int headerCol = 0;
                 if (0 < (dgv.Columns.Count - 1))
                 {
                     do
                     {
-                        row.Cells[num3].AddParagraph(dgv.Columns[num3 + 1].Name);
-                        row.Cells[num3].Format.Font.Bold = true;
-                        row.Cells[num3].Format.Alignment = ParagraphAlignment.Center;
-                        row.Cells[num3].Shading.Color = Colors.LightGray;
-                        num3++;
+                        row.Cells[headerCol].AddParagraph(dgv.Columns[headerCol + 1].Name);
+                        row.Cells[headerCol].Format.Font.Bold = true;
+                        row.Cells[headerCol].Format.Alignment = ParagraphAlignment.Center;
+                        row.Cells[headerCol].Shading.Color = Colors.LightGray;
+                        headerCol++;
                     }
-                    while (num3 < (dgv.Columns.Count - 1));
+                    while (headerCol < (dgv.Columns.Count - 1));
                 }
             }
-            int num2 = 0;
+            int rowIndex = 0;
             if (0 < dgv.Rows.Count)
             {
                 do
@@ -1745,18 +1745,18 @@ namespace GUI
                     if ((type == 2) || (type == 4))
                     {
                         row.Borders.Visible = true;
-                        int num6 = 0;
+                        int dataCol = 0;
                         if (0 < (dgv.Columns.Count - 1))
                         {
                             do
                             {
                                 // Cell values are read through Value.ToString(), so a null cell
                                 // throws here.
-                                row.Cells[num6].AddParagraph(dgv.Rows[num2].Cells[num6 + 1].Value.ToString());
-                                row.Cells[num6].Format.Alignment = ParagraphAlignment.Center;
-                                num6++;
+                                row.Cells[dataCol].AddParagraph(dgv.Rows[rowIndex].Cells[dataCol + 1].Value.ToString());
+                                row.Cells[dataCol].Format.Alignment = ParagraphAlignment.Center;
+                                dataCol++;
                             }
-                            while (num6 < (dgv.Columns.Count - 1));
+                            while (dataCol < (dgv.Columns.Count - 1));
                         }
                     }
                     else
@@ -1764,22 +1764,22 @@ namespace GUI
                         row.Borders.Left.Visible = false;
                         row.Borders.Right.Visible = false;
                         row.Borders.Top.Visible = false;
-                        int num8 = 0;
+                        int dataCol = 0;
                         if (0 < dgv.Columns.Count)
                         {
                             do
                             {
-                                row.Cells[num8].AddParagraph(dgv.Rows[num2].Cells[num8].Value.ToString());
-                                row.Cells[num8].Format.Alignment = ParagraphAlignment.Center;
-                                row.Cells[num8].Format.Font.Bold = true;
-                                num8++;
+                                row.Cells[dataCol].AddParagraph(dgv.Rows[rowIndex].Cells[dataCol].Value.ToString());
+                                row.Cells[dataCol].Format.Alignment = ParagraphAlignment.Center;
+                                row.Cells[dataCol].Format.Font.Bold = true;
+                                dataCol++;
                             }
-                            while (num8 < dgv.Columns.Count);
+                            while (dataCol < dgv.Columns.Count);
                         }
                     }
-                    num2++;
+                    rowIndex++;
                 }
-                while (num2 < dgv.Rows.Count);
+                while (rowIndex < dgv.Rows.Count);
             }
             // Type 2 adds a totals row. "Totals" fills printed columns 0 to 2, and each later
             // printed column n shows the sum of grid column n + 1 to two decimals.
@@ -1793,17 +1793,17 @@ namespace GUI
                 row.Borders.Visible = true;
                 row.Cells[0].MergeRight = 2;
                 row.Cells[0].AddParagraph("Totals");
-                int num7 = 3;
+                int col = 3;
                 if (3 < (dgv.Columns.Count - 1))
                 {
                     do
                     {
-                        double columnTotal = this.GetColumnTotal(dgv, num7 + 1);
-                        row.Cells[num7].AddParagraph(columnTotal.ToString("N2"));
-                        row.Cells[num7].Format.Alignment = ParagraphAlignment.Center;
-                        num7++;
+                        double columnTotal = this.GetColumnTotal(dgv, col + 1);
+                        row.Cells[col].AddParagraph(columnTotal.ToString("N2"));
+                        row.Cells[col].Format.Alignment = ParagraphAlignment.Center;
+                        col++;
                     }
-                    while (num7 < (dgv.Columns.Count - 1));
+                    while (col < (dgv.Columns.Count - 1));
                 }
             }
             row.HeadingFormat = false;
@@ -1837,14 +1837,14 @@ namespace GUI
             table.Format.Font.Size = 10.0;
             table.Rows.LeftIndent = 227.0;
             Column column = null;
-            uint num = 2;
+            uint columnsLeft = 2;
             do
             {
                 column = table.AddColumn(Unit.FromCentimeter(4.255));
                 column.Format.Alignment = ParagraphAlignment.Right;
-                num--;
+                columnsLeft--;
             }
-            while (num > 0);
+            while (columnsLeft > 0);
             Row row = null;
             int index = 0;
             if (0 < dgv.Rows.Count)
@@ -1856,28 +1856,28 @@ namespace GUI
                     row.Format.Alignment = ParagraphAlignment.Center;
                     row.Format.Font.Bold = false;
                     row.Shading.Color = Colors.White;
-                    int num2 = 0;
-                    while (num2 < dgv.Columns.Count)
+                    int col = 0;
+                    while (col < dgv.Columns.Count)
                     {
                         try
                         {
-                            if (dgv.Rows[index][num2].ToString().Length > 0)
+                            if (dgv.Rows[index][col].ToString().Length > 0)
                             {
-                                double num3 = Convert.ToDouble(dgv.Rows[index][num2].ToString());
-                                row.Cells[num2].AddParagraph("$" + num3.ToString("N2"));
+                                double amount = Convert.ToDouble(dgv.Rows[index][col].ToString());
+                                row.Cells[col].AddParagraph("$" + amount.ToString("N2"));
                             }
                             else
                             {
-                                row.Cells[num2].AddParagraph("-");
+                                row.Cells[col].AddParagraph("-");
                             }
                         }
                         catch (Exception)
                         {
-                            row.Cells[num2].AddParagraph(dgv.Rows[index][num2].ToString());
+                            row.Cells[col].AddParagraph(dgv.Rows[index][col].ToString());
                         }
-                        if (num2 != 0)
+                        if (col != 0)
                         {
-                            row.Cells[num2].Format.Alignment = ParagraphAlignment.Center;
+                            row.Cells[col].Format.Alignment = ParagraphAlignment.Center;
                         }
                         else
                         {
@@ -1887,7 +1887,7 @@ namespace GUI
                         row.Borders.Left.Visible = false;
                         row.Borders.Right.Visible = false;
                         row.Format.Font.Bold = true;
-                        num2++;
+                        col++;
                     }
                     index++;
                 }
