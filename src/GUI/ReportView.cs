@@ -1242,8 +1242,8 @@ namespace GUI
                             {
                                 // Random.Next excludes its upper bound, so the suffix is 10000 to
                                 // 99998. Example file name: yyyy-MM-dd-48213.pdf.
-                                int num = new Random().Next(0x2710, 0x1869f);
-                                this.create_pdf = this.FileLocation + @"\" + DateTime.Now.ToString("s").Substring(0, 10) + "-" + num.ToString() + ".pdf";
+                                int suffix = new Random().Next(0x2710, 0x1869f);
+                                this.create_pdf = this.FileLocation + @"\" + DateTime.Now.ToString("s").Substring(0, 10) + "-" + suffix.ToString() + ".pdf";
                                 this.create_pdf = this.RenderPdf(this.create_pdf);
                             }
                             else
@@ -1461,23 +1461,23 @@ namespace GUI
         /// </summary>
         private double GetColumnTotal(DataGridView dgv, int Col)
         {
-            double num = 0.0;
-            int num2 = 0;
-            while (num2 < dgv.Rows.Count)
+            double total = 0.0;
+            int rowIndex = 0;
+            while (rowIndex < dgv.Rows.Count)
             {
-                if ((dgv.Rows[num2].Cells[Col].Value != null) && (dgv.Rows[num2].Cells[Col].Value.ToString().Length > 0))
+                if ((dgv.Rows[rowIndex].Cells[Col].Value != null) && (dgv.Rows[rowIndex].Cells[Col].Value.ToString().Length > 0))
                 {
                     try
                     {
-                        num = Convert.ToDouble(dgv.Rows[num2].Cells[Col].Value.ToString()) + num;
+                        total = Convert.ToDouble(dgv.Rows[rowIndex].Cells[Col].Value.ToString()) + total;
                     }
                     catch (Exception)
                     {
                     }
                 }
-                num2++;
+                rowIndex++;
             }
-            return num;
+            return total;
         }
 
         /// <summary>
@@ -2005,21 +2005,21 @@ namespace GUI
         private void toolStripButton7_Click(object sender, EventArgs e)
         {
             // Zoom steps are 20 with a cap of 800. From 100 that is 35 clicks.
-            int num = this.zoom + 20;
-            if (num <= 800)
+            int newZoom = this.zoom + 20;
+            if (newZoom <= 800)
             {
-                this.zoom = num;
-                this.pagePreview.ZoomPercent = num;
+                this.zoom = newZoom;
+                this.pagePreview.ZoomPercent = newZoom;
             }
         }
 
         private void toolStripButton9_Click(object sender, EventArgs e)
         {
-            int num = this.zoom - 20;
-            if (num >= 10)
+            int newZoom = this.zoom - 20;
+            if (newZoom >= 10)
             {
-                this.zoom = num;
-                this.pagePreview.ZoomPercent = num;
+                this.zoom = newZoom;
+                this.pagePreview.ZoomPercent = newZoom;
             }
         }
 
