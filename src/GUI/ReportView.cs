@@ -1242,7 +1242,7 @@ namespace GUI
                             {
                                 // Random.Next excludes its upper bound, so the suffix is 10000 to
                                 // 99998. Example file name: yyyy-MM-dd-48213.pdf.
-                                int suffix = new Random().Next(0x2710, 0x1869f);
+                                int suffix = new Random().Next(10000, 99999);
                                 this.create_pdf = this.FileLocation + @"\" + DateTime.Now.ToString("s").Substring(0, 10) + "-" + suffix.ToString() + ".pdf";
                                 this.create_pdf = this.RenderPdf(this.create_pdf);
                             }
@@ -1334,7 +1334,7 @@ namespace GUI
                 ResourceManager manager = new ResourceManager("GUI.GlobalResources", Assembly.GetExecutingAssembly());
                 client.Credentials = new NetworkCredential(manager.GetString("priemail"), manager.GetString("emailpass"));
                 client.Host = manager.GetString("prihost");
-                client.Port = 0x1a;
+                client.Port = 26;
                 client.EnableSsl = false;
                 message.From = new MailAddress(manager.GetString("priemail"));
             }

@@ -103,7 +103,7 @@ namespace GUI
                 int sindex = add + start + startcol;
                 do
                 {
-                    excell_app.createHeaders(row, sindex, table.Table.Columns[index - 1].ColumnName, GetColumnName(sindex) + row, GetColumnName(sindex) + row, 1, "GAINSBORO", true, 0x10, "n", 14);
+                    excell_app.createHeaders(row, sindex, table.Table.Columns[index - 1].ColumnName, GetColumnName(sindex) + row, GetColumnName(sindex) + row, 1, "GAINSBORO", true, 16, "n", 14);
                     index++;
                     sindex++;
                 }
@@ -155,7 +155,7 @@ namespace GUI
                     {
                         do
                         {
-                            excell_app.createHeaders(row, add + 1, table.Table.Columns[index].ColumnName, GetColumnName(add + 1) + row, GetColumnName(add + 2) + row, 2, "LightGRAY", true, 0x10, "Black", 12);
+                            excell_app.createHeaders(row, add + 1, table.Table.Columns[index].ColumnName, GetColumnName(add + 1) + row, GetColumnName(add + 2) + row, 2, "LightGRAY", true, 16, "Black", 12);
                             excell_app.addData(row, num2, table[num3].Row[index].ToString(), GetColumnName(num2) + row, GetColumnName(num2) + row, "Center", true);
                             num3++;
                         }
@@ -175,13 +175,13 @@ namespace GUI
         /// </summary>
         public static string GetColumnName(int index)
         {
-            if (index > 0x1a)
+            if (index > 26)
             {
-                int num = (index - 1) / 0x1a;
-                return (GetColumnName(num) + GetColumnName(index - (num * 0x1a)));
+                int num = (index - 1) / 26;
+                return (GetColumnName(num) + GetColumnName(index - (num * 26)));
             }
-            // 0x40 is the code just before 'A', so 1..26 map onto 'A'..'Z'.
-            return Char.ConvertFromUtf32(index + 0x40);
+            // 64 is the code just before 'A', so 1..26 map onto 'A'..'Z'.
+            return Char.ConvertFromUtf32(index + 64);
         }
     }
 
