@@ -15,26 +15,26 @@ namespace GUI
         /// </summary>
         public static DataTable ListViewToDatatable(ListView lv, int TableLength, int Start, int End, List<string> skips)
         {
-            int num;
-            int num2;
+            int sub;
+            int col;
             DataTable table = new DataTable();
             IEnumerator enumerator = lv.Columns.GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
                 {
-                    ColumnHeader item = (ColumnHeader)enumerator.Current;
-                    if (item.Index > Start)
+                    ColumnHeader column = (ColumnHeader)enumerator.Current;
+                    if (column.Index > Start)
                     {
-                        int index = item.Index;
+                        int index = column.Index;
                         if (!skips.Contains(index.ToString()))
                         {
-                            table.Columns.Add(item.Text.ToString());
+                            table.Columns.Add(column.Text.ToString());
                         }
                     }
                     // The test runs after the add, so the column that first passes End is still
                     // added before the loop stops.
-                    if (item.Index > End)
+                    if (column.Index > End)
                     {
                         break;
                     }
@@ -48,33 +48,33 @@ namespace GUI
                     disposable.Dispose();
                 }
             }
-            int num3 = 0;
-            num2 = 0;
+            int rowIndex = 0;
+            col = 0;
             IEnumerator enumerator2 = lv.Items.GetEnumerator();
             try
             {
                 while (enumerator2.MoveNext())
                 {
-                    ListViewItem item2 = (ListViewItem)enumerator2.Current;
+                    ListViewItem listItem = (ListViewItem)enumerator2.Current;
                     // Each row starts with the item itself in the first cell; the subitem loop
                     // then overwrites cells from column 0.
-                    object[] objArray1 = new object[] { item2 };
+                    object[] objArray1 = new object[] { listItem };
                     table.Rows.Add(objArray1);
-                    for (num = 0; num < item2.SubItems.Count; num++)
+                    for (sub = 0; sub < listItem.SubItems.Count; sub++)
                     {
-                        if (num2 > TableLength)
+                        if (col > TableLength)
                         {
                             break;
                         }
-                        if ((num <= Start) || (num > (End + 1)) || skips.Contains(num.ToString()))
+                        if ((sub <= Start) || (sub > (End + 1)) || skips.Contains(sub.ToString()))
                         {
                             continue;
                         }
-                        table.Rows[num3][num2] = item2.SubItems[num].Text;
-                        num2++;
+                        table.Rows[rowIndex][col] = listItem.SubItems[sub].Text;
+                        col++;
                     }
-                    num2 = 0;
-                    num3++;
+                    col = 0;
+                    rowIndex++;
                 }
             }
             finally
@@ -110,7 +110,7 @@ namespace GUI
                 while (index < (table.Table.Columns.Count + 1));
             }
             row++;
-            int num3 = 0;
+            int viewRow = 0;
             // An empty view writes headers only.
             if (0 < table.Count)
             {
@@ -119,19 +119,19 @@ namespace GUI
                     index = start;
                     if (start < (table.Table.Columns.Count + 1))
                     {
-                        int num4 = add + start + startcol;
+                        int sindex = add + start + startcol;
                         do
                         {
-                            excell_app.addData(row, num4, table[num3].Row[index - 1].ToString(), GetColumnName(num4) + row, GetColumnName(num4) + row, "Center", true);
+                            excell_app.addData(row, sindex, table[viewRow].Row[index - 1].ToString(), GetColumnName(sindex) + row, GetColumnName(sindex) + row, "Center", true);
                             index++;
-                            num4++;
+                            sindex++;
                         }
                         while (index < (table.Table.Columns.Count + 1));
                     }
                     row++;
-                    num3++;
+                    viewRow++;
                 }
-                while (num3 < table.Count);
+                while (viewRow < table.Count);
             }
             return row;
         }
@@ -149,17 +149,17 @@ namespace GUI
                 int index = start - 1;
                 do
                 {
-                    int num2 = add + 3;
-                    int num3 = 0;
+                    int valueCol = add + 3;
+                    int viewRow = 0;
                     if (0 < table.Count)
                     {
                         do
                         {
                             excell_app.createHeaders(row, add + 1, table.Table.Columns[index].ColumnName, GetColumnName(add + 1) + row, GetColumnName(add + 2) + row, 2, "LightGRAY", true, 16, "Black", 12);
-                            excell_app.addData(row, num2, table[num3].Row[index].ToString(), GetColumnName(num2) + row, GetColumnName(num2) + row, "Center", true);
-                            num3++;
+                            excell_app.addData(row, valueCol, table[viewRow].Row[index].ToString(), GetColumnName(valueCol) + row, GetColumnName(valueCol) + row, "Center", true);
+                            viewRow++;
                         }
-                        while (num3 < table.Count);
+                        while (viewRow < table.Count);
                     }
                     row++;
                     index++;
@@ -171,14 +171,14 @@ namespace GUI
 
         /// <summary>
         /// Converts a 1-based column number to spreadsheet letters: 1 gives "A", 26 gives "Z", 27
-        /// gives "AA" (num=1, then 27-26=1), and 53 gives "BA" (num=2, then 53-52=1).
+        /// gives "AA" (prefix=1, then 27-26=1), and 53 gives "BA" (prefix=2, then 53-52=1).
         /// </summary>
         public static string GetColumnName(int index)
         {
             if (index > 26)
             {
-                int num = (index - 1) / 26;
-                return (GetColumnName(num) + GetColumnName(index - (num * 26)));
+                int prefix = (index - 1) / 26;
+                return (GetColumnName(prefix) + GetColumnName(index - (prefix * 26)));
             }
             // 64 is the code just before 'A', so 1..26 map onto 'A'..'Z'.
             return Char.ConvertFromUtf32(index + 64);
