@@ -29,7 +29,7 @@ namespace GUI
                         int index = column.Index;
                         if (!skips.Contains(index.ToString()))
                         {
-                            table.Columns.Add(column.Text.ToString());
+                            table.Columns.Add(column.Text);
                         }
                     }
                     // The test runs after the add, so the column that first passes End is still
@@ -58,8 +58,7 @@ namespace GUI
                     ListViewItem listItem = (ListViewItem)enumerator2.Current;
                     // Each row starts with the item itself in the first cell; the subitem loop
                     // then overwrites cells from column 0.
-                    object[] objArray1 = new object[] { listItem };
-                    table.Rows.Add(objArray1);
+                    table.Rows.Add(new object[] { listItem });
                     for (sub = 0; sub < listItem.SubItems.Count; sub++)
                     {
                         if (col > TableLength)
