@@ -7,7 +7,6 @@ namespace GUI
 {
     public class SendEmail : Form
     {
-        // Fields
         private Button button1;
         private Button button2;
         private System.ComponentModel.Container components = null;
@@ -18,7 +17,6 @@ namespace GUI
         private Button button3;
         public ComboBox txt_email;
 
-        // Methods
         public SendEmail()
         {
             // Tracks whether InitializeComponent finished, so a half-built form is disposed
