@@ -43,9 +43,7 @@ namespace GUI
             // already orange would save orange, and leave would then keep the tile orange.
             if (BackColor != Color.Orange)
             {
-                Color col = BackColor;
-
-                CurrentColor = col;
+                CurrentColor = BackColor;
 
                 BackColor = Color.Orange;
             }

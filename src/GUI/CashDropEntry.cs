@@ -35,28 +35,22 @@ namespace GUI
 		/// </summary>
 		private void DisposeComponents()
 		{
-			Container container = components;
-
-			 if (container!=null)
+			if (components != null)
 			{
-				container.Dispose();
+				components.Dispose();
 			}
 		}
 		
 		private void InitializeComponent()
 		{
 			this.SuspendLayout();
-			SizeF sizeF = new SizeF(9f, 20f);
-			AutoScaleDimensions = sizeF;
+			AutoScaleDimensions = new SizeF(9f, 20f);
 			AutoScaleMode = AutoScaleMode.Font;
-			Color white = Color.White;
-			BackColor = white;
-			Size size = new Size(697, 279);
-			base.ClientSize = size;
+			BackColor = Color.White;
+			base.ClientSize = new Size(697, 279);
 			ControlBox = false;
 			Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			Padding margin = new Padding(4, 5, 4, 5);
-			Margin = margin;
+			Margin = new Padding(4, 5, 4, 5);
 			base.Name = "CashDropEntry";
 			StartPosition = FormStartPosition.CenterScreen;
 			Text = "Cash Drops";

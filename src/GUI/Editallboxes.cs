@@ -390,8 +390,7 @@ namespace GUI
                             }
                             while (this.same(i) == isEmpty);
                         }
-                        int box = i;
-                        this.ticketcollection.Items[num].SubItems[0].Text = box.ToString();
+                        this.ticketcollection.Items[num].SubItems[0].Text = i.ToString();
                         i++;
                         num++;
                     }

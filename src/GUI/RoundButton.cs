@@ -96,12 +96,9 @@ namespace GUI
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            Rectangle clientRectangle1 = this.ClientRectangle;
-            Rectangle clientRectangle2 = this.ClientRectangle;
-            Rectangle clientRectangle3 = this.ClientRectangle;
             // Height is ignored for the radius. On a 40x40 control, (35,35) lies about 21.2 from
             // (20,20), which exceeds 20, so it is outside.
-            if (this.GetButtonCord(e.X, e.Y, (double) clientRectangle2.Width * 0.5, (double) clientRectangle1.Height * 0.5) <= (double) clientRectangle3.Width * 0.5)
+            if (this.GetButtonCord(e.X, e.Y, (double) this.ClientRectangle.Width * 0.5, (double) this.ClientRectangle.Height * 0.5) <= (double) this.ClientRectangle.Width * 0.5)
                 this.Hovering = true;
             else
                 this.Hovering = false;
@@ -120,10 +117,7 @@ namespace GUI
             // Other mouse buttons leave Pressed unchanged.
             if (e.Button != MouseButtons.Left)
                 return;
-            Rectangle clientRectangle1 = this.ClientRectangle;
-            Rectangle clientRectangle2 = this.ClientRectangle;
-            Rectangle clientRectangle3 = this.ClientRectangle;
-            if (this.GetButtonCord(e.X, e.Y, (double) clientRectangle2.Width * 0.5, (double) clientRectangle1.Height * 0.5) <= (double) clientRectangle3.Width * 0.5)
+            if (this.GetButtonCord(e.X, e.Y, (double) this.ClientRectangle.Width * 0.5, (double) this.ClientRectangle.Height * 0.5) <= (double) this.ClientRectangle.Width * 0.5)
                 this.Pressed = true;
             else
                 this.Pressed = false;
