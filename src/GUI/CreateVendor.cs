@@ -16,7 +16,7 @@ namespace GUI
         private Label label2;
         public TextBox txt_vendorName;
         public ComboBox txt_department;
-        private Container components = (Container) null;
+        private Container components = null;
 
         public CreateVendor()
         {
@@ -93,18 +93,18 @@ namespace GUI
             this.txt_department.Name = "txt_department";
             this.txt_department.Size = new Size(366, 28);
             this.txt_department.TabIndex = 17;
-            this.AcceptButton = (IButtonControl) this.button1;
+            this.AcceptButton = this.button1;
             this.AutoScaleDimensions = new SizeF(9f, 20f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
-            this.CancelButton = (IButtonControl) this.button2;
+            this.CancelButton = this.button2;
             this.ClientSize = new Size(621, 287);
-            this.Controls.Add((Control) this.txt_department);
-            this.Controls.Add((Control) this.txt_vendorName);
-            this.Controls.Add((Control) this.label2);
-            this.Controls.Add((Control) this.label1);
-            this.Controls.Add((Control) this.button2);
-            this.Controls.Add((Control) this.button1);
+            this.Controls.Add(this.txt_department);
+            this.Controls.Add(this.txt_vendorName);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button1);
             this.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
             this.Margin = new Padding(4, 5, 4, 5);
             this.MinimizeBox = false;

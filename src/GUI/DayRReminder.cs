@@ -77,9 +77,9 @@ namespace GUI
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
-            this.Controls.Add((Control) this.label1);
-            this.Controls.Add((Control) this.button2);
-            this.Controls.Add((Control) this.btn_done);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.btn_done);
             this.Name = "DayRReminder";
             this.Size = new Size(760, 349);
             this.ResumeLayout(false);

@@ -42,7 +42,7 @@ namespace GUI
             this.btn_Next.UseVisualStyleBackColor = false;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add((Control) this.btn_Next);
+            this.Controls.Add(this.btn_Next);
             this.Name = "DiscountButton";
             this.Size = new Size(340, 271);
             this.ResumeLayout(false);

@@ -402,7 +402,7 @@ namespace GUI
             // 16.51 cm is split evenly across the columns. With 3 or more columns the first column
             // gets half a share and the last gets one and a half, so the total stays 16.51.
             // Example with 4 columns: share 4.13, widths 2.06, 4.13, 4.13, 6.19.
-            double share = 16.51 / ((double) dgv.Columns.Count);
+            double share = 16.51 / dgv.Columns.Count;
             int index = 0;
             if (0 < dgv.Columns.Count)
             {
@@ -410,11 +410,11 @@ namespace GUI
                 {
                     if ((index == 0) && (dgv.Columns.Count >= 3))
                     {
-                        column = table.AddColumn(Unit.FromCentimeter((double) (share * 0.5)));
+                        column = table.AddColumn(Unit.FromCentimeter(share * 0.5));
                     }
                     else if ((index == (dgv.Columns.Count - 1)) && (dgv.Columns.Count >= 3))
                     {
-                        column = table.AddColumn(Unit.FromCentimeter((double) (share * 1.5)));
+                        column = table.AddColumn(Unit.FromCentimeter(share * 1.5));
                     }
                     else
                     {
@@ -818,7 +818,7 @@ namespace GUI
             // With the 8 columns of the report query, 7 are printed and each share is 16.45 / 7 ≈
             // 2.35 cm. For type 1 the factors are 0.65, 1.5, 1.5, 0.75, 0.75, 0.65, 1.0, about
             // 15.98 cm in total.
-            double share = 16.45 / ((double) (dgv.Columns.Count - 1));
+            double share = 16.45 / (dgv.Columns.Count - 1);
             int index = 0;
             if (0 < (dgv.Columns.Count - 1))
             {
@@ -830,17 +830,17 @@ namespace GUI
                         {
                             case 0:
                             case 5:
-                                column = table.AddColumn(Unit.FromCentimeter((double) (share * 0.65)));
+                                column = table.AddColumn(Unit.FromCentimeter(share * 0.65));
                                 break;
 
                             case 3:
                             case 4:
-                                column = table.AddColumn(Unit.FromCentimeter((double) (share * 0.75)));
+                                column = table.AddColumn(Unit.FromCentimeter(share * 0.75));
                                 break;
 
                             case 1:
                             case 2:
-                                column = table.AddColumn(Unit.FromCentimeter((double) (share * 1.5)));
+                                column = table.AddColumn(Unit.FromCentimeter(share * 1.5));
                                 break;
 
                             default:
@@ -1271,7 +1271,7 @@ namespace GUI
                             MessageBox.Show("Send -> to email address is not valid", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
-                    ((IDisposable) email).Dispose();
+                    email.Dispose();
                 }
                 else
                 {
@@ -1297,7 +1297,7 @@ namespace GUI
                     {
                         MessageBox.Show("Email Cancelled", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
-                    ((IDisposable) setup).Dispose();
+                    setup.Dispose();
                 }
             }
             catch (Exception exception5)
@@ -1648,11 +1648,11 @@ namespace GUI
             double columnWidth = 0.0;
             if ((type == 2) || (type == 4))
             {
-                columnWidth = 16.51 / ((double) (dgv.Columns.Count - 1));
+                columnWidth = 16.51 / (dgv.Columns.Count - 1);
             }
             else
             {
-                columnWidth = 8.51 / ((double) dgv.Columns.Count);
+                columnWidth = 8.51 / dgv.Columns.Count;
             }
             if ((type == 2) || (type == 4))
             {

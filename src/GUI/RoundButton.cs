@@ -91,14 +91,14 @@ namespace GUI
         /// </summary>
         private double GetButtonCord(int X1, int Y1, double X2, double Y2)
         {
-            return Math.Sqrt(Math.Pow((double) X1 - X2, 2.0) + Math.Pow((double) Y1 - Y2, 2.0));
+            return Math.Sqrt(Math.Pow(X1 - X2, 2.0) + Math.Pow(Y1 - Y2, 2.0));
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
             // Height is ignored for the radius. On a 40x40 control, (35,35) lies about 21.2 from
             // (20,20), which exceeds 20, so it is outside.
-            if (this.GetButtonCord(e.X, e.Y, (double) this.ClientRectangle.Width * 0.5, (double) this.ClientRectangle.Height * 0.5) <= (double) this.ClientRectangle.Width * 0.5)
+            if (this.GetButtonCord(e.X, e.Y, this.ClientRectangle.Width * 0.5, this.ClientRectangle.Height * 0.5) <= this.ClientRectangle.Width * 0.5)
                 this.Hovering = true;
             else
                 this.Hovering = false;
@@ -117,7 +117,7 @@ namespace GUI
             // Other mouse buttons leave Pressed unchanged.
             if (e.Button != MouseButtons.Left)
                 return;
-            if (this.GetButtonCord(e.X, e.Y, (double) this.ClientRectangle.Width * 0.5, (double) this.ClientRectangle.Height * 0.5) <= (double) this.ClientRectangle.Width * 0.5)
+            if (this.GetButtonCord(e.X, e.Y, this.ClientRectangle.Width * 0.5, this.ClientRectangle.Height * 0.5) <= this.ClientRectangle.Width * 0.5)
                 this.Pressed = true;
             else
                 this.Pressed = false;

@@ -33,7 +33,7 @@ namespace GUI
 				{
 					if (components != null)
 					{
-						((IDisposable)components).Dispose();
+						components.Dispose();
 					}
 				}
 				finally
