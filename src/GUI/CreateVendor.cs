@@ -42,7 +42,7 @@ namespace GUI
             this.button2.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.button2.DialogResult = DialogResult.Cancel;
             this.button2.FlatAppearance.MouseDownBackColor = Color.FromArgb(0, 192, 0);
-            this.button2.FlatAppearance.MouseOverBackColor = Color.FromArgb((int) byte.MaxValue, 128, 0);
+            this.button2.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 128, 0);
             this.button2.FlatStyle = FlatStyle.Flat;
             this.button2.ImeMode = ImeMode.NoControl;
             this.button2.Location = new Point(354, 212);
@@ -55,7 +55,7 @@ namespace GUI
             this.button1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.button1.DialogResult = DialogResult.OK;
             this.button1.FlatAppearance.MouseDownBackColor = Color.FromArgb(0, 192, 0);
-            this.button1.FlatAppearance.MouseOverBackColor = Color.FromArgb((int) byte.MaxValue, 128, 0);
+            this.button1.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 128, 0);
             this.button1.FlatStyle = FlatStyle.Flat;
             this.button1.ImeMode = ImeMode.NoControl;
             this.button1.Location = new Point(483, 212);
@@ -80,14 +80,14 @@ namespace GUI
             this.label2.TabIndex = 15;
             this.label2.Text = "Select department";
             this.txt_vendorName.Anchor = AnchorStyles.Left;
-            this.txt_vendorName.BackColor = Color.FromArgb((int) byte.MaxValue, (int) byte.MaxValue, 192);
+            this.txt_vendorName.BackColor = Color.FromArgb(255, 255, 192);
             this.txt_vendorName.Location = new Point(41, 85);
             this.txt_vendorName.MaxLength = 25;
             this.txt_vendorName.Name = "txt_vendorName";
             this.txt_vendorName.Size = new Size(366, 26);
             this.txt_vendorName.TabIndex = 16;
             this.txt_department.Anchor = AnchorStyles.Left;
-            this.txt_department.BackColor = Color.FromArgb((int) byte.MaxValue, (int) byte.MaxValue, 192);
+            this.txt_department.BackColor = Color.FromArgb(255, 255, 192);
             this.txt_department.FormattingEnabled = true;
             this.txt_department.Location = new Point(41, 143);
             this.txt_department.Name = "txt_department";

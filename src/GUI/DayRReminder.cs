@@ -37,10 +37,10 @@ namespace GUI
             this.label1 = new Label();
             this.SuspendLayout();
             this.button2.Anchor = AnchorStyles.None;
-            this.button2.BackColor = Color.FromArgb((int) byte.MaxValue, 192, 192);
+            this.button2.BackColor = Color.FromArgb(255, 192, 192);
             this.button2.DialogResult = DialogResult.Cancel;
             this.button2.FlatAppearance.MouseDownBackColor = Color.FromArgb(0, 192, 0);
-            this.button2.FlatAppearance.MouseOverBackColor = Color.FromArgb((int) byte.MaxValue, 128, 0);
+            this.button2.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 128, 0);
             this.button2.FlatStyle = FlatStyle.Flat;
             this.button2.Font = new Font("Microsoft Sans Serif", 14.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
             this.button2.ForeColor = Color.Black;
@@ -55,7 +55,7 @@ namespace GUI
             this.btn_done.BackColor = SystemColors.Highlight;
             this.btn_done.DialogResult = DialogResult.Yes;
             this.btn_done.FlatAppearance.MouseDownBackColor = Color.FromArgb(0, 192, 0);
-            this.btn_done.FlatAppearance.MouseOverBackColor = Color.FromArgb((int) byte.MaxValue, 128, 0);
+            this.btn_done.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 128, 0);
             this.btn_done.FlatStyle = FlatStyle.Flat;
             this.btn_done.Font = new Font("Microsoft Sans Serif", 14.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
             this.btn_done.ForeColor = Color.Black;

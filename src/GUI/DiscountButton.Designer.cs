@@ -29,8 +29,8 @@ namespace GUI
             this.btn_Next.BackColor = Color.FromArgb(64, 64, 64);
             this.btn_Next.Dock = DockStyle.Fill;
             this.btn_Next.FlatAppearance.BorderColor = Color.Black;
-            this.btn_Next.FlatAppearance.MouseDownBackColor = Color.FromArgb(128, 0xFF, 128);
-            this.btn_Next.FlatAppearance.MouseOverBackColor = Color.FromArgb((int) byte.MaxValue, 192, 128);
+            this.btn_Next.FlatAppearance.MouseDownBackColor = Color.FromArgb(128, 255, 128);
+            this.btn_Next.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 192, 128);
             this.btn_Next.FlatStyle = FlatStyle.Flat;
             this.btn_Next.Font = new Font("Microsoft Sans Serif", 26.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
             this.btn_Next.ForeColor = Color.White;
