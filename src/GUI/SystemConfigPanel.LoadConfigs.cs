@@ -136,8 +136,8 @@ namespace GUI
                     cb_contimer.Checked = (config[71].Equals("True"));
                     cb_manualconfirm.Checked = (config[72].Equals("True"));
                     cb_autonewshift.Checked = (config[73].Equals("True"));
-                    int iPackSize = Convert.ToInt32(config[74]);
-                    barcodesize2.Value = iPackSize;
+                    int ibarcodesize2 = Convert.ToInt32(config[74]);
+                    barcodesize2.Value = ibarcodesize2;
                     packid2_3.Checked = (config[75].Equals("True"));
                     lb_PackPrices.Items.Clear();
                     lb_PackPrices.Items.AddRange(config[76].Split(new char[] { ':' }));
