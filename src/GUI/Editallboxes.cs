@@ -375,8 +375,8 @@ namespace GUI
             if (MessageBox.Show("You are about re-set all box numbers in your shift with\ndefined empty slots, Continue?", "Caution", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
                 int i = 1;
-                int num = 0;
-                if (num < this.ticketcollection.Items.Count)
+                int packIndex = 0;
+                if (packIndex < this.ticketcollection.Items.Count)
                 {
                     do
                     {
@@ -390,11 +390,11 @@ namespace GUI
                             }
                             while (this.same(i) == isEmpty);
                         }
-                        this.ticketcollection.Items[num].SubItems[0].Text = i.ToString();
+                        this.ticketcollection.Items[packIndex].SubItems[0].Text = i.ToString();
                         i++;
-                        num++;
+                        packIndex++;
                     }
-                    while (num < this.ticketcollection.Items.Count);
+                    while (packIndex < this.ticketcollection.Items.Count);
                 }
             }
         }

@@ -48,13 +48,13 @@ namespace GUI
           }
           if (txt_barcodes.Lines.Length == 2)
           {
-              int against = onescan - seconds;
-              l_rtime.Text = against.ToString();
+              int remaining = onescan - seconds;
+              l_rtime.Text = remaining.ToString();
           }
           else
           {
-              int against = multiplescan - seconds;
-              l_rtime.Text = against.ToString();
+              int remaining = multiplescan - seconds;
+              l_rtime.Text = remaining.ToString();
           }
       }
 

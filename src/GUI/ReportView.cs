@@ -1260,9 +1260,9 @@ namespace GUI
                                 {
                                     this.SetupEmail(emailuser, toAdress, 1);
                                 }
-                                catch (Exception exception3)
+                                catch (Exception retryException)
                                 {
-                                    MessageBox.Show(exception.Message + "\nAttempt 2:" + exception3.Message + "\nReport emailing failed!");
+                                    MessageBox.Show(exception.Message + "\nAttempt 2:" + retryException.Message + "\nReport emailing failed!");
                                 }
                             }
                         }
@@ -1300,9 +1300,9 @@ namespace GUI
                     setup.Dispose();
                 }
             }
-            catch (Exception exception5)
+            catch (Exception exception)
             {
-                MessageBox.Show(exception5.Message + "\nEmail Cancelled", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(exception.Message + "\nEmail Cancelled", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -1442,9 +1442,9 @@ namespace GUI
         {
             try
             {
-                string str = DdlWriter.WriteToString(this.createReport(this.reportId));
-                this.Reader = str;
-                this.pagePreview.Ddl = str;
+                string ddl = DdlWriter.WriteToString(this.createReport(this.reportId));
+                this.Reader = ddl;
+                this.pagePreview.Ddl = ddl;
             }
             catch (Exception)
             {
