@@ -122,7 +122,7 @@ namespace GUI
         /// </summary>
         private Document createReport(DataGridView dgv, DataGridView dgv2, string date1, string date2)
         {
-            ParagraphFormat format6 = new ParagraphFormat {
+            ParagraphFormat titleFormat = new ParagraphFormat {
                 Font = { 
                     Bold = true,
                     Color = Colors.Black,
@@ -130,8 +130,8 @@ namespace GUI
                 },
                 Alignment = ParagraphAlignment.Right
             };
-            ParagraphFormat format2 = new ParagraphFormat();
-            format2.Alignment = ParagraphAlignment.Center;
+            ParagraphFormat centeredFormat = new ParagraphFormat();
+            centeredFormat.Alignment = ParagraphAlignment.Center;
             this.document = new Document();
             this.document.FootnoteStartingNumber = 1;
             this.document.FootnoteLocation = FootnoteLocation.BottomOfPage;
@@ -141,14 +141,14 @@ namespace GUI
             paragraph2.Format.Alignment = ParagraphAlignment.Center;
             paragraph2.AddText("Page: ");
             paragraph2.AddPageField();
-            PageSetup setup2 = new PageSetup {
+            PageSetup pageSetup = new PageSetup {
                 PageFormat = PageFormat.Letter,
                 TopMargin = Unit.FromInch(0.5),
                 BottomMargin = Unit.FromInch(1.0)
             };
-            item.PageSetup = setup2;
+            item.PageSetup = pageSetup;
             Paragraph paragraph3 = item.AddParagraph();
-            paragraph3.Format = format6;
+            paragraph3.Format = titleFormat;
             paragraph3.AddText("Report");
             Paragraph paragraph4 = item.AddParagraph();
             paragraph4.Format.Font.Bold = true;
@@ -184,17 +184,17 @@ namespace GUI
                 item.AddParagraph();
                 this.createDataRowTable(table, item, 1);
             }
-            if (format6 is IDisposable)
+            if (titleFormat is IDisposable)
             {
-                (format6 as IDisposable).Dispose();
+                (titleFormat as IDisposable).Dispose();
             }
-            if (format2 is IDisposable)
+            if (centeredFormat is IDisposable)
             {
-                (format2 as IDisposable).Dispose();
+                (centeredFormat as IDisposable).Dispose();
             }
-            if (setup2 is IDisposable)
+            if (pageSetup is IDisposable)
             {
-                (setup2 as IDisposable).Dispose();
+                (pageSetup as IDisposable).Dispose();
             }
             if (table != null)
             {
@@ -247,7 +247,7 @@ namespace GUI
             DataTable removed = this.mycon.Sql_datagrid("Select (Rd_PackID ||'-'|| Rd_PackNumber) AS 'Pack Number',Rd_Price AS 'Price',Rd_Name AS 'Name' " + "From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid) GROUP BY Rd_PackID,Rd_PackNumber");
             DataTable missed = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 9 OR Rtda_Type = 10)");
             this.Badpos = this.mycon.Sql_calculate(("Select Rpst_badpos" + " From ReportStats Where Rpst_rpid = ") + this.reportId);
-            ParagraphFormat format6 = new ParagraphFormat {
+            ParagraphFormat titleFormat = new ParagraphFormat {
                 Font = { 
                     Bold = true,
                     Color = Colors.Black,
@@ -255,8 +255,8 @@ namespace GUI
                 },
                 Alignment = ParagraphAlignment.Right
             };
-            ParagraphFormat format2 = new ParagraphFormat();
-            format2.Alignment = ParagraphAlignment.Center;
+            ParagraphFormat centeredFormat = new ParagraphFormat();
+            centeredFormat.Alignment = ParagraphAlignment.Center;
             this.document = new Document();
             this.document.FootnoteStartingNumber = 1;
             this.document.FootnoteLocation = FootnoteLocation.BottomOfPage;
@@ -266,17 +266,17 @@ namespace GUI
             paragraph2.Format.Alignment = ParagraphAlignment.Center;
             paragraph2.AddText("Page: ");
             paragraph2.AddPageField();
-            PageSetup setup2 = new PageSetup {
+            PageSetup pageSetup = new PageSetup {
                 PageFormat = PageFormat.Letter,
                 TopMargin = Unit.FromInch(0.5),
                 BottomMargin = Unit.FromInch(1.0)
             };
-            item.PageSetup = setup2;
+            item.PageSetup = pageSetup;
             // Column 3 of the header row is Rp_Type. It gives the title text, e.g. "Day Report".
             if (reportInfo.Rows.Count > 0)
             {
                 paragraph2 = item.AddParagraph();
-                paragraph2.Format = format6;
+                paragraph2.Format = titleFormat;
                 paragraph2.AddText(reportInfo.Rows[0][3].ToString() + " Report");
             }
             Paragraph paragraph3 = item.AddParagraph();
@@ -295,7 +295,7 @@ namespace GUI
             {
                 paragraph3.AddText("User ID: " + reportInfo.Rows[0][2].ToString());
                 paragraph3 = item.AddParagraph();
-                paragraph3.Format = format2;
+                paragraph3.Format = centeredFormat;
                 paragraph3.AddText(reportInfo.Rows[0][0].ToString());
                 paragraph3.AddTab();
                 paragraph3.AddText(reportInfo.Rows[0][1].ToString());
@@ -368,17 +368,17 @@ namespace GUI
                 paragraph2 = item.AddParagraph();
                 paragraph2.AddText(this.Badpos);
             }
-            if (format6 is IDisposable)
+            if (titleFormat is IDisposable)
             {
-                (format6 as IDisposable).Dispose();
+                (titleFormat as IDisposable).Dispose();
             }
-            if (format2 is IDisposable)
+            if (centeredFormat is IDisposable)
             {
-                (format2 as IDisposable).Dispose();
+                (centeredFormat as IDisposable).Dispose();
             }
-            if (setup2 is IDisposable)
+            if (pageSetup is IDisposable)
             {
-                (setup2 as IDisposable).Dispose();
+                (pageSetup as IDisposable).Dispose();
             }
             return this.document;
         }
@@ -661,7 +661,7 @@ namespace GUI
         /// </summary>
         private Document Inventory(DataGridView dgv, string date1, string date2, string Anum)
         {
-            ParagraphFormat format6 = new ParagraphFormat {
+            ParagraphFormat titleFormat = new ParagraphFormat {
                 Font = { 
                     Bold = true,
                     Color = Colors.Black,
@@ -669,8 +669,8 @@ namespace GUI
                 },
                 Alignment = ParagraphAlignment.Right
             };
-            ParagraphFormat format2 = new ParagraphFormat();
-            format2.Alignment = ParagraphAlignment.Center;
+            ParagraphFormat centeredFormat = new ParagraphFormat();
+            centeredFormat.Alignment = ParagraphAlignment.Center;
             this.document = new Document();
             this.document.FootnoteStartingNumber = 1;
             this.document.FootnoteLocation = FootnoteLocation.BottomOfPage;
@@ -680,14 +680,14 @@ namespace GUI
             paragraph2.Format.Alignment = ParagraphAlignment.Center;
             paragraph2.AddText("Page: ");
             paragraph2.AddPageField();
-            PageSetup setup2 = new PageSetup {
+            PageSetup pageSetup = new PageSetup {
                 PageFormat = PageFormat.Letter,
                 TopMargin = Unit.FromInch(0.5),
                 BottomMargin = Unit.FromInch(1.0)
             };
-            item.PageSetup = setup2;
+            item.PageSetup = pageSetup;
             Paragraph paragraph3 = item.AddParagraph();
-            paragraph3.Format = format6;
+            paragraph3.Format = titleFormat;
             paragraph3.AddText("Inventory");
             Paragraph paragraph4 = item.AddParagraph();
             paragraph4.Format.Font.Bold = true;
@@ -709,17 +709,17 @@ namespace GUI
             paragraph5.Format.Font.Bold = true;
             paragraph5.Format.Font.Size = "0.45cm";
             paragraph5.AddText("Count: " + Anum);
-            if (format6 is IDisposable)
+            if (titleFormat is IDisposable)
             {
-                (format6 as IDisposable).Dispose();
+                (titleFormat as IDisposable).Dispose();
             }
-            if (format2 is IDisposable)
+            if (centeredFormat is IDisposable)
             {
-                (format2 as IDisposable).Dispose();
+                (centeredFormat as IDisposable).Dispose();
             }
-            if (setup2 is IDisposable)
+            if (pageSetup is IDisposable)
             {
-                (setup2 as IDisposable).Dispose();
+                (pageSetup as IDisposable).Dispose();
             }
             return this.document;
         }
@@ -729,7 +729,7 @@ namespace GUI
         /// </summary>
         private Document Activations(DataGridView dgv, string date1, string date2, string Anum, string Eftnum)
         {
-            ParagraphFormat format6 = new ParagraphFormat {
+            ParagraphFormat titleFormat = new ParagraphFormat {
                 Font = { 
                     Bold = true,
                     Color = Colors.Black,
@@ -737,8 +737,8 @@ namespace GUI
                 },
                 Alignment = ParagraphAlignment.Right
             };
-            ParagraphFormat format2 = new ParagraphFormat();
-            format2.Alignment = ParagraphAlignment.Center;
+            ParagraphFormat centeredFormat = new ParagraphFormat();
+            centeredFormat.Alignment = ParagraphAlignment.Center;
             this.document = new Document();
             this.document.FootnoteStartingNumber = 1;
             this.document.FootnoteLocation = FootnoteLocation.BottomOfPage;
@@ -748,14 +748,14 @@ namespace GUI
             paragraph2.Format.Alignment = ParagraphAlignment.Center;
             paragraph2.AddText("Page: ");
             paragraph2.AddPageField();
-            PageSetup setup2 = new PageSetup {
+            PageSetup pageSetup = new PageSetup {
                 PageFormat = PageFormat.Letter,
                 TopMargin = Unit.FromInch(0.5),
                 BottomMargin = Unit.FromInch(1.0)
             };
-            item.PageSetup = setup2;
+            item.PageSetup = pageSetup;
             Paragraph paragraph3 = item.AddParagraph();
-            paragraph3.Format = format6;
+            paragraph3.Format = titleFormat;
             paragraph3.AddText("Activations");
             Paragraph paragraph4 = item.AddParagraph();
             paragraph4.Format.Font.Bold = true;
@@ -778,17 +778,17 @@ namespace GUI
             paragraph5.Format.Font.Size = "0.45cm";
             paragraph5.AddText("Activations: " + Anum);
             item.AddParagraph().AddText("EFT Amount : " + Eftnum);
-            if (format6 is IDisposable)
+            if (titleFormat is IDisposable)
             {
-                (format6 as IDisposable).Dispose();
+                (titleFormat as IDisposable).Dispose();
             }
-            if (format2 is IDisposable)
+            if (centeredFormat is IDisposable)
             {
-                (format2 as IDisposable).Dispose();
+                (centeredFormat as IDisposable).Dispose();
             }
-            if (setup2 is IDisposable)
+            if (pageSetup is IDisposable)
             {
-                (setup2 as IDisposable).Dispose();
+                (pageSetup as IDisposable).Dispose();
             }
             return this.document;
         }
