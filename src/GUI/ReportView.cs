@@ -103,7 +103,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
+            this.FileLocation = Path.Combine(this.GetPath(), @"LT System\PDF");
         }
 
         private void DisposeComponents()
@@ -1069,7 +1069,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            string folderName = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
+            string folderName = Path.Combine(this.GetPath(), @"LT System\PDF");
             this.FileLocation = folderName;
             this.axAcroPDF1.src = folderName + @"\" + file;
             this.reportAddress = this.FileLocation + @"\" + file;
@@ -1088,7 +1088,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\Excel"));
+            this.FileLocation = Path.Combine(this.GetPath(), @"LT System\Excel");
             this.CreateExcelReport(Id);
         }
 
@@ -1105,7 +1105,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
+            this.FileLocation = Path.Combine(this.GetPath(), @"LT System\PDF");
             this.CreateReportView(dgv, date1, date2, Anum);
             string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
             this.axAcroPDF1.src = fileName;
@@ -1125,7 +1125,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
+            this.FileLocation = Path.Combine(this.GetPath(), @"LT System\PDF");
             this.CreateReportView(dgv, date1, date2, Anum, Eftnum);
             string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
             this.axAcroPDF1.src = fileName;
@@ -1146,7 +1146,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
+            this.FileLocation = Path.Combine(this.GetPath(), @"LT System\PDF");
             this.CreateReportView(dgv, dgv2, date1, date2);
             this.reportAddress = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
         }
@@ -1170,7 +1170,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
+            this.FileLocation = Path.Combine(this.GetPath(), @"LT System\PDF");
             this.CreateReportView();
             if (type == 1)
             {
