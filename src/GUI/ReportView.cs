@@ -97,9 +97,8 @@ namespace GUI
             // The PDF folder sits under the batch folder when one is configured, otherwise under
             // the common application data folder. It is created if absent, so later file writes
             // have a target.
-            DirectoryInfo info = new DirectoryInfo(Path.Combine(this.GetPath(), @"LT System\PDF"));
-            this.dir = info;
-            if (!info.Exists)
+            this.dir = new DirectoryInfo(Path.Combine(this.GetPath(), @"LT System\PDF"));
+            if (!this.dir.Exists)
             {
                 this.dir.Create();
             }
