@@ -45,7 +45,7 @@ namespace GUI
         private string FileLocation;
         private bool BoxSort;
         private int SlotCount;
-        private string Reader;
+        private string reportDdl;
         /// <summary>
         /// Path of the PDF attached by SetupEmail. SendEmail sets it before calling SetupEmail.
         /// </summary>
@@ -1434,7 +1434,7 @@ namespace GUI
         }
 
         /// <summary>
-        /// The document is kept as DDL text both in Reader and in the preview control. A failed
+        /// The document is kept as DDL text both in reportDdl and in the preview control. A failed
         /// build is swallowed and leaves the previous preview in place.
         /// </summary>
         public void CreateReportView()
@@ -1442,7 +1442,7 @@ namespace GUI
             try
             {
                 string ddl = DdlWriter.WriteToString(this.createReport(this.reportId));
-                this.Reader = ddl;
+                this.reportDdl = ddl;
                 this.pagePreview.Ddl = ddl;
             }
             catch (Exception)
