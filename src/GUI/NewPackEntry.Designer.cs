@@ -401,9 +401,9 @@ public class NewPackEntry : UserControl
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			try
 			{
@@ -411,12 +411,12 @@ public class NewPackEntry : UserControl
 			}
 			finally
 			{
-				base.Dispose(A_0);
+				base.Dispose(disposing);
 			}
 		}
 		else
 		{
-			base.Dispose(A_0);
+			base.Dispose(disposing);
 		}
 	}
 }
