@@ -296,12 +296,12 @@ public class NewPackEntry : UserControl
 
 	private void button3_Click(object sender, EventArgs e)
 	{
-		this.raise_Click_OK(this, (EventArgs)null);
+		this.raise_Click_OK(this, null);
 	}
 
 	private void button5_Click(object sender, EventArgs e)
 	{
-		this.raise_Click_Cancel(this, (EventArgs)null);
+		this.raise_Click_Cancel(this, null);
 	}
 
 	private void TicketPrice_SelectedValueChanged(object sender, EventArgs e)
@@ -340,7 +340,7 @@ public class NewPackEntry : UserControl
 				((TextBox)sender).Text = keyBoard.txt_keytext.Text;
 			}
 		}
-		((IDisposable)keyBoard).Dispose();
+		keyBoard.Dispose();
 	}
 
 	private void TicketName_Click(object sender, EventArgs e)
