@@ -57,7 +57,6 @@ public class NewPackEntry : UserControl
 		}
 	}
 
-	[method: SpecialName]
 	protected void raise_Click_OK(object sender, EventArgs e)
 	{
 		EventHandler click_OKEvent = clickOKHandlers;
@@ -81,7 +80,6 @@ public class NewPackEntry : UserControl
 		}
 	}
 
-	[method: SpecialName]
 	protected void raise_Click_Cancel(object sender, EventArgs e)
 	{
 		EventHandler click_CancelEvent = clickCancelHandlers;
