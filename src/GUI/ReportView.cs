@@ -1314,8 +1314,8 @@ namespace GUI
         {
             SmtpClient client = new SmtpClient();
             MailMessage message = new MailMessage();
-            Attachment item = new Attachment(this.create_pdf);
-            message.Attachments.Add(item);
+            Attachment attachment = new Attachment(this.create_pdf);
+            message.Attachments.Add(attachment);
             client.UseDefaultCredentials = false;
             if (type == 0)
             {
