@@ -27,8 +27,7 @@ namespace GUI
             try
             {
                 this.InitializeComponent();
-                decimal value = System.Convert.ToDecimal(Value);
-                this.Rates.Value = value;
+                this.Rates.Value = System.Convert.ToDecimal(Value);
                 initialized = true;
             }
             finally
