@@ -29,8 +29,8 @@ namespace GUI
             this.btn_Next.BackColor = Color.FromArgb(64, 64, 64);
             this.btn_Next.Dock = DockStyle.Fill;
             this.btn_Next.FlatAppearance.BorderColor = Color.Black;
-            this.btn_Next.FlatAppearance.MouseDownBackColor = Color.FromArgb(128, 0xFF, 128);
-            this.btn_Next.FlatAppearance.MouseOverBackColor = Color.FromArgb((int) byte.MaxValue, 192, 128);
+            this.btn_Next.FlatAppearance.MouseDownBackColor = Color.FromArgb(128, 255, 128);
+            this.btn_Next.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 192, 128);
             this.btn_Next.FlatStyle = FlatStyle.Flat;
             this.btn_Next.Font = new Font("Microsoft Sans Serif", 26.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
             this.btn_Next.ForeColor = Color.White;
@@ -42,7 +42,7 @@ namespace GUI
             this.btn_Next.UseVisualStyleBackColor = false;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add((Control) this.btn_Next);
+            this.Controls.Add(this.btn_Next);
             this.Name = "DiscountButton";
             this.Size = new Size(340, 271);
             this.ResumeLayout(false);

@@ -57,7 +57,6 @@ public class NewPackEntry : UserControl
 		}
 	}
 
-	[method: SpecialName]
 	protected void raise_Click_OK(object sender, EventArgs e)
 	{
 		EventHandler click_OKEvent = clickOKHandlers;
@@ -81,7 +80,6 @@ public class NewPackEntry : UserControl
 		}
 	}
 
-	[method: SpecialName]
 	protected void raise_Click_Cancel(object sender, EventArgs e)
 	{
 		EventHandler click_CancelEvent = clickCancelHandlers;
@@ -296,12 +294,12 @@ public class NewPackEntry : UserControl
 
 	private void button3_Click(object sender, EventArgs e)
 	{
-		this.raise_Click_OK(this, (EventArgs)null);
+		this.raise_Click_OK(this, null);
 	}
 
 	private void button5_Click(object sender, EventArgs e)
 	{
-		this.raise_Click_Cancel(this, (EventArgs)null);
+		this.raise_Click_Cancel(this, null);
 	}
 
 	private void TicketPrice_SelectedValueChanged(object sender, EventArgs e)
@@ -340,7 +338,7 @@ public class NewPackEntry : UserControl
 				((TextBox)sender).Text = keyBoard.txt_keytext.Text;
 			}
 		}
-		((IDisposable)keyBoard).Dispose();
+		keyBoard.Dispose();
 	}
 
 	private void TicketName_Click(object sender, EventArgs e)
@@ -401,9 +399,9 @@ public class NewPackEntry : UserControl
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override void Dispose(bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			try
 			{
@@ -411,12 +409,12 @@ public class NewPackEntry : UserControl
 			}
 			finally
 			{
-				base.Dispose(A_0);
+				base.Dispose(disposing);
 			}
 		}
 		else
 		{
-			base.Dispose(A_0);
+			base.Dispose(disposing);
 		}
 	}
 }

@@ -45,7 +45,7 @@ namespace GUI
         private string FileLocation;
         private bool BoxSort;
         private int SlotCount;
-        private string Reader;
+        private string reportDdl;
         /// <summary>
         /// Path of the PDF attached by SetupEmail. SendEmail sets it before calling SetupEmail.
         /// </summary>
@@ -63,9 +63,9 @@ namespace GUI
         public string reportAddress;
         private Container components;
 
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -97,13 +97,12 @@ namespace GUI
             // The PDF folder sits under the batch folder when one is configured, otherwise under
             // the common application data folder. It is created if absent, so later file writes
             // have a target.
-            DirectoryInfo info = new DirectoryInfo(Path.Combine(this.GetPath(), @"LT System\PDF"));
-            this.dir = info;
-            if (!info.Exists)
+            this.dir = new DirectoryInfo(Path.Combine(this.GetPath(), @"LT System\PDF"));
+            if (!this.dir.Exists)
             {
                 this.dir.Create();
             }
-            this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
+            this.FileLocation = Path.Combine(this.GetPath(), @"LT System\PDF");
         }
 
         private void DisposeComponents()
@@ -122,7 +121,7 @@ namespace GUI
         /// </summary>
         private Document createReport(DataGridView dgv, DataGridView dgv2, string date1, string date2)
         {
-            ParagraphFormat format6 = new ParagraphFormat {
+            ParagraphFormat titleFormat = new ParagraphFormat {
                 Font = { 
                     Bold = true,
                     Color = Colors.Black,
@@ -130,8 +129,8 @@ namespace GUI
                 },
                 Alignment = ParagraphAlignment.Right
             };
-            ParagraphFormat format2 = new ParagraphFormat();
-            format2.Alignment = ParagraphAlignment.Center;
+            ParagraphFormat centeredFormat = new ParagraphFormat();
+            centeredFormat.Alignment = ParagraphAlignment.Center;
             this.document = new Document();
             this.document.FootnoteStartingNumber = 1;
             this.document.FootnoteLocation = FootnoteLocation.BottomOfPage;
@@ -141,14 +140,14 @@ namespace GUI
             paragraph2.Format.Alignment = ParagraphAlignment.Center;
             paragraph2.AddText("Page: ");
             paragraph2.AddPageField();
-            PageSetup setup2 = new PageSetup {
+            PageSetup pageSetup = new PageSetup {
                 PageFormat = PageFormat.Letter,
                 TopMargin = Unit.FromInch(0.5),
                 BottomMargin = Unit.FromInch(1.0)
             };
-            item.PageSetup = setup2;
+            item.PageSetup = pageSetup;
             Paragraph paragraph3 = item.AddParagraph();
-            paragraph3.Format = format6;
+            paragraph3.Format = titleFormat;
             paragraph3.AddText("Report");
             Paragraph paragraph4 = item.AddParagraph();
             paragraph4.Format.Font.Bold = true;
@@ -184,17 +183,17 @@ namespace GUI
                 item.AddParagraph();
                 this.createDataRowTable(table, item, 1);
             }
-            if (format6 is IDisposable)
+            if (titleFormat is IDisposable)
             {
-                (format6 as IDisposable).Dispose();
+                (titleFormat as IDisposable).Dispose();
             }
-            if (format2 is IDisposable)
+            if (centeredFormat is IDisposable)
             {
-                (format2 as IDisposable).Dispose();
+                (centeredFormat as IDisposable).Dispose();
             }
-            if (setup2 is IDisposable)
+            if (pageSetup is IDisposable)
             {
-                (setup2 as IDisposable).Dispose();
+                (pageSetup as IDisposable).Dispose();
             }
             if (table != null)
             {
@@ -209,48 +208,45 @@ namespace GUI
         /// </summary>
         private Document createReport(int rpid)
         {
-            DataTable table5 = new DataTable();
-            DataTable table8 = new DataTable();
+            DataTable vending = new DataTable();
+            DataTable ticketValues = new DataTable();
             this.Badpos = "";
             // Per-price totals, one row per distinct Rtda_Price. Each row holds the summed
             // Rtda_Total for that price within the report.
             if (ConfigValue.Get_ShowTicketValueT())
             {
-                int num = this.reportId;
-                table8 = this.mycon.Sql_datagrid(("Select " + "P.Rtda_Price AS 'Price'" + ",(Select SUM(Rtda_Total) From Reportdata Where P.Rtda_Price = Rtda_Price AND Rtda_ReportID = " + num.ToString()) + ") AS 'Total'" + " From Reportdata AS P Where Rtda_ReportID = " + num.ToString() + " GROUP BY Rtda_Price");
+                ticketValues = this.mycon.Sql_datagrid(("Select " + "P.Rtda_Price AS 'Price'" + ",(Select SUM(Rtda_Total) From Reportdata Where P.Rtda_Price = Rtda_Price AND Rtda_ReportID = " + this.reportId.ToString()) + ") AS 'Total'" + " From Reportdata AS P Where Rtda_ReportID = " + this.reportId.ToString() + " GROUP BY Rtda_Price");
             }
             // Rp_Date is stored as yyyy-MM-dd and shown as MM/dd/yyyy. SQLite's SubStr with start
             // 0 returns only the first 4 characters, which gives the year.
-            DataTable table = this.mycon.Sql_datagrid("Select Case(Length(Rp_Date > 0)) WHEN 1 THEN (SubStr(Rp_Date,6,2) || '/' || SubStr(Rp_Date,9,2) || '/' || SubStr(Rp_Date,0,5)) END AS 'Rp Date'" + ",Rp_Time,Rp_User,Rp_Type" + " From Reports Where Rp_Id = " + this.reportId);
+            DataTable reportInfo = this.mycon.Sql_datagrid("Select Case(Length(Rp_Date > 0)) WHEN 1 THEN (SubStr(Rp_Date,6,2) || '/' || SubStr(Rp_Date,9,2) || '/' || SubStr(Rp_Date,0,5)) END AS 'Rp Date'" + ",Rp_Time,Rp_User,Rp_Type" + " From Reports Where Rp_Id = " + this.reportId);
             // All money values are prefixed with '$' in SQL. createDataRowTable strips that sign
             // again before formatting a value to two decimals.
-            DataTable table2 = this.mycon.Sql_datagrid("Select " + "('$' || Rp_ScratchSale) AS 'Total',('$' || Rp_ScratchCash) AS 'Cashes',('$' || Rp_OnlineSale) AS 'Online',('$' || Rp_OnlineCash) AS 'Online Cashes'" + ",('$' || ((SUM(Rp_ScratchSale)+SUM(Rp_OnlineSale)))) AS 'Total Sales'" + ",('$' || ((SUM(Rp_ScratchCash)+SUM(Rp_OnlineCash)))) AS 'Total Cashes'" + this.getDropValue() + this.getProfitValue() + " From Reports Where Rp_Id = " + this.reportId);
+            DataTable totals = this.mycon.Sql_datagrid("Select " + "('$' || Rp_ScratchSale) AS 'Total',('$' || Rp_ScratchCash) AS 'Cashes',('$' || Rp_OnlineSale) AS 'Online',('$' || Rp_OnlineCash) AS 'Online Cashes'" + ",('$' || ((SUM(Rp_ScratchSale)+SUM(Rp_OnlineSale)))) AS 'Total Sales'" + ",('$' || ((SUM(Rp_ScratchCash)+SUM(Rp_OnlineCash)))) AS 'Total Cashes'" + this.getDropValue() + this.getProfitValue() + " From Reports Where Rp_Id = " + this.reportId);
             // The last column, Type, is never printed. createReportDataView skips the final column
             // and uses its code only to pick the row colour.
-            DataTable table3 = this.mycon.Sql_datagrid("Select " + ("Rtda_BoxNumber AS '" + this.GetBoxOrNum()) + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Name AS 'Name'" + ",Rtda_Open AS 'Open'" + ",Rtda_Close AS 'Close'" + ",Rtda_Price AS 'Price'" + ",Rtda_Total AS 'Total'" + ",Rtda_Type AS 'Type'" + " From Reportdata Where Rtda_ReportID = " + this.reportId);
-            int num2 = this.reportId;
-            string str2 = "(Select COUNT(Rtda_Id) From Reportdata Where Rtda_ReportID = ";
+            DataTable packs = this.mycon.Sql_datagrid("Select " + ("Rtda_BoxNumber AS '" + this.GetBoxOrNum()) + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Name AS 'Name'" + ",Rtda_Open AS 'Open'" + ",Rtda_Close AS 'Close'" + ",Rtda_Price AS 'Price'" + ",Rtda_Total AS 'Total'" + ",Rtda_Type AS 'Type'" + " From Reportdata Where Rtda_ReportID = " + this.reportId);
+            string countQuery = "(Select COUNT(Rtda_Id) From Reportdata Where Rtda_ReportID = ";
             // Type codes counted per category: activations 1,3,4,5,6; sold 2,3,8; discontinued
             // 5,7,10. One code can appear in more than one count, so the counts may overlap.
-            DataTable table4 = this.mycon.Sql_datagrid("Select " + "Rpst_startcount AS 'Opening Count'," + "Rpst_endcount AS 'Ending Count'," + str2 + num2.ToString() + " AND (Rtda_Type = 1 OR Rtda_Type = 4 OR Rtda_Type = 5 OR Rtda_Type = 6 OR Rtda_Type = 3)) AS 'Activations'," + str2 + num2.ToString() + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)) AS 'Sold'," + str2 + num2.ToString() + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)) AS 'Discontinued'," + "(Select COUNT(DISTINCT Rd_PackID ||'-'|| Rd_PackNumber) From Removed,Reports Where (Rp_rpid = " + num2.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + num2.ToString() + " AND Rp_Id = Rd_rpid)) AS 'Removed'," + "Rpst_inactive AS 'Back Inventory'," + "Rpst_inventcount AS 'Total Inventory'," + "Rpst_activevalue AS 'Active Value'" + " From ReportStats Where Rpst_rpid = " + num2.ToString());
+            DataTable stats = this.mycon.Sql_datagrid("Select " + "Rpst_startcount AS 'Opening Count'," + "Rpst_endcount AS 'Ending Count'," + countQuery + this.reportId.ToString() + " AND (Rtda_Type = 1 OR Rtda_Type = 4 OR Rtda_Type = 5 OR Rtda_Type = 6 OR Rtda_Type = 3)) AS 'Activations'," + countQuery + this.reportId.ToString() + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)) AS 'Sold'," + countQuery + this.reportId.ToString() + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)) AS 'Discontinued'," + "(Select COUNT(DISTINCT Rd_PackID ||'-'|| Rd_PackNumber) From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid)) AS 'Removed'," + "Rpst_inactive AS 'Back Inventory'," + "Rpst_inventcount AS 'Total Inventory'," + "Rpst_activevalue AS 'Active Value'" + " From ReportStats Where Rpst_rpid = " + this.reportId.ToString());
             // The vending-machine setting drops type 4 from this list. Those rows then appear only
             // in the separate "Vending Machine" table built below.
-            DataTable dgv = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + this.getVendingString());
+            DataTable activations = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + this.getVendingString());
             if (ConfigValue.Get_vendingMachine())
             {
                 // In this table, box 1 is shown as '-'. Any other box number gives NULL from the
                 // CASE, which shows as an empty cell.
-                table5 = this.mycon.Sql_datagrid("Select " + "Case(Rtda_BoxNumber=1) WHEN 1 THEN '-' END AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + " AND Rtda_Type = 4");
+                vending = this.mycon.Sql_datagrid("Select " + "Case(Rtda_BoxNumber=1) WHEN 1 THEN '-' END AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + " AND Rtda_Type = 4");
             }
-            DataTable table6 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)");
-            DataTable table7 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)");
-            int num3 = this.reportId;
+            DataTable sold = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)");
+            DataTable discontinued = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)");
             // The removed packs are grouped by pack ID and number, so a pack matched through both
             // branches of the OR is listed once.
-            DataTable table9 = this.mycon.Sql_datagrid("Select (Rd_PackID ||'-'|| Rd_PackNumber) AS 'Pack Number',Rd_Price AS 'Price',Rd_Name AS 'Name' " + "From Removed,Reports Where (Rp_rpid = " + num3.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + num3.ToString() + " AND Rp_Id = Rd_rpid) GROUP BY Rd_PackID,Rd_PackNumber");
-            DataTable table10 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 9 OR Rtda_Type = 10)");
+            DataTable removed = this.mycon.Sql_datagrid("Select (Rd_PackID ||'-'|| Rd_PackNumber) AS 'Pack Number',Rd_Price AS 'Price',Rd_Name AS 'Name' " + "From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid) GROUP BY Rd_PackID,Rd_PackNumber");
+            DataTable missed = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 9 OR Rtda_Type = 10)");
             this.Badpos = this.mycon.Sql_calculate(("Select Rpst_badpos" + " From ReportStats Where Rpst_rpid = ") + this.reportId);
-            ParagraphFormat format6 = new ParagraphFormat {
+            ParagraphFormat titleFormat = new ParagraphFormat {
                 Font = { 
                     Bold = true,
                     Color = Colors.Black,
@@ -258,8 +254,8 @@ namespace GUI
                 },
                 Alignment = ParagraphAlignment.Right
             };
-            ParagraphFormat format2 = new ParagraphFormat();
-            format2.Alignment = ParagraphAlignment.Center;
+            ParagraphFormat centeredFormat = new ParagraphFormat();
+            centeredFormat.Alignment = ParagraphAlignment.Center;
             this.document = new Document();
             this.document.FootnoteStartingNumber = 1;
             this.document.FootnoteLocation = FootnoteLocation.BottomOfPage;
@@ -269,18 +265,18 @@ namespace GUI
             paragraph2.Format.Alignment = ParagraphAlignment.Center;
             paragraph2.AddText("Page: ");
             paragraph2.AddPageField();
-            PageSetup setup2 = new PageSetup {
+            PageSetup pageSetup = new PageSetup {
                 PageFormat = PageFormat.Letter,
                 TopMargin = Unit.FromInch(0.5),
                 BottomMargin = Unit.FromInch(1.0)
             };
-            item.PageSetup = setup2;
+            item.PageSetup = pageSetup;
             // Column 3 of the header row is Rp_Type. It gives the title text, e.g. "Day Report".
-            if (table.Rows.Count > 0)
+            if (reportInfo.Rows.Count > 0)
             {
                 paragraph2 = item.AddParagraph();
-                paragraph2.Format = format6;
-                paragraph2.AddText(table.Rows[0][3].ToString() + " Report");
+                paragraph2.Format = titleFormat;
+                paragraph2.AddText(reportInfo.Rows[0][3].ToString() + " Report");
             }
             Paragraph paragraph3 = item.AddParagraph();
             paragraph3.Format.Font.Bold = true;
@@ -294,73 +290,73 @@ namespace GUI
                 item.AddParagraph();
             }
             paragraph3 = item.AddParagraph();
-            if (table.Rows.Count > 0)
+            if (reportInfo.Rows.Count > 0)
             {
-                paragraph3.AddText("User ID: " + table.Rows[0][2].ToString());
+                paragraph3.AddText("User ID: " + reportInfo.Rows[0][2].ToString());
                 paragraph3 = item.AddParagraph();
-                paragraph3.Format = format2;
-                paragraph3.AddText(table.Rows[0][0].ToString());
+                paragraph3.Format = centeredFormat;
+                paragraph3.AddText(reportInfo.Rows[0][0].ToString());
                 paragraph3.AddTab();
-                paragraph3.AddText(table.Rows[0][1].ToString());
+                paragraph3.AddText(reportInfo.Rows[0][1].ToString());
                 item.AddParagraph();
             }
             item.AddParagraph();
             // The detailed pack table is shown only when the summary setting is off.
             if (!ConfigValue.Get_ShowSummary())
             {
-                this.createReportDataView(table3, item, 1);
+                this.createReportDataView(packs, item, 1);
             }
             if (ConfigValue.Get_ShowTicketValueT())
             {
                 item.AddParagraph();
-                this.createTicketValueTable(table8, item);
+                this.createTicketValueTable(ticketValues, item);
             }
             item.AddParagraph();
-            this.createDataRowTable(table2, item, 1);
+            this.createDataRowTable(totals, item, 1);
             paragraph3 = item.AddParagraph();
             paragraph3.Format.Font.Bold = true;
             paragraph3.Format.Font.Size = "0.45cm";
             paragraph3.AddText("Inventory Stats");
             item.AddParagraph();
-            this.createDataRowTable(table4, item, 2);
-            if (dgv.Rows.Count > 0)
+            this.createDataRowTable(stats, item, 2);
+            if (activations.Rows.Count > 0)
             {
                 item.AddParagraph();
                 // When the vending-machine setting is on, every report type except "Day" titles
                 // this table "Activations for Slots".
-                if (ConfigValue.Get_vendingMachine() && !table.Rows[0][3].ToString().Equals("Day"))
+                if (ConfigValue.Get_vendingMachine() && !reportInfo.Rows[0][3].ToString().Equals("Day"))
                 {
-                    this.createDataTable(dgv, item, "Activations for Slots");
+                    this.createDataTable(activations, item, "Activations for Slots");
                 }
                 else
                 {
-                    this.createDataTable(dgv, item, "Activations");
+                    this.createDataTable(activations, item, "Activations");
                 }
             }
-            if (table5.Rows.Count > 0)
+            if (vending.Rows.Count > 0)
             {
                 item.AddParagraph();
-                this.createDataTable(table5, item, "Vending Machine");
+                this.createDataTable(vending, item, "Vending Machine");
             }
-            if (table6.Rows.Count > 0)
+            if (sold.Rows.Count > 0)
             {
                 item.AddParagraph();
-                this.createDataTable(table6, item, "Sold");
+                this.createDataTable(sold, item, "Sold");
             }
-            if (table7.Rows.Count > 0)
+            if (discontinued.Rows.Count > 0)
             {
                 item.AddParagraph();
-                this.createDataTable(table7, item, "Discontinued");
+                this.createDataTable(discontinued, item, "Discontinued");
             }
-            if (table9.Rows.Count > 0)
+            if (removed.Rows.Count > 0)
             {
                 item.AddParagraph();
-                this.createDataTable(table9, item, "Removed Packs");
+                this.createDataTable(removed, item, "Removed Packs");
             }
-            if (table10.Rows.Count > 0)
+            if (missed.Rows.Count > 0)
             {
                 item.AddParagraph();
-                this.createDataTable(table10, item, "Missed");
+                this.createDataTable(missed, item, "Missed");
             }
             if (this.Badpos.Length > 0)
             {
@@ -371,17 +367,17 @@ namespace GUI
                 paragraph2 = item.AddParagraph();
                 paragraph2.AddText(this.Badpos);
             }
-            if (format6 is IDisposable)
+            if (titleFormat is IDisposable)
             {
-                (format6 as IDisposable).Dispose();
+                (titleFormat as IDisposable).Dispose();
             }
-            if (format2 is IDisposable)
+            if (centeredFormat is IDisposable)
             {
-                (format2 as IDisposable).Dispose();
+                (centeredFormat as IDisposable).Dispose();
             }
-            if (setup2 is IDisposable)
+            if (pageSetup is IDisposable)
             {
-                (setup2 as IDisposable).Dispose();
+                (pageSetup as IDisposable).Dispose();
             }
             return this.document;
         }
@@ -405,7 +401,7 @@ namespace GUI
             // 16.51 cm is split evenly across the columns. With 3 or more columns the first column
             // gets half a share and the last gets one and a half, so the total stays 16.51.
             // Example with 4 columns: share 4.13, widths 2.06, 4.13, 4.13, 6.19.
-            double num = 16.51 / ((double) dgv.Columns.Count);
+            double share = 16.51 / dgv.Columns.Count;
             int index = 0;
             if (0 < dgv.Columns.Count)
             {
@@ -413,15 +409,15 @@ namespace GUI
                 {
                     if ((index == 0) && (dgv.Columns.Count >= 3))
                     {
-                        column = table.AddColumn(Unit.FromCentimeter((double) (num * 0.5)));
+                        column = table.AddColumn(Unit.FromCentimeter(share * 0.5));
                     }
                     else if ((index == (dgv.Columns.Count - 1)) && (dgv.Columns.Count >= 3))
                     {
-                        column = table.AddColumn(Unit.FromCentimeter((double) (num * 1.5)));
+                        column = table.AddColumn(Unit.FromCentimeter(share * 1.5));
                     }
                     else
                     {
-                        column = table.AddColumn(Unit.FromCentimeter(num));
+                        column = table.AddColumn(Unit.FromCentimeter(share));
                     }
                     column.Format.Alignment = ParagraphAlignment.Left;
                     index++;
@@ -442,18 +438,18 @@ namespace GUI
             // The title spans cells 0 and 1. Borders are hidden on cells from index 2 onward, so
             // only the title box is framed on that row.
             row.Cells[0].MergeRight = 1;
-            int num3 = 0;
+            int titleCol = 0;
             if (0 < dgv.Columns.Count)
             {
                 do
                 {
-                    if (num3 > 1)
+                    if (titleCol > 1)
                     {
-                        row.Cells[num3].Borders.Visible = false;
+                        row.Cells[titleCol].Borders.Visible = false;
                     }
-                    num3++;
+                    titleCol++;
                 }
-                while (num3 < dgv.Columns.Count);
+                while (titleCol < dgv.Columns.Count);
             }
             Row targetRow = table.AddRow();
             targetRow.HeadingFormat = true;
@@ -461,18 +457,18 @@ namespace GUI
             targetRow.Format.Font.Bold = true;
             targetRow.Format.Font.Size = 10.0;
             targetRow.Shading.Color = Colors.White;
-            int num7 = 0;
+            int headerCol = 0;
             if (0 < dgv.Columns.Count)
             {
                 do
                 {
-                    targetRow.Cells[num7].AddParagraph(dgv.Columns[num7].ColumnName);
-                    targetRow.Cells[num7].Format.Font.Bold = true;
-                    targetRow.Cells[num7].Format.Alignment = ParagraphAlignment.Center;
-                    targetRow.Cells[num7].Shading.Color = Colors.LightGray;
-                    num7++;
+                    targetRow.Cells[headerCol].AddParagraph(dgv.Columns[headerCol].ColumnName);
+                    targetRow.Cells[headerCol].Format.Font.Bold = true;
+                    targetRow.Cells[headerCol].Format.Alignment = ParagraphAlignment.Center;
+                    targetRow.Cells[headerCol].Shading.Color = Colors.LightGray;
+                    headerCol++;
                 }
-                while (num7 < dgv.Columns.Count);
+                while (headerCol < dgv.Columns.Count);
             }
             int rowIndex = 0;
             if (0 < dgv.Rows.Count)
@@ -485,17 +481,17 @@ namespace GUI
                     targetRow.Format.Font.Bold = false;
                     targetRow.Shading.Color = Colors.White;
                     targetRow.Borders.Visible = true;
-                    int num5 = 0;
+                    int dataCol = 0;
                     if (0 < dgv.Columns.Count)
                     {
                         do
                         {
-                            targetRow.Cells[num5].AddParagraph(dgv.Rows[rowIndex][num5].ToString());
-                            targetRow.Cells[num5].Format.Alignment = ParagraphAlignment.Center;
-                            targetRow.Cells[num5].Format.Alignment = ParagraphAlignment.Center;
-                            num5++;
+                            targetRow.Cells[dataCol].AddParagraph(dgv.Rows[rowIndex][dataCol].ToString());
+                            targetRow.Cells[dataCol].Format.Alignment = ParagraphAlignment.Center;
+                            targetRow.Cells[dataCol].Format.Alignment = ParagraphAlignment.Center;
+                            dataCol++;
                         }
-                        while (num5 < dgv.Columns.Count);
+                        while (dataCol < dgv.Columns.Count);
                     }
                     rowIndex++;
                 }
@@ -537,24 +533,24 @@ namespace GUI
             }
             table.KeepTogether = false;
             table.Format.Font.Size = 10.0;
-            double num = 0.0;
+            double columnWidth = 0.0;
             if (type == 2)
             {
-                num = 6.255;
+                columnWidth = 6.255;
             }
             else
             {
-                num = 4.255;
+                columnWidth = 4.255;
             }
             Column column = null;
-            uint num3 = 2;
+            uint columnsLeft = 2;
             do
             {
-                column = table.AddColumn(Unit.FromCentimeter(num));
+                column = table.AddColumn(Unit.FromCentimeter(columnWidth));
                 column.Format.Alignment = ParagraphAlignment.Right;
-                num3--;
+                columnsLeft--;
             }
-            while (num3 > 0);
+            while (columnsLeft > 0);
             Row row = null;
             int index = 0;
             while (index < dgv.Columns.Count)
@@ -580,8 +576,8 @@ namespace GUI
                         }
                         else
                         {
-                            double num4 = Convert.ToDouble(dgv.Rows[0][index].ToString().Replace("$", ""));
-                            row.Cells[1].AddParagraph("$" + num4.ToString("N2"));
+                            double amount = Convert.ToDouble(dgv.Rows[0][index].ToString().Replace("$", ""));
+                            row.Cells[1].AddParagraph("$" + amount.ToString("N2"));
                         }
                     }
                     else
@@ -664,7 +660,7 @@ namespace GUI
         /// </summary>
         private Document Inventory(DataGridView dgv, string date1, string date2, string Anum)
         {
-            ParagraphFormat format6 = new ParagraphFormat {
+            ParagraphFormat titleFormat = new ParagraphFormat {
                 Font = { 
                     Bold = true,
                     Color = Colors.Black,
@@ -672,8 +668,8 @@ namespace GUI
                 },
                 Alignment = ParagraphAlignment.Right
             };
-            ParagraphFormat format2 = new ParagraphFormat();
-            format2.Alignment = ParagraphAlignment.Center;
+            ParagraphFormat centeredFormat = new ParagraphFormat();
+            centeredFormat.Alignment = ParagraphAlignment.Center;
             this.document = new Document();
             this.document.FootnoteStartingNumber = 1;
             this.document.FootnoteLocation = FootnoteLocation.BottomOfPage;
@@ -683,14 +679,14 @@ namespace GUI
             paragraph2.Format.Alignment = ParagraphAlignment.Center;
             paragraph2.AddText("Page: ");
             paragraph2.AddPageField();
-            PageSetup setup2 = new PageSetup {
+            PageSetup pageSetup = new PageSetup {
                 PageFormat = PageFormat.Letter,
                 TopMargin = Unit.FromInch(0.5),
                 BottomMargin = Unit.FromInch(1.0)
             };
-            item.PageSetup = setup2;
+            item.PageSetup = pageSetup;
             Paragraph paragraph3 = item.AddParagraph();
-            paragraph3.Format = format6;
+            paragraph3.Format = titleFormat;
             paragraph3.AddText("Inventory");
             Paragraph paragraph4 = item.AddParagraph();
             paragraph4.Format.Font.Bold = true;
@@ -712,17 +708,17 @@ namespace GUI
             paragraph5.Format.Font.Bold = true;
             paragraph5.Format.Font.Size = "0.45cm";
             paragraph5.AddText("Count: " + Anum);
-            if (format6 is IDisposable)
+            if (titleFormat is IDisposable)
             {
-                (format6 as IDisposable).Dispose();
+                (titleFormat as IDisposable).Dispose();
             }
-            if (format2 is IDisposable)
+            if (centeredFormat is IDisposable)
             {
-                (format2 as IDisposable).Dispose();
+                (centeredFormat as IDisposable).Dispose();
             }
-            if (setup2 is IDisposable)
+            if (pageSetup is IDisposable)
             {
-                (setup2 as IDisposable).Dispose();
+                (pageSetup as IDisposable).Dispose();
             }
             return this.document;
         }
@@ -732,7 +728,7 @@ namespace GUI
         /// </summary>
         private Document Activations(DataGridView dgv, string date1, string date2, string Anum, string Eftnum)
         {
-            ParagraphFormat format6 = new ParagraphFormat {
+            ParagraphFormat titleFormat = new ParagraphFormat {
                 Font = { 
                     Bold = true,
                     Color = Colors.Black,
@@ -740,8 +736,8 @@ namespace GUI
                 },
                 Alignment = ParagraphAlignment.Right
             };
-            ParagraphFormat format2 = new ParagraphFormat();
-            format2.Alignment = ParagraphAlignment.Center;
+            ParagraphFormat centeredFormat = new ParagraphFormat();
+            centeredFormat.Alignment = ParagraphAlignment.Center;
             this.document = new Document();
             this.document.FootnoteStartingNumber = 1;
             this.document.FootnoteLocation = FootnoteLocation.BottomOfPage;
@@ -751,14 +747,14 @@ namespace GUI
             paragraph2.Format.Alignment = ParagraphAlignment.Center;
             paragraph2.AddText("Page: ");
             paragraph2.AddPageField();
-            PageSetup setup2 = new PageSetup {
+            PageSetup pageSetup = new PageSetup {
                 PageFormat = PageFormat.Letter,
                 TopMargin = Unit.FromInch(0.5),
                 BottomMargin = Unit.FromInch(1.0)
             };
-            item.PageSetup = setup2;
+            item.PageSetup = pageSetup;
             Paragraph paragraph3 = item.AddParagraph();
-            paragraph3.Format = format6;
+            paragraph3.Format = titleFormat;
             paragraph3.AddText("Activations");
             Paragraph paragraph4 = item.AddParagraph();
             paragraph4.Format.Font.Bold = true;
@@ -781,17 +777,17 @@ namespace GUI
             paragraph5.Format.Font.Size = "0.45cm";
             paragraph5.AddText("Activations: " + Anum);
             item.AddParagraph().AddText("EFT Amount : " + Eftnum);
-            if (format6 is IDisposable)
+            if (titleFormat is IDisposable)
             {
-                (format6 as IDisposable).Dispose();
+                (titleFormat as IDisposable).Dispose();
             }
-            if (format2 is IDisposable)
+            if (centeredFormat is IDisposable)
             {
-                (format2 as IDisposable).Dispose();
+                (centeredFormat as IDisposable).Dispose();
             }
-            if (setup2 is IDisposable)
+            if (pageSetup is IDisposable)
             {
-                (setup2 as IDisposable).Dispose();
+                (pageSetup as IDisposable).Dispose();
             }
             return this.document;
         }
@@ -806,8 +802,8 @@ namespace GUI
         {
             // The next box number expected. It starts at 1, so a gap before the first box is
             // filled with empty slots as well.
-            int num = 1;
-            bool flag = false;
+            int nextBox = 1;
+            bool merged = false;
             Table table = section.AddTable();
             table.Style = "Table";
             table.Borders.Color = Colors.Black;
@@ -821,7 +817,7 @@ namespace GUI
             // With the 8 columns of the report query, 7 are printed and each share is 16.45 / 7 ≈
             // 2.35 cm. For type 1 the factors are 0.65, 1.5, 1.5, 0.75, 0.75, 0.65, 1.0, about
             // 15.98 cm in total.
-            double num2 = 16.45 / ((double) (dgv.Columns.Count - 1));
+            double share = 16.45 / (dgv.Columns.Count - 1);
             int index = 0;
             if (0 < (dgv.Columns.Count - 1))
             {
@@ -833,27 +829,27 @@ namespace GUI
                         {
                             case 0:
                             case 5:
-                                column = table.AddColumn(Unit.FromCentimeter((double) (num2 * 0.65)));
+                                column = table.AddColumn(Unit.FromCentimeter(share * 0.65));
                                 break;
 
                             case 3:
                             case 4:
-                                column = table.AddColumn(Unit.FromCentimeter((double) (num2 * 0.75)));
+                                column = table.AddColumn(Unit.FromCentimeter(share * 0.75));
                                 break;
 
                             case 1:
                             case 2:
-                                column = table.AddColumn(Unit.FromCentimeter((double) (num2 * 1.5)));
+                                column = table.AddColumn(Unit.FromCentimeter(share * 1.5));
                                 break;
 
                             default:
-                                column = table.AddColumn(Unit.FromCentimeter(num2));
+                                column = table.AddColumn(Unit.FromCentimeter(share));
                                 break;
                         }
                     }
                     else
                     {
-                        column = table.AddColumn(Unit.FromCentimeter(num2));
+                        column = table.AddColumn(Unit.FromCentimeter(share));
                     }
                     column.Format.Alignment = ParagraphAlignment.Left;
                     index++;
@@ -866,22 +862,22 @@ namespace GUI
             row.Format.Font.Bold = true;
             row.Format.Font.Size = 10.0;
             row.Shading.Color = Colors.White;
-            int num5 = 0;
+            int headerCol = 0;
             if (0 < (dgv.Columns.Count - 1))
             {
                 do
                 {
-                    if ((type == 1) && (num5 == 1))
+                    if ((type == 1) && (headerCol == 1))
                     {
                         row.Cells[1].Format.Alignment = ParagraphAlignment.Center;
                     }
-                    row.Cells[num5].AddParagraph(dgv.Columns[num5].ColumnName);
-                    row.Cells[num5].Format.Font.Bold = true;
-                    row.Cells[num5].Shading.Color = Colors.LightGray;
-                    row.Cells[num5].Format.Alignment = ParagraphAlignment.Center;
-                    num5++;
+                    row.Cells[headerCol].AddParagraph(dgv.Columns[headerCol].ColumnName);
+                    row.Cells[headerCol].Format.Font.Bold = true;
+                    row.Cells[headerCol].Shading.Color = Colors.LightGray;
+                    row.Cells[headerCol].Format.Alignment = ParagraphAlignment.Center;
+                    headerCol++;
                 }
-                while (num5 < (dgv.Columns.Count - 1));
+                while (headerCol < (dgv.Columns.Count - 1));
             }
             int rowIndex = 0;
             if (0 < dgv.Rows.Count)
@@ -895,24 +891,24 @@ namespace GUI
                         // be numeric text; anything else makes Convert.ToInt32 throw.
                         if (!dgv.Rows[rowIndex][0].ToString().Equals("1") && (rowIndex == 0))
                         {
-                            if (num < Convert.ToInt32(dgv.Rows[0][0].ToString()))
+                            if (nextBox < Convert.ToInt32(dgv.Rows[0][0].ToString()))
                             {
                                 do
                                 {
-                                    row = this.ShowEmptySlots(table, row, num.ToString());
-                                    num++;
+                                    row = this.ShowEmptySlots(table, row, nextBox.ToString());
+                                    nextBox++;
                                 }
-                                while (!num.ToString().Equals(dgv.Rows[0][0].ToString()) && (this.SlotCount >= num) && (num < Convert.ToInt32(dgv.Rows[0][0].ToString())));
+                                while (!nextBox.ToString().Equals(dgv.Rows[0][0].ToString()) && (this.SlotCount >= nextBox) && (nextBox < Convert.ToInt32(dgv.Rows[0][0].ToString())));
                             }
                         }
-                        else if (((((rowIndex + 1) < dgv.Rows.Count) && (rowIndex != 0)) || (rowIndex == (dgv.Rows.Count - 1))) && !num.ToString().Equals(dgv.Rows[rowIndex][0].ToString()) && (num < Convert.ToInt32(dgv.Rows[rowIndex][0].ToString())))
+                        else if (((((rowIndex + 1) < dgv.Rows.Count) && (rowIndex != 0)) || (rowIndex == (dgv.Rows.Count - 1))) && !nextBox.ToString().Equals(dgv.Rows[rowIndex][0].ToString()) && (nextBox < Convert.ToInt32(dgv.Rows[rowIndex][0].ToString())))
                         {
                             do
                             {
-                                row = this.ShowEmptySlots(table, row, num.ToString());
-                                num++;
+                                row = this.ShowEmptySlots(table, row, nextBox.ToString());
+                                nextBox++;
                             }
-                            while (!num.ToString().Equals(dgv.Rows[rowIndex][0].ToString()) && (this.SlotCount >= num) && (num < Convert.ToInt32(dgv.Rows[rowIndex][0].ToString())));
+                            while (!nextBox.ToString().Equals(dgv.Rows[rowIndex][0].ToString()) && (this.SlotCount >= nextBox) && (nextBox < Convert.ToInt32(dgv.Rows[rowIndex][0].ToString())));
                         }
                     }
                     row = table.AddRow();
@@ -920,9 +916,9 @@ namespace GUI
                     row.Format.Alignment = ParagraphAlignment.Center;
                     row.Format.Font.Bold = false;
                     row.Shading.Color = Colors.White;
-                    // num advances once per printed pack. The merge block below undoes that
+                    // nextBox advances once per printed pack. The merge block below undoes that
                     // advance for each further row with the same box.
-                    num++;
+                    nextBox++;
                     if (type == 0)
                     {
                         row.Borders.Visible = false;
@@ -931,39 +927,39 @@ namespace GUI
                     {
                         row.Borders.Visible = true;
                     }
-                    int num6 = 0;
+                    int mergeDown = 0;
                     // A run of rows with the same box gets one box cell spanning the run through
                     // MergeDown. This assumes the rows are ordered by box; an unordered run would
                     // merge rows that do not belong together.
                     if ((this.BoxSort && (rowIndex < (dgv.Rows.Count - 1))) && dgv.Rows[rowIndex + 1][0].ToString().Equals(dgv.Rows[rowIndex][0].ToString()))
                     {
-                        flag = true;
-                        int num7 = rowIndex + 1;
+                        merged = true;
+                        int nextRow = rowIndex + 1;
                         do
                         {
-                            num6++;
-                            num7++;
+                            mergeDown++;
+                            nextRow++;
                             row.Cells[0].VerticalAlignment = VerticalAlignment.Center;
-                            num--;
+                            nextBox--;
                         }
-                        while ((num7 <= (dgv.Rows.Count - 1)) && dgv.Rows[num7][0].ToString().Equals(dgv.Rows[rowIndex][0].ToString()));
-                        // After a run, num is set to the run's box value if it fell below it. The
+                        while ((nextRow <= (dgv.Rows.Count - 1)) && dgv.Rows[nextRow][0].ToString().Equals(dgv.Rows[rowIndex][0].ToString()));
+                        // After a run, nextBox is set to the run's box value if it fell below it. The
                         // next pass then compares against the box that follows instead of
                         // refilling slots.
-                        if ((num < Convert.ToInt32(dgv.Rows[rowIndex][0].ToString())) && flag)
+                        if ((nextBox < Convert.ToInt32(dgv.Rows[rowIndex][0].ToString())) && merged)
                         {
-                            flag = false;
-                            num = Convert.ToInt32(dgv.Rows[rowIndex][0].ToString());
+                            merged = false;
+                            nextBox = Convert.ToInt32(dgv.Rows[rowIndex][0].ToString());
                         }
-                        row.Cells[0].MergeDown = num6;
+                        row.Cells[0].MergeDown = mergeDown;
                     }
-                    int num8 = 0;
+                    int dataCol = 0;
                     if (0 < (dgv.Columns.Count - 1))
                     {
                         do
                         {
-                            row.Cells[num8].AddParagraph(dgv.Rows[rowIndex][num8].ToString());
-                            row.Cells[num8].Format.Alignment = ParagraphAlignment.Center;
+                            row.Cells[dataCol].AddParagraph(dgv.Rows[rowIndex][dataCol].ToString());
+                            row.Cells[dataCol].Format.Alignment = ParagraphAlignment.Center;
                             // Colour by type code: 8 or 2 pink; 4, 5, 1 or 6 green; 3 gold; any
                             // other code uncoloured. The box cell stays white in every case.
                             if (!(dgv.Rows[rowIndex][dgv.Columns.Count - 1].ToString().Equals("8") ? true : dgv.Rows[rowIndex][dgv.Columns.Count - 1].ToString().Equals("2")))
@@ -989,13 +985,13 @@ namespace GUI
                                 row.Format.Shading.Color = Colors.LightPink;
                                 row.Cells[0].Format.Shading.Color = Colors.White;
                             }
-                            if ((type == 1) && (num8 == 1))
+                            if ((type == 1) && (dataCol == 1))
                             {
                                 row.Cells[1].Format.Alignment = ParagraphAlignment.Center;
                             }
-                            num8++;
+                            dataCol++;
                         }
-                        while (num8 < (dgv.Columns.Count - 1));
+                        while (dataCol < (dgv.Columns.Count - 1));
                     }
                     rowIndex++;
                 }
@@ -1072,7 +1068,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            string folderName = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
+            string folderName = Path.Combine(this.GetPath(), @"LT System\PDF");
             this.FileLocation = folderName;
             this.axAcroPDF1.src = folderName + @"\" + file;
             this.reportAddress = this.FileLocation + @"\" + file;
@@ -1091,7 +1087,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\Excel"));
+            this.FileLocation = Path.Combine(this.GetPath(), @"LT System\Excel");
             this.CreateExcelReport(Id);
         }
 
@@ -1108,7 +1104,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
+            this.FileLocation = Path.Combine(this.GetPath(), @"LT System\PDF");
             this.CreateReportView(dgv, date1, date2, Anum);
             string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
             this.axAcroPDF1.src = fileName;
@@ -1128,7 +1124,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
+            this.FileLocation = Path.Combine(this.GetPath(), @"LT System\PDF");
             this.CreateReportView(dgv, date1, date2, Anum, Eftnum);
             string fileName = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
             this.axAcroPDF1.src = fileName;
@@ -1149,7 +1145,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
+            this.FileLocation = Path.Combine(this.GetPath(), @"LT System\PDF");
             this.CreateReportView(dgv, dgv2, date1, date2);
             this.reportAddress = this.RenderPdf(this.FileLocation + @"\" + "viewer.pdf");
         }
@@ -1173,7 +1169,7 @@ namespace GUI
             {
                 this.dir.Create();
             }
-            this.FileLocation = string.Format("{0}", Path.Combine(this.GetPath(), @"LT System\PDF"));
+            this.FileLocation = Path.Combine(this.GetPath(), @"LT System\PDF");
             this.CreateReportView();
             if (type == 1)
             {
@@ -1245,8 +1241,8 @@ namespace GUI
                             {
                                 // Random.Next excludes its upper bound, so the suffix is 10000 to
                                 // 99998. Example file name: yyyy-MM-dd-48213.pdf.
-                                int num = new Random().Next(0x2710, 0x1869f);
-                                this.create_pdf = this.FileLocation + @"\" + DateTime.Now.ToString("s").Substring(0, 10) + "-" + num.ToString() + ".pdf";
+                                int suffix = new Random().Next(10000, 99999);
+                                this.create_pdf = this.FileLocation + @"\" + DateTime.Now.ToString("s").Substring(0, 10) + "-" + suffix.ToString() + ".pdf";
                                 this.create_pdf = this.RenderPdf(this.create_pdf);
                             }
                             else
@@ -1263,9 +1259,9 @@ namespace GUI
                                 {
                                     this.SetupEmail(emailuser, toAdress, 1);
                                 }
-                                catch (Exception exception3)
+                                catch (Exception retryException)
                                 {
-                                    MessageBox.Show(exception.Message + "\nAttempt 2:" + exception3.Message + "\nReport emailing failed!");
+                                    MessageBox.Show(exception.Message + "\nAttempt 2:" + retryException.Message + "\nReport emailing failed!");
                                 }
                             }
                         }
@@ -1274,7 +1270,7 @@ namespace GUI
                             MessageBox.Show("Send -> to email address is not valid", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
-                    ((IDisposable) email).Dispose();
+                    email.Dispose();
                 }
                 else
                 {
@@ -1300,12 +1296,12 @@ namespace GUI
                     {
                         MessageBox.Show("Email Cancelled", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
-                    ((IDisposable) setup).Dispose();
+                    setup.Dispose();
                 }
             }
-            catch (Exception exception5)
+            catch (Exception exception)
             {
-                MessageBox.Show(exception5.Message + "\nEmail Cancelled", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(exception.Message + "\nEmail Cancelled", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -1318,8 +1314,8 @@ namespace GUI
         {
             SmtpClient client = new SmtpClient();
             MailMessage message = new MailMessage();
-            Attachment item = new Attachment(this.create_pdf);
-            message.Attachments.Add(item);
+            Attachment attachment = new Attachment(this.create_pdf);
+            message.Attachments.Add(attachment);
             client.UseDefaultCredentials = false;
             if (type == 0)
             {
@@ -1337,7 +1333,7 @@ namespace GUI
                 ResourceManager manager = new ResourceManager("GUI.GlobalResources", Assembly.GetExecutingAssembly());
                 client.Credentials = new NetworkCredential(manager.GetString("priemail"), manager.GetString("emailpass"));
                 client.Host = manager.GetString("prihost");
-                client.Port = 0x1a;
+                client.Port = 26;
                 client.EnableSsl = false;
                 message.From = new MailAddress(manager.GetString("priemail"));
             }
@@ -1438,16 +1434,16 @@ namespace GUI
         }
 
         /// <summary>
-        /// The document is kept as DDL text both in Reader and in the preview control. A failed
+        /// The document is kept as DDL text both in reportDdl and in the preview control. A failed
         /// build is swallowed and leaves the previous preview in place.
         /// </summary>
         public void CreateReportView()
         {
             try
             {
-                string str = DdlWriter.WriteToString(this.createReport(this.reportId));
-                this.Reader = str;
-                this.pagePreview.Ddl = str;
+                string ddl = DdlWriter.WriteToString(this.createReport(this.reportId));
+                this.reportDdl = ddl;
+                this.pagePreview.Ddl = ddl;
             }
             catch (Exception)
             {
@@ -1464,23 +1460,23 @@ namespace GUI
         /// </summary>
         private double GetColumnTotal(DataGridView dgv, int Col)
         {
-            double num = 0.0;
-            int num2 = 0;
-            while (num2 < dgv.Rows.Count)
+            double total = 0.0;
+            int rowIndex = 0;
+            while (rowIndex < dgv.Rows.Count)
             {
-                if ((dgv.Rows[num2].Cells[Col].Value != null) && (dgv.Rows[num2].Cells[Col].Value.ToString().Length > 0))
+                if ((dgv.Rows[rowIndex].Cells[Col].Value != null) && (dgv.Rows[rowIndex].Cells[Col].Value.ToString().Length > 0))
                 {
                     try
                     {
-                        num = Convert.ToDouble(dgv.Rows[num2].Cells[Col].Value.ToString()) + num;
+                        total = Convert.ToDouble(dgv.Rows[rowIndex].Cells[Col].Value.ToString()) + total;
                     }
                     catch (Exception)
                     {
                     }
                 }
-                num2++;
+                rowIndex++;
             }
-            return num;
+            return total;
         }
 
         /// <summary>
@@ -1489,77 +1485,74 @@ namespace GUI
         /// </summary>
         private void CreateExcelReport(int rpid)
         {
-            DataTable table2 = new DataTable();
-            DataTable table5 = new DataTable();
+            DataTable vending = new DataTable();
+            DataTable ticketValues = new DataTable();
             this.Badpos = "";
             if (ConfigValue.Get_ShowTicketValueT())
             {
-                int num2 = this.reportId;
-                table5 = this.mycon.Sql_datagrid(("Select " + "P.Rtda_Price AS 'Price'" + ",(Select SUM(Rtda_Total) From Reportdata Where P.Rtda_Price = Rtda_Price AND Rtda_ReportID = " + num2.ToString()) + ") AS 'Total'" + " From Reportdata AS P Where Rtda_ReportID = " + num2.ToString() + " GROUP BY Rtda_Price");
+                ticketValues = this.mycon.Sql_datagrid(("Select " + "P.Rtda_Price AS 'Price'" + ",(Select SUM(Rtda_Total) From Reportdata Where P.Rtda_Price = Rtda_Price AND Rtda_ReportID = " + this.reportId.ToString()) + ") AS 'Total'" + " From Reportdata AS P Where Rtda_ReportID = " + this.reportId.ToString() + " GROUP BY Rtda_Price");
             }
-            DataTable table = this.mycon.Sql_datagrid("Select Case(Length(Rp_Date > 0)) WHEN 1 THEN (SubStr(Rp_Date,6,2) || '/' || SubStr(Rp_Date,9,2) || '/' || SubStr(Rp_Date,0,5)) END AS 'Rp Date'" + ",Rp_Time,Rp_User,Rp_Type" + " From Reports Where Rp_Id = " + this.reportId);
-            DataTable table4 = this.mycon.Sql_datagrid("Select " + "('$' || Rp_ScratchSale) AS 'Total',('$' || Rp_ScratchCash) AS 'Cashes',('$' || Rp_OnlineSale) AS 'Online',('$' || Rp_OnlineCash) AS 'Online Cashes'" + ",('$' || ((SUM(Rp_ScratchSale)+SUM(Rp_OnlineSale)))) AS 'Total Sales'" + ",('$' || ((SUM(Rp_ScratchCash)+SUM(Rp_OnlineCash)))) AS 'Total Cashes'" + this.getDropValue() + this.getProfitValue() + " From Reports Where Rp_Id = " + this.reportId);
-            DataTable table6 = this.mycon.Sql_datagrid("Select " + ("Rtda_BoxNumber AS '" + this.GetBoxOrNum()) + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Name AS 'Name'" + ",Rtda_Open AS 'Open'" + ",Rtda_Close AS 'Close'" + ",Rtda_Price AS 'Price'" + ",Rtda_Total AS 'Total'" + ",Rtda_Type AS 'Type'" + " From Reportdata Where Rtda_ReportID = " + this.reportId);
-            int num3 = this.reportId;
-            string str2 = "(Select COUNT(Rtda_Id) From Reportdata Where Rtda_ReportID = ";
-            DataTable table7 = this.mycon.Sql_datagrid("Select " + "Rpst_startcount AS 'Opening Count'," + "Rpst_endcount AS 'Ending Count'," + str2 + num3.ToString() + " AND (Rtda_Type = 1 OR Rtda_Type = 4 OR Rtda_Type = 5 OR Rtda_Type = 6 OR Rtda_Type = 3)) AS 'Activations'," + str2 + num3.ToString() + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)) AS 'Sold'," + str2 + num3.ToString() + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)) AS 'Discontinued'," + "(Select COUNT(DISTINCT Rd_PackID ||'-'|| Rd_PackNumber) From Removed,Reports Where (Rp_rpid = " + num3.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + num3.ToString() + " AND Rp_Id = Rd_rpid)) AS 'Removed'," + "Rpst_inactive AS 'Back Inventory'," + "Rpst_inventcount AS 'Total Inventory'," + "Rpst_activevalue AS 'Active Value'" + " From ReportStats Where Rpst_rpid = " + num3.ToString());
-            DataTable table3 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + this.getVendingString());
+            DataTable reportInfo = this.mycon.Sql_datagrid("Select Case(Length(Rp_Date > 0)) WHEN 1 THEN (SubStr(Rp_Date,6,2) || '/' || SubStr(Rp_Date,9,2) || '/' || SubStr(Rp_Date,0,5)) END AS 'Rp Date'" + ",Rp_Time,Rp_User,Rp_Type" + " From Reports Where Rp_Id = " + this.reportId);
+            DataTable totals = this.mycon.Sql_datagrid("Select " + "('$' || Rp_ScratchSale) AS 'Total',('$' || Rp_ScratchCash) AS 'Cashes',('$' || Rp_OnlineSale) AS 'Online',('$' || Rp_OnlineCash) AS 'Online Cashes'" + ",('$' || ((SUM(Rp_ScratchSale)+SUM(Rp_OnlineSale)))) AS 'Total Sales'" + ",('$' || ((SUM(Rp_ScratchCash)+SUM(Rp_OnlineCash)))) AS 'Total Cashes'" + this.getDropValue() + this.getProfitValue() + " From Reports Where Rp_Id = " + this.reportId);
+            DataTable packs = this.mycon.Sql_datagrid("Select " + ("Rtda_BoxNumber AS '" + this.GetBoxOrNum()) + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Name AS 'Name'" + ",Rtda_Open AS 'Open'" + ",Rtda_Close AS 'Close'" + ",Rtda_Price AS 'Price'" + ",Rtda_Total AS 'Total'" + ",Rtda_Type AS 'Type'" + " From Reportdata Where Rtda_ReportID = " + this.reportId);
+            string countQuery = "(Select COUNT(Rtda_Id) From Reportdata Where Rtda_ReportID = ";
+            DataTable stats = this.mycon.Sql_datagrid("Select " + "Rpst_startcount AS 'Opening Count'," + "Rpst_endcount AS 'Ending Count'," + countQuery + this.reportId.ToString() + " AND (Rtda_Type = 1 OR Rtda_Type = 4 OR Rtda_Type = 5 OR Rtda_Type = 6 OR Rtda_Type = 3)) AS 'Activations'," + countQuery + this.reportId.ToString() + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)) AS 'Sold'," + countQuery + this.reportId.ToString() + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)) AS 'Discontinued'," + "(Select COUNT(DISTINCT Rd_PackID ||'-'|| Rd_PackNumber) From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid)) AS 'Removed'," + "Rpst_inactive AS 'Back Inventory'," + "Rpst_inventcount AS 'Total Inventory'," + "Rpst_activevalue AS 'Active Value'" + " From ReportStats Where Rpst_rpid = " + this.reportId.ToString());
+            DataTable activations = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + this.getVendingString());
             if (ConfigValue.Get_vendingMachine())
             {
-                table2 = this.mycon.Sql_datagrid("Select " + "Case(Rtda_BoxNumber=1) WHEN 1 THEN '-' END AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + " AND Rtda_Type = 4");
+                vending = this.mycon.Sql_datagrid("Select " + "Case(Rtda_BoxNumber=1) WHEN 1 THEN '-' END AS '" + this.GetBoxOrNum() + "'" + ",(Select Active_Time From Activation Where Active_packid = P.Rtda_PackID AND Active_packnumber = P.Rtda_PackNumber ) AS Time" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata AS P" + " Where Rtda_ReportID = " + this.reportId + " AND Rtda_Type = 4");
             }
-            DataTable table11 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)");
-            DataTable table8 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)");
-            int num4 = this.reportId;
-            DataTable table9 = this.mycon.Sql_datagrid("Select (Rd_PackID ||'-'|| Rd_PackNumber) AS 'Pack Number',Rd_Price AS 'Price',Rd_Name AS 'Name' " + "From Removed,Reports Where (Rp_rpid = " + num4.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + num4.ToString() + " AND Rp_Id = Rd_rpid) GROUP BY Rd_PackID,Rd_PackNumber");
-            DataTable table10 = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 9 OR Rtda_Type = 10)");
+            DataTable sold = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 2 OR Rtda_Type = 3)");
+            DataTable discontinued = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 5 OR Rtda_Type = 7 OR Rtda_Type = 10)");
+            DataTable removed = this.mycon.Sql_datagrid("Select (Rd_PackID ||'-'|| Rd_PackNumber) AS 'Pack Number',Rd_Price AS 'Price',Rd_Name AS 'Name' " + "From Removed,Reports Where (Rp_rpid = " + this.reportId.ToString() + " AND Rd_rpid = Rp_Id) OR (Rd_rpid = " + this.reportId.ToString() + " AND Rp_Id = Rd_rpid) GROUP BY Rd_PackID,Rd_PackNumber");
+            DataTable missed = this.mycon.Sql_datagrid("Select " + "Rtda_BoxNumber AS '" + this.GetBoxOrNum() + "'" + ",(Rtda_PackID ||'-'|| Rtda_PackNumber) AS 'Pack Number'" + ",Rtda_Price As 'Price'" + ",Rtda_Name As 'Name'" + " From Reportdata" + " Where Rtda_ReportID = " + this.reportId + " AND (Rtda_Type = 8 OR Rtda_Type = 9 OR Rtda_Type = 10)");
             this.Badpos = this.mycon.Sql_calculate(("Select Rpst_badpos" + " From ReportStats Where Rpst_rpid = ") + this.reportId);
             CreateExcel excel = new CreateExcel();
             excel.createHeaders(1, 2, ConfigValue.Get_Address(1), "B1", "D1", 2, "GAINSBORO", true, 12, "Black", 12);
             excel.createHeaders(2, 2, ConfigValue.Get_Address(2), "B2", "D2", 2, "GAINSBORO", true, 12, "Black", 12);
             excel.createHeaders(3, 2, ConfigValue.Get_Address(3), "B3", "D3", 2, "GAINSBORO", true, 12, "Black", 12);
-            excel.addData(4, 2, "User ID: " + table.Rows[0][2].ToString(), "B4", "D4", "Black", false);
-            if (table.Rows.Count > 0)
+            excel.addData(4, 2, "User ID: " + reportInfo.Rows[0][2].ToString(), "B4", "D4", "Black", false);
+            if (reportInfo.Rows.Count > 0)
             {
-                excel.createHeaders(6, 3, table.Rows[0][3].ToString() + " Report", "C6", "E6", 3, "Turquoise", true, 12, "Black", 12);
-                excel.createHeaders(1, 7, table.Rows[0][0].ToString() + "  " + table.Rows[0][1].ToString(), "G1", "H1", 2, "", false, 12, "Black", 1);
+                excel.createHeaders(6, 3, reportInfo.Rows[0][3].ToString() + " Report", "C6", "E6", 3, "Turquoise", true, 12, "Black", 12);
+                excel.createHeaders(1, 7, reportInfo.Rows[0][0].ToString() + "  " + reportInfo.Rows[0][1].ToString(), "G1", "H1", 2, "", false, 12, "Black", 1);
             }
             // The offsets pull the next block up toward the previous one. showOnExcel and
             // showOnExcel2 add 3 again, so the totals and, beside them, the stats start on the row
             // after the last pack; the next block follows the longer of the two.
-            int disrow = this.showOnExcel(excel, 6, rpid.ToString(), table6, "Report") - 4;
-            disrow = Math.Max(this.showOnExcel2(excel, disrow, rpid.ToString(), table4, 5, "Center"),
-                this.showOnExcel2(excel, disrow, rpid.ToString(), table7, 1, "Center")) - 3;
-            if (table3.Rows.Count > 0)
+            int disrow = this.showOnExcel(excel, 6, rpid.ToString(), packs, "Report") - 4;
+            disrow = Math.Max(this.showOnExcel2(excel, disrow, rpid.ToString(), totals, 5, "Center"),
+                this.showOnExcel2(excel, disrow, rpid.ToString(), stats, 1, "Center")) - 3;
+            if (activations.Rows.Count > 0)
             {
-                if (ConfigValue.Get_vendingMachine() && !table.Rows[0][3].ToString().Equals("Day"))
+                if (ConfigValue.Get_vendingMachine() && !reportInfo.Rows[0][3].ToString().Equals("Day"))
                 {
-                    disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table3, "Activations for Slots");
+                    disrow = this.showOnExcel(excel, disrow, rpid.ToString(), activations, "Activations for Slots");
                 }
                 else
                 {
-                    disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table3, "Activations");
+                    disrow = this.showOnExcel(excel, disrow, rpid.ToString(), activations, "Activations");
                 }
             }
-            if (table2.Rows.Count > 0)
+            if (vending.Rows.Count > 0)
             {
-                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table2, "Vending Machine");
+                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), vending, "Vending Machine");
             }
-            if (table11.Rows.Count > 0)
+            if (sold.Rows.Count > 0)
             {
-                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table11, "Sold");
+                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), sold, "Sold");
             }
-            if (table8.Rows.Count > 0)
+            if (discontinued.Rows.Count > 0)
             {
-                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table8, "Discontinued");
+                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), discontinued, "Discontinued");
             }
-            if (table9.Rows.Count > 0)
+            if (removed.Rows.Count > 0)
             {
-                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table9, "Removed Packs");
+                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), removed, "Removed Packs");
             }
-            if (table10.Rows.Count > 0)
+            if (missed.Rows.Count > 0)
             {
-                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), table10, "Missed");
+                disrow = this.showOnExcel(excel, disrow, rpid.ToString(), missed, "Missed");
             }
             if (this.Badpos.Length > 0)
             {
@@ -1571,49 +1564,49 @@ namespace GUI
             {
                 (excel as IDisposable).Dispose();
             }
-            if (table != null)
+            if (reportInfo != null)
             {
-                table.Dispose();
+                reportInfo.Dispose();
             }
-            if (table6 != null)
+            if (packs != null)
             {
-                table6.Dispose();
+                packs.Dispose();
             }
-            if (table7 != null)
+            if (stats != null)
             {
-                table7.Dispose();
+                stats.Dispose();
             }
-            if (table4 != null)
+            if (totals != null)
             {
-                table4.Dispose();
+                totals.Dispose();
             }
-            if (table3 != null)
+            if (activations != null)
             {
-                table3.Dispose();
+                activations.Dispose();
             }
-            if (table2 != null)
+            if (vending != null)
             {
-                table2.Dispose();
+                vending.Dispose();
             }
-            if (table11 != null)
+            if (sold != null)
             {
-                table11.Dispose();
+                sold.Dispose();
             }
-            if (table8 != null)
+            if (discontinued != null)
             {
-                table8.Dispose();
+                discontinued.Dispose();
             }
-            if (table9 != null)
+            if (removed != null)
             {
-                table9.Dispose();
+                removed.Dispose();
             }
-            if (table10 != null)
+            if (missed != null)
             {
-                table10.Dispose();
+                missed.Dispose();
             }
-            if (table5 != null)
+            if (ticketValues != null)
             {
-                table5.Dispose();
+                ticketValues.Dispose();
             }
         }
 
@@ -1651,14 +1644,14 @@ namespace GUI
                 table.Format.Font.Size = 7.0;
             }
             Column column = null;
-            double num = 0.0;
+            double columnWidth = 0.0;
             if ((type == 2) || (type == 4))
             {
-                num = 16.51 / ((double) (dgv.Columns.Count - 1));
+                columnWidth = 16.51 / (dgv.Columns.Count - 1);
             }
             else
             {
-                num = 8.51 / ((double) dgv.Columns.Count);
+                columnWidth = 8.51 / dgv.Columns.Count;
             }
             if ((type == 2) || (type == 4))
             {
@@ -1667,7 +1660,7 @@ namespace GUI
                 {
                     do
                     {
-                        column = table.AddColumn(Unit.FromCentimeter(num));
+                        column = table.AddColumn(Unit.FromCentimeter(columnWidth));
                         column.Format.Alignment = ParagraphAlignment.Left;
                         index++;
                     }
@@ -1676,16 +1669,16 @@ namespace GUI
             }
             else
             {
-                int num5 = 0;
+                int index = 0;
                 if (0 < dgv.Columns.Count)
                 {
                     do
                     {
-                        column = table.AddColumn(Unit.FromCentimeter(num));
+                        column = table.AddColumn(Unit.FromCentimeter(columnWidth));
                         column.Format.Alignment = ParagraphAlignment.Left;
-                        num5++;
+                        index++;
                     }
-                    while (num5 < dgv.Columns.Count);
+                    while (index < dgv.Columns.Count);
                 }
             }
             Row row = null;
@@ -1724,21 +1717,21 @@ namespace GUI
                 row.Format.Font.Bold = true;
                 row.Format.Font.Size = 10.0;
                 row.Shading.Color = Colors.White;
-                int num3 = 0;
+                int headerCol = 0;
                 if (0 < (dgv.Columns.Count - 1))
                 {
                     do
                     {
-                        row.Cells[num3].AddParagraph(dgv.Columns[num3 + 1].Name);
-                        row.Cells[num3].Format.Font.Bold = true;
-                        row.Cells[num3].Format.Alignment = ParagraphAlignment.Center;
-                        row.Cells[num3].Shading.Color = Colors.LightGray;
-                        num3++;
+                        row.Cells[headerCol].AddParagraph(dgv.Columns[headerCol + 1].Name);
+                        row.Cells[headerCol].Format.Font.Bold = true;
+                        row.Cells[headerCol].Format.Alignment = ParagraphAlignment.Center;
+                        row.Cells[headerCol].Shading.Color = Colors.LightGray;
+                        headerCol++;
                     }
-                    while (num3 < (dgv.Columns.Count - 1));
+                    while (headerCol < (dgv.Columns.Count - 1));
                 }
             }
-            int num2 = 0;
+            int rowIndex = 0;
             if (0 < dgv.Rows.Count)
             {
                 do
@@ -1751,18 +1744,18 @@ namespace GUI
                     if ((type == 2) || (type == 4))
                     {
                         row.Borders.Visible = true;
-                        int num6 = 0;
+                        int dataCol = 0;
                         if (0 < (dgv.Columns.Count - 1))
                         {
                             do
                             {
                                 // Cell values are read through Value.ToString(), so a null cell
                                 // throws here.
-                                row.Cells[num6].AddParagraph(dgv.Rows[num2].Cells[num6 + 1].Value.ToString());
-                                row.Cells[num6].Format.Alignment = ParagraphAlignment.Center;
-                                num6++;
+                                row.Cells[dataCol].AddParagraph(dgv.Rows[rowIndex].Cells[dataCol + 1].Value.ToString());
+                                row.Cells[dataCol].Format.Alignment = ParagraphAlignment.Center;
+                                dataCol++;
                             }
-                            while (num6 < (dgv.Columns.Count - 1));
+                            while (dataCol < (dgv.Columns.Count - 1));
                         }
                     }
                     else
@@ -1770,22 +1763,22 @@ namespace GUI
                         row.Borders.Left.Visible = false;
                         row.Borders.Right.Visible = false;
                         row.Borders.Top.Visible = false;
-                        int num8 = 0;
+                        int dataCol = 0;
                         if (0 < dgv.Columns.Count)
                         {
                             do
                             {
-                                row.Cells[num8].AddParagraph(dgv.Rows[num2].Cells[num8].Value.ToString());
-                                row.Cells[num8].Format.Alignment = ParagraphAlignment.Center;
-                                row.Cells[num8].Format.Font.Bold = true;
-                                num8++;
+                                row.Cells[dataCol].AddParagraph(dgv.Rows[rowIndex].Cells[dataCol].Value.ToString());
+                                row.Cells[dataCol].Format.Alignment = ParagraphAlignment.Center;
+                                row.Cells[dataCol].Format.Font.Bold = true;
+                                dataCol++;
                             }
-                            while (num8 < dgv.Columns.Count);
+                            while (dataCol < dgv.Columns.Count);
                         }
                     }
-                    num2++;
+                    rowIndex++;
                 }
-                while (num2 < dgv.Rows.Count);
+                while (rowIndex < dgv.Rows.Count);
             }
             // Type 2 adds a totals row. "Totals" fills printed columns 0 to 2, and each later
             // printed column n shows the sum of grid column n + 1 to two decimals.
@@ -1799,17 +1792,17 @@ namespace GUI
                 row.Borders.Visible = true;
                 row.Cells[0].MergeRight = 2;
                 row.Cells[0].AddParagraph("Totals");
-                int num7 = 3;
+                int col = 3;
                 if (3 < (dgv.Columns.Count - 1))
                 {
                     do
                     {
-                        double columnTotal = this.GetColumnTotal(dgv, num7 + 1);
-                        row.Cells[num7].AddParagraph(columnTotal.ToString("N2"));
-                        row.Cells[num7].Format.Alignment = ParagraphAlignment.Center;
-                        num7++;
+                        double columnTotal = this.GetColumnTotal(dgv, col + 1);
+                        row.Cells[col].AddParagraph(columnTotal.ToString("N2"));
+                        row.Cells[col].Format.Alignment = ParagraphAlignment.Center;
+                        col++;
                     }
-                    while (num7 < (dgv.Columns.Count - 1));
+                    while (col < (dgv.Columns.Count - 1));
                 }
             }
             row.HeadingFormat = false;
@@ -1843,14 +1836,14 @@ namespace GUI
             table.Format.Font.Size = 10.0;
             table.Rows.LeftIndent = 227.0;
             Column column = null;
-            uint num = 2;
+            uint columnsLeft = 2;
             do
             {
                 column = table.AddColumn(Unit.FromCentimeter(4.255));
                 column.Format.Alignment = ParagraphAlignment.Right;
-                num--;
+                columnsLeft--;
             }
-            while (num > 0);
+            while (columnsLeft > 0);
             Row row = null;
             int index = 0;
             if (0 < dgv.Rows.Count)
@@ -1862,28 +1855,28 @@ namespace GUI
                     row.Format.Alignment = ParagraphAlignment.Center;
                     row.Format.Font.Bold = false;
                     row.Shading.Color = Colors.White;
-                    int num2 = 0;
-                    while (num2 < dgv.Columns.Count)
+                    int col = 0;
+                    while (col < dgv.Columns.Count)
                     {
                         try
                         {
-                            if (dgv.Rows[index][num2].ToString().Length > 0)
+                            if (dgv.Rows[index][col].ToString().Length > 0)
                             {
-                                double num3 = Convert.ToDouble(dgv.Rows[index][num2].ToString());
-                                row.Cells[num2].AddParagraph("$" + num3.ToString("N2"));
+                                double amount = Convert.ToDouble(dgv.Rows[index][col].ToString());
+                                row.Cells[col].AddParagraph("$" + amount.ToString("N2"));
                             }
                             else
                             {
-                                row.Cells[num2].AddParagraph("-");
+                                row.Cells[col].AddParagraph("-");
                             }
                         }
                         catch (Exception)
                         {
-                            row.Cells[num2].AddParagraph(dgv.Rows[index][num2].ToString());
+                            row.Cells[col].AddParagraph(dgv.Rows[index][col].ToString());
                         }
-                        if (num2 != 0)
+                        if (col != 0)
                         {
-                            row.Cells[num2].Format.Alignment = ParagraphAlignment.Center;
+                            row.Cells[col].Format.Alignment = ParagraphAlignment.Center;
                         }
                         else
                         {
@@ -1893,7 +1886,7 @@ namespace GUI
                         row.Borders.Left.Visible = false;
                         row.Borders.Right.Visible = false;
                         row.Format.Font.Bold = true;
-                        num2++;
+                        col++;
                     }
                     index++;
                 }
@@ -2011,21 +2004,21 @@ namespace GUI
         private void toolStripButton7_Click(object sender, EventArgs e)
         {
             // Zoom steps are 20 with a cap of 800. From 100 that is 35 clicks.
-            int num = this.zoom + 20;
-            if (num <= 800)
+            int newZoom = this.zoom + 20;
+            if (newZoom <= 800)
             {
-                this.zoom = num;
-                this.pagePreview.ZoomPercent = num;
+                this.zoom = newZoom;
+                this.pagePreview.ZoomPercent = newZoom;
             }
         }
 
         private void toolStripButton9_Click(object sender, EventArgs e)
         {
-            int num = this.zoom - 20;
-            if (num >= 10)
+            int newZoom = this.zoom - 20;
+            if (newZoom >= 10)
             {
-                this.zoom = num;
-                this.pagePreview.ZoomPercent = num;
+                this.zoom = newZoom;
+                this.pagePreview.ZoomPercent = newZoom;
             }
         }
 
