@@ -169,8 +169,7 @@ namespace GUI
 		/// </summary>
 		private void changeButton13Color()
 		{
-			bool TRUE = true;
-			if (Convert.ToBoolean(configs[50]) == TRUE) {
+			if (Convert.ToBoolean(configs[50]) == true) {
 				string buttontext = button13.Text.Replace("Today", "").Trim();
 				if (buttontext.Trim().Length > 0)
 				{
@@ -191,8 +190,7 @@ namespace GUI
 		/// </summary>
 		private void changeButton25Color()
 		{
-			bool TRUE = true;
-			if (Convert.ToBoolean(configs[50]) == TRUE) {
+			if (Convert.ToBoolean(configs[50]) == true) {
 				string buttontext = button25.Text.Replace("This Week", "").Trim();
 				if (buttontext.Trim().Length > 0)
 				{
@@ -340,17 +338,16 @@ namespace GUI
 		/// </summary>
 		private void accept()
 		{
-			bool TRUE = true;
-			if (configs[14].Equals("6") && Convert.ToBoolean(configs[38]) == TRUE) {
+			if (configs[14].Equals("6") && Convert.ToBoolean(configs[38]) == true) {
 				Selectbarcode2(4, 6);
 			}
-			else if (configs[14].Equals("6") && Convert.ToBoolean(configs[49]) == TRUE) {
+			else if (configs[14].Equals("6") && Convert.ToBoolean(configs[49]) == true) {
 				Selectbarcode2(5, 6);
 			}
-			else if (configs[14].Equals("6") && Convert.ToBoolean(configs[16]) == TRUE) {
+			else if (configs[14].Equals("6") && Convert.ToBoolean(configs[16]) == true) {
 				Selectbarcode2(3, 6);
 			}
-			else if (configs[14].Equals("6") && Convert.ToBoolean(configs[15]) == TRUE)
+			else if (configs[14].Equals("6") && Convert.ToBoolean(configs[15]) == true)
 			{
 				// Auto mode: a barcodesize2 scan uses a 4-char id and a barcodesize scan a 3-char
 				// id. On manual entry, 12 chars (3+6+3) means a 3-char id and any other length a
@@ -362,7 +359,7 @@ namespace GUI
 				else if (size == barcodesize) {
 					Selectbarcode2(3, 6);
 				}
-				else if (manualE == TRUE)
+				else if (manualE == true)
 				{
 					if (size == 12)
 						Selectbarcode2(3, 6);
@@ -370,18 +367,18 @@ namespace GUI
 						Selectbarcode2(4, 6);
 				}
 			}
-			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[38]) == TRUE)
+			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[38]) == true)
 			{
 				Selectbarcode2(4, 5);
 			}
-			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[49]) == TRUE) {
+			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[49]) == true) {
 				Selectbarcode2(5, 5);
 			}
-			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[16]) == TRUE)
+			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[16]) == true)
 			{
 				Selectbarcode2(3, 5);
 			}
-			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[15]) == TRUE)
+			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[15]) == true)
 			{
 				int size = Abarcodesize;
 				if (size == barcodesize2) {
@@ -390,7 +387,7 @@ namespace GUI
 				else if (size == barcodesize) {
 					Selectbarcode2(3, 5);
 				}
-				else if (manualE == TRUE)
+				else if (manualE == true)
 				{
 					// 11 = 3 + 5 + 3, so a 3-char id.
 					if (size == 11)
@@ -399,17 +396,17 @@ namespace GUI
 						Selectbarcode2(4, 5);
 				}
 			}
-			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[16]) == TRUE)
+			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[16]) == true)
 			{
 				Selectbarcode2(3, 7);
 			}
-			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[38]) == TRUE) {
+			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[38]) == true) {
 				Selectbarcode2(4, 7);
 			}
-			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[49]) == TRUE) {
+			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[49]) == true) {
 				Selectbarcode2(5, 7);
 			}
-			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[15]) == TRUE)
+			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[15]) == true)
 			{
 				int size = Abarcodesize;
 				if (size == barcodesize2) {
@@ -418,7 +415,7 @@ namespace GUI
 				else if (size == barcodesize) {
 					Selectbarcode2(3, 7);
 				}
-				else if (manualE == TRUE)
+				else if (manualE == true)
 				{
 					// 13 = 3 + 7 + 3, so a 3-char id.
 					if (size == 13)
@@ -428,25 +425,25 @@ namespace GUI
 				}
 			}
 			///Multisize packs 
-			else if (configs[14].Equals("6-7") && Convert.ToBoolean(configs[16]) == TRUE)
+			else if (configs[14].Equals("6-7") && Convert.ToBoolean(configs[16]) == true)
 			{
 				Selectbarcode(3, 6, 3, 7, 0);
 			}
-			else if (configs[14].Equals("6-7") && Convert.ToBoolean(configs[38]) == TRUE) {
+			else if (configs[14].Equals("6-7") && Convert.ToBoolean(configs[38]) == true) {
 				Selectbarcode(4, 6, 4, 7, 0);
-			} else if (configs[14].Equals("6-7") && Convert.ToBoolean(configs[15]) == TRUE)
+			} else if (configs[14].Equals("6-7") && Convert.ToBoolean(configs[15]) == true)
 			{
 				// Auto mode for "6-7" pairs 6-digit packs with 3-char ids and 7-digit packs with
 				// 4-char ids. "7-6" reverses the pairing.
 				Selectbarcode(3, 6, 4, 7, 0);
 			}
-			else if (configs[14].Equals("7-6") && Convert.ToBoolean(configs[16]) == TRUE)
+			else if (configs[14].Equals("7-6") && Convert.ToBoolean(configs[16]) == true)
 			{
 				Selectbarcode(3, 6, 3, 7, 0);
 			}
-			else if (configs[14].Equals("7-6") && Convert.ToBoolean(configs[38]) == TRUE) {
+			else if (configs[14].Equals("7-6") && Convert.ToBoolean(configs[38]) == true) {
 				Selectbarcode(4, 6, 4, 7, 0);
-			} else if (configs[14].Equals("7-6") && Convert.ToBoolean(configs[15]) == TRUE)
+			} else if (configs[14].Equals("7-6") && Convert.ToBoolean(configs[15]) == true)
 			{
 				Selectbarcode(4, 6, 3, 7, 0);
 			}
@@ -458,7 +455,6 @@ namespace GUI
 		/// </summary>
 		private void Selectbarcode(int value1, int value2, int value3, int value4, int add)
 		{
-			bool TRUE = true;
 			if (richTextBox1.Text.Length == barcodesize)
 			{
 				dividebarcode(value1, value2);
@@ -475,11 +471,11 @@ namespace GUI
 			{
 				dividebarcode(value3, value4);
 			}
-			else if (manualE == TRUE && richTextBox1.Text.Length == value2 + value1 + 3)
+			else if (manualE == true && richTextBox1.Text.Length == value2 + value1 + 3)
 			{	//depends on where pos is storetd in the barcode and when the barcode is being read
 				dividebarcode(value1, value2);
 			}
-			else if (manualE == TRUE && richTextBox1.Text.Length == value4 + value3 + 3)
+			else if (manualE == true && richTextBox1.Text.Length == value4 + value3 + 3)
 			{
 				dividebarcode(value3, value4);
 			}
@@ -490,7 +486,6 @@ namespace GUI
 		/// </summary>
 		private void Selectbarcode2(int value1, int value2)
 		{
-			bool TRUE = true;
 			if (richTextBox1.Text.Length == barcodesize)
 			{
 				dividebarcode(value1, value2);
@@ -499,7 +494,7 @@ namespace GUI
 			{
 				dividebarcode(value1, value2);
 			}
-			else if (manualE == TRUE && richTextBox1.Text.Length == value2 + value1 + 3)
+			else if (manualE == true && richTextBox1.Text.Length == value2 + value1 + 3)
 			{	//depends on where pos is storetd in the barcode and when the barcode is being read
 				dividebarcode(value1, value2);
 			}
@@ -507,7 +502,6 @@ namespace GUI
 
 		private void reloadconfig()
 		{
-			bool TRUE = true;
 			//Store Config values
 			StreamReader filee = null;
 			Exception exception = null;
@@ -607,7 +601,7 @@ namespace GUI
 					this.dayReportToolStripMenuItem.Visible = false;
 				}
 
-				if (Convert.ToBoolean(configs[23]) == TRUE) {
+				if (Convert.ToBoolean(configs[23]) == true) {
 					editBoxToolStripMenuItem.Visible = true;
 					editActivatedBoxToolStripMenuItem.Visible = true;
 					showbox.Visible = true;
@@ -814,8 +808,7 @@ namespace GUI
 			//tempstorage = oldbox
 			//oldbox = newbox
 			//newbox = tempstorage
-			bool TRUE = true;
-			if (this.switchbox == TRUE)
+			if (this.switchbox == true)
 			{
 				Box box;
 				// The click may come from the Box itself or from a label inside it.

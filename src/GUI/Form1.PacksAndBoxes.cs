@@ -28,7 +28,6 @@ namespace GUI {
 			frm.Dispose();
 		}
 		void MBP_OkClick(object sender, EventArgs e) {
-			bool dd =true;
 			// The manual panel is expected to be the last control in tlp_central.
 			ManualBarcodePanel MBP = (ManualBarcodePanel)tlp_central.Controls[tlp_central.Controls.Count-1];
 			if(MBP.barcode.Text.Length >= 2){
@@ -51,7 +50,7 @@ namespace GUI {
 				// Only the barcode part, without the pack number just appended, is checked against
 				// the ticket data.
 				if(!Lotto_Data.getdata(MBP.barcode.Text.Substring(0,barO.Length),wtf,wtf,1,0).Equals("not found")){
-					if(lotto_fuc.same(lotto_fuc.convert2(lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"))), MBP.barcode.Text) == dd) {
+					if(lotto_fuc.same(lotto_fuc.convert2(lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"))), MBP.barcode.Text) == true) {
 						// In start or end mode the input is cleared and only packs in stock are
 						// accepted; in other modes the entry is appended even when it is not in
 						// stock.
@@ -82,10 +81,9 @@ namespace GUI {
 		}
 
 		void manualbarcodeentry() {
-			bool upDated = true;
 			// Manual entry is only offered while the scan input is enabled and not in stock-update
 			// mode.
-			if(richTextBox1.Enabled == upDated) {
+			if(richTextBox1.Enabled == true) {
 				if(inventory == 0) {
 					// A zero-width second column means the side panel is hidden, so manual entry
 					// opens; otherwise it closes, and if another side menu still holds the column
@@ -273,9 +271,8 @@ namespace GUI {
 			richTextBox1.Focus();
 		}
 		void notfound() {
-			bool tf = true;
 			// Stopping timer17 in end mode only applies when configs[47] is set.
-			if(end == 1 && Convert.ToBoolean(configs[47]) == tf){
+			if(end == 1 && Convert.ToBoolean(configs[47]) == true){
 				timer17.Stop();
 			}
 			timer1.Stop();
@@ -355,14 +352,13 @@ namespace GUI {
 		}
 		
 		void notfound2() {
-			bool tf = true;
-			if(end == 1 && Convert.ToBoolean(configs[47]) == tf){
+			if(end == 1 && Convert.ToBoolean(configs[47]) == true){
 				timer17.Stop();
 			}
 			timer1.Stop();
 			// With start == 1 the entry panel opens only when configs[39] is set; otherwise the
 			// user is told to update inventory and the scan is dropped.
-			if(end != 1 && (start != 1 || Convert.ToBoolean(configs[39]) == tf)){
+			if(end != 1 && (start != 1 || Convert.ToBoolean(configs[39]) == true)){
 				gntcount = 0;
 				NotFoundFlag = true;
 				timer2.Start();
@@ -507,8 +503,7 @@ namespace GUI {
 		}
 
 		void SetToBox(int mode) {
-			bool et = true;
-			if(Convert.ToBoolean(configs[23]) == et){
+			if(Convert.ToBoolean(configs[23]) == true){
 				// A pack already in a box skips the prompt; only its box is selected and coloured.
 				if(!BoxClass.getboxnumber().Contains(bar+this.pack)){
 					playsounds("BoxNumber");
@@ -540,8 +535,7 @@ namespace GUI {
 		}
 
 		void AskForVMachine(int mode) {
-			bool tff = true;
-			if(Convert.ToBoolean(configs[42]) == tff){
+			if(Convert.ToBoolean(configs[42]) == true){
 				var frm5 = new VendingMachine();
 				if(mode == 1) {
 					frm5.l_Message.Text = "Activate to a box click 'YES'\nclick 'NO' for Vending Machine";
@@ -564,9 +558,8 @@ namespace GUI {
 		}
 
 		void saveTicketstats(string message, string position, string barcode, string packnumber) {
-			bool tff = true;
 			// Box number 0 is recorded when boxes are turned off.
-			if(Convert.ToBoolean(configs[23]) == tff){
+			if(Convert.ToBoolean(configs[23]) == true){
 				lotto_fuc.savestats(barcode,packnumber,_user,message,position,BoxClass.getbox(barcode+packnumber));
 			} else {
 				lotto_fuc.savestats(barcode,packnumber,_user,message,position,0);
@@ -574,10 +567,9 @@ namespace GUI {
 	    }
 
 		void AskForBox() {
-			bool nm = true;
-			if(Convert.ToBoolean(configs[23]) == nm){
+			if(Convert.ToBoolean(configs[23]) == true){
 				SetToBox(1);
-				if(richTextBox2.Visible == nm){
+				if(richTextBox2.Visible == true){
 					ShowShiftControls();
 				}else{
 					// With boxes on the shift control is placed by box number; without boxes it
@@ -586,7 +578,7 @@ namespace GUI {
 				}
 			}else{
 				AskForVMachine(1);
-				if(richTextBox2.Visible == nm){
+				if(richTextBox2.Visible == true){
 					ShowShiftControls();
 				}else{
 					AddShiftControls(trak, p_shiftview.Controls.Count-1, 0);
@@ -634,7 +626,6 @@ namespace GUI {
 		}
 
 		void PerformMod6(string NME) {
-			bool hm = true;
 			try {
 				// An empty entry reuses the last scanned position.
 				if(NME.Length == 0) {
@@ -642,7 +633,7 @@ namespace GUI {
 				}
 				// Convert.ToInt32 throws on a non-numeric entry; that is caught below and leaves
 				// pos, pack and select unchanged, with no message.
-				if(lotto_fuc.iscorrectpos(bar, Convert.ToInt32(NME), Convert.ToInt32(configs[40])) == hm) {
+				if(lotto_fuc.iscorrectpos(bar, Convert.ToInt32(NME), Convert.ToInt32(configs[40])) == true) {
 					Ticket = new cliext.TicketCollection(lotto_fuc.modTicket(Ticket,bar+this.pack,Convert.ToInt32(NME)));
 					// start.txt is written before the shift control is changed.
 					lotto_fuc.storeticket(Ticket,FilePath.Get("start.txt"));
@@ -663,7 +654,6 @@ namespace GUI {
 		
 		void updatetoinventory(ticket trak,  [MarshalAs(UnmanagedType.U1)] bool check)
 		{
-			bool tfx = true;
 			// A pack already recorded as sold goes to the missed-ticket fix instead of being
 			// stocked, unless that fix is already running (missed == 1).
 			if(lotto_fuc.direct_SoldTicket_search(bar, this.pack) && missed != 1) {
@@ -729,7 +719,7 @@ namespace GUI {
 						need = true;
 						int messagepos = trak.position;
 						if(!check){saveTicketstats("Enter Inventory",messagepos.ToString(),trak.barcode,trak.packnumber);}
-						if(Mod10Pending == tfx){
+						if(Mod10Pending == true){
 							Mod10Pending = false;
 							inventory = 0;
 							// A value of 2 marks the mode that was paused while the pack went into

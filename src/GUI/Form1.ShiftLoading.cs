@@ -1010,12 +1010,11 @@ namespace GUI
         private void AddShiftControls(ticket pro_tic, int x,int type)
         {
 
-            bool temp = true;
 
             Box pro_uc_box = new Box();
             // configs[23] turns on box mode. Box numbers then come from BoxClass, keyed by barcode
             // + pack number, instead of the list index.
-            if (Convert.ToBoolean(configs[23]) == temp)
+            if (Convert.ToBoolean(configs[23]) == true)
             {
                 //Check To see if The ticket have already been set to a box
                 if (BoxClass.IsSetToBox(pro_tic.barcode + pro_tic.packnumber))

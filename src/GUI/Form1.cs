@@ -688,7 +688,6 @@ namespace GUI
 
         private void changeTicket(NewPackEntry NPE)
         {
-            const bool t = true;
             timer2.Stop();
             bool ct1 = false;
             bool ct2 = false;
@@ -740,7 +739,7 @@ namespace GUI
                         try
                         {
                             if (_user.Equals("master") || _user.Equals("override") || Password.Exist(_user, "Update Inventory"))
-                            { updateinventory.Enabled = t; }
+                            { updateinventory.Enabled = true; }
                         }
                         catch (NullReferenceException)
                         { }
@@ -749,9 +748,9 @@ namespace GUI
                 catch (FormatException)
                 {
                     textBox1.Text = "MUST ENTER A VALUE FOR THE TICKET";
-                    ct1 = t;
+                    ct1 = true;
                 }
-                if (ct1 != t)
+                if (ct1 != true)
                 {
                     // New-ticket names must be six or more characters and not all digits. An
                     // all-digit 14-character entry resets the edit as a bad scan.
@@ -838,7 +837,7 @@ namespace GUI
                             if (!lotto_Inventory.Search(bar, this.pack)) { updatetoinventory(trak, false); }
                             EnterEndShift(trak);
                             currentstatus();
-                            if (end == 1 && Convert.ToBoolean(configs[47]) == t)
+                            if (end == 1 && Convert.ToBoolean(configs[47]) == true)
                             { timer17.Start(); }
                         }
                         else if (inventory == 1)
@@ -850,7 +849,7 @@ namespace GUI
                         closemodbox();
                         textBox1.Text = "Continue Scanning...";
                         if (ModSlot6 == 1) { textBox1.Text = "Ticket Changed"; start = 1; }
-                        if (ct2 == t)
+                        if (ct2 == true)
                         {
                             textBox1.Text = "Must Enter a proper Ticket position";
                             start = 1;
@@ -893,7 +892,6 @@ namespace GUI
 
         private void button5_Click(object sender, EventArgs e)
         {
-            const bool done = true;
             try
             {
                 closemodbox();
@@ -911,7 +909,7 @@ namespace GUI
 
                 // During end shift, timer17 restarts on cancel when configs[47] is on, matching
                 // changeTicket.
-                if (end == 1 && Convert.ToBoolean(configs[47]) == done)
+                if (end == 1 && Convert.ToBoolean(configs[47]) == true)
                 { timer17.Start(); }
             }
             catch (Exception)
