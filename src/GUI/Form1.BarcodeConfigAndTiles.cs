@@ -926,8 +926,7 @@ namespace GUI
 					{//used to verify the pack being removed its right one
 						if (box.l_pack.Text.Equals(Remover[j].packnumber) && box.l_id.Text.Equals(Remover[j].barcode))
 						{
-							string str = "";
-							string argument = Remover[j].barcode + "-" + box.l_id.Text + "-" + box.l_pack.Text + "\t\t$" + Lotto_Data.getdata(Remover[j].barcode, str, str, 2, 0) + " " + Lotto_Data.getdata(Remover[j].barcode, str, str, 1, 0);
+							string argument = Remover[j].barcode + "-" + box.l_id.Text + "-" + box.l_pack.Text + "\t\t$" + Lotto_Data.getdata(Remover[j].barcode, "", "", 2, 0) + " " + Lotto_Data.getdata(Remover[j].barcode, "", "", 1, 0);
 							//save history to report and store to data
 							HIST = argument;
 							storehistory(_user + " Pack Remove cancelled\n" + argument);

@@ -87,13 +87,12 @@ namespace GUI
                     if (!Convert.ToBoolean(configs[20]))
                     {
 
-                        string blankstring = "";
                         // Integer division runs before the subtraction, so the fraction is dropped
                         // first. For example, field values 3000 and 10 give 3000 / 10 - 1 = 299. A
                         // zero in field 2 throws DivideByZeroException before the dialog opens.
                         Decimal decimale =
-                            Convert.ToInt32(Lotto_Data.getdata(pack_id, blankstring,blankstring, 10, 0)) /
-                            Convert.ToInt32(Lotto_Data.getdata(pack_id, blankstring, blankstring, 2, 0)) - 1;
+                            Convert.ToInt32(Lotto_Data.getdata(pack_id, "", "", 10, 0)) /
+                            Convert.ToInt32(Lotto_Data.getdata(pack_id, "", "", 2, 0)) - 1;
                         posnum.nud_position.Maximum = decimale;
 
                         // The key is pack_id followed by pack_num, so the pack must already be in
@@ -258,11 +257,10 @@ namespace GUI
                     {
                         for (; ; )
                         {
-                            String blank = "";
                             // The entry takes barcode, pack number and position from the
                             // activation record, and fields 1, 2 and 7 from Lotto_Data. Convert
                             // throws if field 2 or 7 is not numeric.
-                            ticket ovr = new ticket(Ticket5[x].barcode, Ticket5[x].packnumber, Ticket5[x].position, Lotto_Data.getdata(Ticket5[x].barcode, blank, blank, 1, 0), Convert.ToInt32(Lotto_Data.getdata(Ticket5[x].barcode, blank, blank, 2, 0)), Convert.ToDouble(Lotto_Data.getdata(Ticket5[x].barcode, blank, blank, 7, 0)));
+                            ticket ovr = new ticket(Ticket5[x].barcode, Ticket5[x].packnumber, Ticket5[x].position, Lotto_Data.getdata(Ticket5[x].barcode, "", "", 1, 0), Convert.ToInt32(Lotto_Data.getdata(Ticket5[x].barcode, "", "", 2, 0)), Convert.ToDouble(Lotto_Data.getdata(Ticket5[x].barcode, "", "", 7, 0)));
 
                             // Packs activated today (tactive.txt) are added to the start list only
                             // if their barcode+pack key is not already in it, so a pack is counted
@@ -1292,11 +1290,10 @@ namespace GUI
                 String data = pack_id + pack_num;
 
 
-                String blankstring = "";
        
                     // getdata returns the literal "not found" for an unknown id. Only that value
                     // is rejected here, and it produces the same message as a too-short id.
-                    if (!Lotto_Data.getdata(pack_id, blankstring, blankstring, 1, 0).Equals("not found"))
+                    if (!Lotto_Data.getdata(pack_id, "", "", 1, 0).Equals("not found"))
                     {
                         if (lotto_fuc.same(  lotto_fuc.convert2(lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"))), data) == true)
                         {

@@ -46,10 +46,9 @@ namespace GUI {
 				}
 				string barO = MBP.barcode.Text;
 				MBP.barcode.Text = MBP.barcode.Text+MBP.Packnumber.Text;
-				string wtf = "";
 				// Only the barcode part, without the pack number just appended, is checked against
 				// the ticket data.
-				if(!Lotto_Data.getdata(MBP.barcode.Text.Substring(0,barO.Length),wtf,wtf,1,0).Equals("not found")){
+				if(!Lotto_Data.getdata(MBP.barcode.Text.Substring(0,barO.Length),"","",1,0).Equals("not found")){
 					if(lotto_fuc.same(lotto_fuc.convert2(lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"))), MBP.barcode.Text) == true) {
 						// In start or end mode the input is cleared and only packs in stock are
 						// accepted; in other modes the entry is appended even when it is not in
@@ -507,8 +506,7 @@ namespace GUI {
 				// A pack already in a box skips the prompt; only its box is selected and coloured.
 				if(!BoxClass.getboxnumber().Contains(bar+this.pack)){
 					playsounds("BoxNumber");
-					string param = "";
-					box.l_Ticketname.Text = "$"+Lotto_Data.getdata(bar,param,param,2,0)+" "+Lotto_Data.getdata(bar,param,param,1,0);
+					box.l_Ticketname.Text = "$"+Lotto_Data.getdata(bar,"","",2,0)+" "+Lotto_Data.getdata(bar,"","",1,0);
 					box.BOX.Text = "";
 					box.minBox = 1;
 					box.maxBox = Convert.ToInt32(configs[17]);
@@ -640,9 +638,8 @@ namespace GUI {
 					ChangeOneShiftControl(bar,this.pack,NME);
 					pos = "";
 					this.pack = "";
-					string setValuesTo = "";
-					NME = setValuesTo;
-					val = setValuesTo;
+					NME = "";
+					val = "";
 					select = 0;
 					textBox1.Text = "TICKET CHANGED";
 				}else{
@@ -684,33 +681,28 @@ namespace GUI {
 							try {
 								char[] fixch = { '_' };
 								string text = trak.barcode;
-								string rar = "";
 								// The box text is a header, a dashed line, then "_" and the
 								// stocked list; Split on '_' keeps everything after that marker,
 								// so the new pack goes on top of the list.
-								richTextBox2.Text = "\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,rar,rar,2,0)+" "+Lotto_Data.getdata(trak.barcode,rar,rar,1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(text)+"\n\n-------------------------------------------------------------\n_"+  text +"-"+ trak.packnumber +"\t\t\t" + "$"+Lotto_Data.getdata(trak.barcode,rar,rar,2,0)+" "+Lotto_Data.getdata(trak.barcode,rar,rar,1,0) +"\n"+ richTextBox2.Text.Split(fixch)[1];
+								richTextBox2.Text = "\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(text)+"\n\n-------------------------------------------------------------\n_"+  text +"-"+ trak.packnumber +"\t\t\t" + "$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0) +"\n"+ richTextBox2.Text.Split(fixch)[1];
 	                        }catch(Exception) {
 	                        	richTextBox2.Text = "";
-	                        	string rar = "";
-								richTextBox2.Text ="\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,rar,rar,2,0)+" "+Lotto_Data.getdata(trak.barcode,rar,rar,1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(trak.barcode)+"\n";
+								richTextBox2.Text ="\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(trak.barcode)+"\n";
 								richTextBox2.Text = richTextBox2.Text +"\n-------------------------------------------------------------\n_";
 								cliext.TicketCollection LittleTmpTicket = Invent;
 								if(LittleTmpTicket.Count >0) {
 									for(int collective = LittleTmpTicket.Count-1; collective >-1; collective--) {
-										rar = "";
-										richTextBox2.Text +=""+Invent[collective].barcode+"-"+Invent[collective].packnumber+"\t\t\t" + "$"+Lotto_Data.getdata(Invent[collective].barcode,rar,rar,2,0)+" "+Lotto_Data.getdata(Invent[collective].barcode,rar,rar,1,0)+"\n";
+										richTextBox2.Text +=""+Invent[collective].barcode+"-"+Invent[collective].packnumber+"\t\t\t" + "$"+Lotto_Data.getdata(Invent[collective].barcode,"","",2,0)+" "+Lotto_Data.getdata(Invent[collective].barcode,"","",1,0)+"\n";
 									}
 								}
 	                        }
 	                    }else{
 	                    	richTextBox2.Text = "";
-	                    	string rar = "";
-							richTextBox2.Text ="\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,rar,rar,2,0)+" "+Lotto_Data.getdata(trak.barcode,rar,rar,1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(trak.barcode)+"\n";
+							richTextBox2.Text ="\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(trak.barcode)+"\n";
 							richTextBox2.Text = richTextBox2.Text +"\n-------------------------------------------------------------\n_";
 							if(Invent.Count >0) {
 								for(int collective = Invent.Count-1; collective >-1; collective--) {
-									rar = "";
-									richTextBox2.Text +=""+Invent[collective].barcode+"-"+Invent[collective].packnumber+"\t\t\t" + "$"+Lotto_Data.getdata(Invent[collective].barcode,rar,rar,2,0)+" "+Lotto_Data.getdata(Invent[collective].barcode,rar,rar,1,0)+"\n";
+									richTextBox2.Text +=""+Invent[collective].barcode+"-"+Invent[collective].packnumber+"\t\t\t" + "$"+Lotto_Data.getdata(Invent[collective].barcode,"","",2,0)+" "+Lotto_Data.getdata(Invent[collective].barcode,"","",1,0)+"\n";
 								}
 							}
 	                    }

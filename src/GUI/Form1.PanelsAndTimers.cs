@@ -477,8 +477,7 @@ namespace GUI
                 {
                     if (box.l_pack.Text.Equals(shift[j].packnumber) && box.l_id.Text.Equals(shift[j].barcode))
                     {
-                        string str = "";
-                        storehistory(_user + " Pack removed from shift\n" + box.l_id.Text + "-" + box.l_pack.Text + "\t\t$" + Lotto_Data.getdata(shift[j].barcode, str, str, 2, 0) + " " + Lotto_Data.getdata(shift[j].barcode, str, str, 1, 0));
+                        storehistory(_user + " Pack removed from shift\n" + box.l_id.Text + "-" + box.l_pack.Text + "\t\t$" + Lotto_Data.getdata(shift[j].barcode, "", "", 2, 0) + " " + Lotto_Data.getdata(shift[j].barcode, "", "", 1, 0));
                         saveTicketstats("Removed from shift", shift[j].position + "", shift[j].barcode, shift[j].packnumber);
                         shift.erase_n(j, j + 1);
                         lotto_fuc.storeticket(shift, FilePath.Get(file));

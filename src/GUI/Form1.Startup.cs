@@ -619,12 +619,11 @@ namespace GUI
 				suddenly  and tables get empty because system cant update them on the spot*/
 				if (new System.IO.FileInfo(FilePath.Get("end3.txt")).Length != 0)
 				{
-					System.String empty_string = "";
 
 					/* remove white spaces and new line */
 					if (System.IO.File.ReadAllText(FilePath.Get("box.txt"))
-						.Replace("\n", empty_string)
-						.Replace("\r", empty_string)
+						.Replace("\n", "")
+						.Replace("\r", "")
 						.Trim().Length == 0)
 					{
 						/* update table again  */
@@ -660,12 +659,11 @@ namespace GUI
 				{
 					/* it holds index value */
 					int value;
-					System.String empty_string = "";
 
 					/* remove white spaces and new line */
 					if (System.IO.File.ReadAllText(FilePath.Get("box.txt"))
-						.Replace("\n", empty_string)
-						.Replace("\r", empty_string)
+						.Replace("\n", "")
+						.Replace("\r", "")
 						.Trim().Length == 0)
 					{
 						/* update table again  */
@@ -707,12 +705,11 @@ namespace GUI
 			{
 				if (new System.IO.FileInfo(FilePath.Get("end.txt")).Length != 0)
 				{
-					System.String empty_string = "";
 
 					/* remove white spaces and new line */
 					if (System.IO.File.ReadAllText(FilePath.Get("end2.txt"))
-						.Replace("\n", empty_string)
-						.Replace("\r", empty_string)
+						.Replace("\n", "")
+						.Replace("\r", "")
 						.Trim().Length == 0)
 					{
 
@@ -747,12 +744,11 @@ namespace GUI
 			fix the issue by copying shift and shift files should handle the rest of the fix */
 			try
 			{
-				System.String empty_string = "";
 
 				/* remove white spaces and new line */
 				if ((System.IO.File.ReadAllText(FilePath.Get("Inventory.txt")))
-					.Replace("\n", empty_string)
-					.Replace("\r", empty_string)
+					.Replace("\n", "")
+					.Replace("\r", "")
 					.Trim().Length == 0)
 				{
 					/* we check if there are any customer has shift and shift already exist */
@@ -768,13 +764,12 @@ namespace GUI
 						{
 
 
-							empty_string = "";
 
 							/* remove white spaces and new line */
 							if (System.IO.File.Exists(FilePath.Get("Temp_inventory.txt")) &&
 								(System.IO.File.ReadAllText(FilePath.Get("Temp_inventory.txt")))
-								.Replace("\n", empty_string)
-								.Replace("\r", empty_string)
+								.Replace("\n", "")
+								.Replace("\r", "")
 								.Trim().Length != 0)
 							{
 
@@ -785,11 +780,10 @@ namespace GUI
 
 							else
 							{
-								empty_string = "";
 								/* remove white spaces and new line */
 								if ((System.IO.File.ReadAllText(FilePath.Get("Backup_inventory.txt")))
-									.Replace("\n", empty_string)
-									.Replace("\r", empty_string)
+									.Replace("\n", "")
+									.Replace("\r", "")
 									.Trim().Length != 0)
 								{
 									System.IO.File.Copy(FilePath.Get("Backup_inventory.txt"),
@@ -813,30 +807,26 @@ namespace GUI
 			/* if system hangs while start or shift is updating and therefore it didnt finish start and ended in the mid then */
 			try
 			{
-				System.String empty_string = "";
 
 				/* remove white spaces and new line */
 				if (System.IO.File.ReadAllText(FilePath.Get("end2.txt"))
-					.Replace("\n", empty_string)
-					.Replace("\r", empty_string)
+					.Replace("\n", "")
+					.Replace("\r", "")
 					.Trim().Length == 0)
 				{
-					empty_string = "";
 					if (System.IO.File.ReadAllText(FilePath.Get("start.txt"))
-						.Replace("\n", empty_string)
-						.Replace("\r", empty_string)
+						.Replace("\n", "")
+						.Replace("\r", "")
 						.Trim().Length == 0)
 					{
-						empty_string = "";
 						if (System.IO.File.ReadAllText(FilePath.Get("begin.txt"))
-							.Replace("\n", empty_string)
-							.Replace("\r", empty_string)
+							.Replace("\n", "")
+							.Replace("\r", "")
 							.Trim().Length > 0 && !demo)
 						{
-							empty_string = "";
 							if (System.IO.File.ReadAllText(FilePath.Get("Inventory.txt"))
-								.Replace("\n", empty_string)
-								.Replace("\r", empty_string)
+								.Replace("\n", "")
+								.Replace("\r", "")
 								.Trim().Length > 0)
 							{
 								// Shift files are rebuilt only when end2.txt and start.txt are
@@ -861,22 +851,20 @@ namespace GUI
 				if (System.IO.File.Exists(FilePath.Get("Backup_database.txt")))
 				{
 
-					System.String empty_string = "";
 
 					/* remove white spaces and new line */
 					if (System.IO.File.ReadAllText(FilePath.Get("Database.txt"))
-						.Replace("\n", empty_string)
-						.Replace("\r", empty_string)
+						.Replace("\n", "")
+						.Replace("\r", "")
 						.Trim().Length == 0)
 					{
 						Processdata.processdata.SetFileLock();
 
 
-						empty_string = "";
 						/* remove white spaces and new line */
 						if (System.IO.File.ReadAllText(FilePath.Get("Backup_database.txt"))
-							.Replace("\n", empty_string)
-							.Replace("\r", empty_string)
+							.Replace("\n", "")
+							.Replace("\r", "")
 							.Trim().Length != 0)
 						{
 							System.IO.File.Copy(FilePath.Get("Backup_database.txt"),
