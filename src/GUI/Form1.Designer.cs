@@ -513,8 +513,8 @@ namespace GUI
             this.button4.TabIndex = 0;
             this.button4.Text = "New Shift";
             this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new EventHandler(this.label2_Click);
-            this.button4.MouseDown += new MouseEventHandler(this.button1_MouseDown);
+            this.button4.Click += new EventHandler(this.button4_Click);
+            this.button4.MouseDown += new MouseEventHandler(this.button4_MouseDown);
             this.button4.MouseUp += new MouseEventHandler(this.button4_MouseUp);
             this.button4.MouseEnter += new EventHandler(this.button4_MouseEnter);
             this.button4.MouseLeave += new EventHandler(this.button4_MouseLeave);
@@ -529,7 +529,7 @@ namespace GUI
             this.button2.TabIndex = 1;
             this.button2.Text = "End Shift";
             this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new EventHandler(this.label5_Click);
+            this.button2.Click += new EventHandler(this.button2_Click);
             this.button2.MouseDown += new MouseEventHandler(this.button2_MouseDown);
             this.button2.MouseUp += new MouseEventHandler(this.button2_MouseUp);
             this.button2.MouseEnter += new EventHandler(this.button2_MouseEnter);

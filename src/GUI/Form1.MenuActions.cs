@@ -602,7 +602,7 @@ namespace GUI
 
         #region buttons
 
-        private void button1_MouseDown(object sender, MouseEventArgs e)
+        private void button4_MouseDown(object sender, MouseEventArgs e)
         {
 
 

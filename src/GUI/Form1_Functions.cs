@@ -11,10 +11,10 @@ namespace GUI
 public partial class Form1
 {
     /// <summary>
-    /// Scan-box click. The action depends on the current mode: end, then print, then inventory,
+    /// Mode button click. The action depends on the current mode: end, then print, then inventory,
     /// otherwise a new shift starts.
     /// </summary>
-    private void label2_Click(object sender, EventArgs e)
+    private void button4_Click(object sender, EventArgs e)
     {
 
         if (end == 1)
@@ -507,7 +507,7 @@ public partial class Form1
     /// Action button. Starts closing while a shift is open, produces the report in end mode,
     /// otherwise opens a new shift.
     /// </summary>
-    private void label5_Click(object sender, EventArgs e)
+    private void button2_Click(object sender, EventArgs e)
     {
         if (start == 1)
         {
