@@ -1112,54 +1112,52 @@ namespace GUI
             }
             else if (grant != 0)
             {
-                // This local named Ticket hides the form's Ticket collection field inside this
-                // block.
-                EditTicketPanel Ticket = new EditTicketPanel();
+                EditTicketPanel editPanel = new EditTicketPanel();
 
-                Ticket.Click_btn_name += new System.EventHandler(this.ChangePackNameClick);
-                Ticket.Click_btn_missed += new System.EventHandler(this.MissingTicketClick);
-                Ticket.Click_btn_price += new System.EventHandler(this.ChangePackPriceClick);
-                Ticket.Click_btn_startposition += new System.EventHandler(this.ChangeTicketPositionClick);
-                Ticket.Click_btn_packvalue += new System.EventHandler(this.ChangePackValueClick);
-                Ticket.Click_btn_closingposition += new System.EventHandler(this.ChangePackClosingPositionClick);
-                Ticket.Click_btn_packrate += new System.EventHandler(this.ChangePackRateClick);
-                Ticket.Click_btn_allrates += new System.EventHandler(this.ChangeAllPackRateClick);
-                Ticket.Click_btn_disactive += new EventHandler(this.DiscontinueActivePacksClick);
-                Ticket.Click_btn_disinactive += new System.EventHandler(this.RemovePackFromInventoryClick);
+                editPanel.Click_btn_name += new System.EventHandler(this.ChangePackNameClick);
+                editPanel.Click_btn_missed += new System.EventHandler(this.MissingTicketClick);
+                editPanel.Click_btn_price += new System.EventHandler(this.ChangePackPriceClick);
+                editPanel.Click_btn_startposition += new System.EventHandler(this.ChangeTicketPositionClick);
+                editPanel.Click_btn_packvalue += new System.EventHandler(this.ChangePackValueClick);
+                editPanel.Click_btn_closingposition += new System.EventHandler(this.ChangePackClosingPositionClick);
+                editPanel.Click_btn_packrate += new System.EventHandler(this.ChangePackRateClick);
+                editPanel.Click_btn_allrates += new System.EventHandler(this.ChangeAllPackRateClick);
+                editPanel.Click_btn_disactive += new EventHandler(this.DiscontinueActivePacksClick);
+                editPanel.Click_btn_disinactive += new System.EventHandler(this.RemovePackFromInventoryClick);
 
-                Ticket.Dock = System.Windows.Forms.DockStyle.Fill;
-                p_Central.Controls.Add(Ticket);
+                editPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+                p_Central.Controls.Add(editPanel);
               
                 // Master and override keep every button. Other users start with all buttons off
                 // and regain them per permission: "Discontinue Packs" enables the two discontinue
                 // buttons, and "Edit Ticket" enables the rest. btn_allrates stays off for them.
                 if (!_user.Equals("master") && !_user.Equals("override"))
                 {
-                    Ticket.btn_allrates.Enabled = false;
-                    Ticket.btn_closingposition.Enabled = false;
-                    Ticket.btn_startposition.Enabled = false;
-                    Ticket.btn_missed.Enabled = false;
-                    Ticket.btn_packrate.Enabled = false;
-                    Ticket.btn_packvalue.Enabled = false;
-                    Ticket.btn_price.Enabled = false;
-                    Ticket.btn_name.Enabled = false;
-                    Ticket.btn_disactive.Enabled = false;
-                    Ticket.btn_disinactive.Enabled = false;
+                    editPanel.btn_allrates.Enabled = false;
+                    editPanel.btn_closingposition.Enabled = false;
+                    editPanel.btn_startposition.Enabled = false;
+                    editPanel.btn_missed.Enabled = false;
+                    editPanel.btn_packrate.Enabled = false;
+                    editPanel.btn_packvalue.Enabled = false;
+                    editPanel.btn_price.Enabled = false;
+                    editPanel.btn_name.Enabled = false;
+                    editPanel.btn_disactive.Enabled = false;
+                    editPanel.btn_disinactive.Enabled = false;
                     if (Password.Exist(_user, "Discontinue Packs"))
                     {
-                        Ticket.btn_disactive.Enabled = true;
-                        Ticket.btn_disinactive.Enabled = true;
+                        editPanel.btn_disactive.Enabled = true;
+                        editPanel.btn_disinactive.Enabled = true;
                     }
 
                     if (Password.Exist(_user, "Edit Ticket"))
                     {
-                        Ticket.btn_closingposition.Enabled = true;
-                        Ticket.btn_startposition.Enabled = true;
-                        Ticket.btn_missed.Enabled = true;
-                        Ticket.btn_packrate.Enabled = true;
-                        Ticket.btn_packvalue.Enabled = true;
-                        Ticket.btn_price.Enabled = true;
-                        Ticket.btn_name.Enabled = true;
+                        editPanel.btn_closingposition.Enabled = true;
+                        editPanel.btn_startposition.Enabled = true;
+                        editPanel.btn_missed.Enabled = true;
+                        editPanel.btn_packrate.Enabled = true;
+                        editPanel.btn_packvalue.Enabled = true;
+                        editPanel.btn_price.Enabled = true;
+                        editPanel.btn_name.Enabled = true;
                     }
                 }
 
