@@ -820,15 +820,15 @@ public partial class Form1
 
         using (TicketCollection correctiontickets = lotto_fuc.retrieve(FilePath.Get("NewPackPos.txt")))
         {
-            for (int i5 = 0; i5 < Ticket2._Mysize; i5++)
+            for (int i = 0; i < Ticket2._Mysize; i++)
             {
-                pos = Ticket2[i5].position.ToString();
-                string difference = lotto_fuc.ticketpositiondiffer(position, Ticket, Ticket2[i5], Convert.ToBoolean(configs[20]), Convert.ToBoolean(configs[23])).ToString();
+                pos = Ticket2[i].position.ToString();
+                string difference = lotto_fuc.ticketpositiondiffer(position, Ticket, Ticket2[i], Convert.ToBoolean(configs[20]), Convert.ToBoolean(configs[23])).ToString();
                 // A difference of -10 is handled on its own. Such tickets only receive a stored
                 // correction from NewPackPos.txt and skip the handling below.
                 if (difference.Equals("-10"))
                 {
-                    if (lotto_fuc.same(correctiontickets, Ticket2[i5].barcode + Ticket2[i5].packnumber))
+                    if (lotto_fuc.same(correctiontickets, Ticket2[i].barcode + Ticket2[i].packnumber))
                     {
                         if (Convert.ToBoolean(configs[20]))
                         {
@@ -838,10 +838,10 @@ public partial class Form1
                             // values, minus 1) and ahead of the scan. For example, configs[40] 0
                             // and a quotient of 30 give a last position of 29, and a stored 12
                             // with a scan of 10 becomes 13.
-                            if (correctiontickets[lotto_fuc.getindex(correctiontickets, Ticket2[i5].barcode + Ticket2[i5].packnumber)].position - 1 < Convert.ToInt32(configs[40]) + ((Convert.ToInt32(Lotto_Data.getdata(Ticket2[i5].barcode, "", "", 10, 0)) / Convert.ToInt32(Lotto_Data.getdata(Ticket2[i5].barcode, "", "", 2, 0))) - 1) && correctiontickets[lotto_fuc.getindex(correctiontickets, Ticket2[i5].barcode + Ticket2[i5].packnumber)].position + 1 > Ticket2[i5].position)
+                            if (correctiontickets[lotto_fuc.getindex(correctiontickets, Ticket2[i].barcode + Ticket2[i].packnumber)].position - 1 < Convert.ToInt32(configs[40]) + ((Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 10, 0)) / Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 2, 0))) - 1) && correctiontickets[lotto_fuc.getindex(correctiontickets, Ticket2[i].barcode + Ticket2[i].packnumber)].position + 1 > Ticket2[i].position)
                             {
 
-                                Ticket2[i5].position = correctiontickets[lotto_fuc.getindex(correctiontickets, Ticket2[i5].barcode + Ticket2[i5].packnumber)].position + 1;
+                                Ticket2[i].position = correctiontickets[lotto_fuc.getindex(correctiontickets, Ticket2[i].barcode + Ticket2[i].packnumber)].position + 1;
                             }
                         }
                         else
@@ -849,17 +849,17 @@ public partial class Form1
                             // Descending order: the closing position becomes the stored one minus
                             // 1, but only when that is above 2 and below the scan. For example, a
                             // stored 12 with a scan of 15 becomes 11.
-                            if (correctiontickets[lotto_fuc.getindex(correctiontickets, Ticket2[i5].barcode + Ticket2[i5].packnumber)].position - 1 > 2 && correctiontickets[lotto_fuc.getindex(correctiontickets, Ticket2[i5].barcode + Ticket2[i5].packnumber)].position - 1 < Ticket2[i5].position)
+                            if (correctiontickets[lotto_fuc.getindex(correctiontickets, Ticket2[i].barcode + Ticket2[i].packnumber)].position - 1 > 2 && correctiontickets[lotto_fuc.getindex(correctiontickets, Ticket2[i].barcode + Ticket2[i].packnumber)].position - 1 < Ticket2[i].position)
                             {
 
-                                Ticket2[i5].position = correctiontickets[lotto_fuc.getindex(correctiontickets, Ticket2[i5].barcode + Ticket2[i5].packnumber)].position - 1;
+                                Ticket2[i].position = correctiontickets[lotto_fuc.getindex(correctiontickets, Ticket2[i].barcode + Ticket2[i].packnumber)].position - 1;
                             }
                         }
                     }
                     continue;
                 }
-                pos = Ticket2[i5].position.ToString();
-                if (!lotto_fuc.same(lotto_fuc.retrieve(FilePath.Get("missed.txt")), Ticket2[i5].barcode + Ticket2[i5].packnumber))
+                pos = Ticket2[i].position.ToString();
+                if (!lotto_fuc.same(lotto_fuc.retrieve(FilePath.Get("missed.txt")), Ticket2[i].barcode + Ticket2[i].packnumber))
                 {
                     string ticketpos;
                     string missingpackid;
@@ -869,27 +869,27 @@ public partial class Form1
                     // 50 and missingpackid 1.
                     if (Convert.ToBoolean(configs[20]))
                     {
-                        ticketpos = ((int)((Convert.ToInt32(Lotto_Data.getdata(Ticket2[i5].barcode, "", "", 10, 0)) / Convert.ToInt32(Lotto_Data.getdata(Ticket2[i5].barcode, "", "", 2, 0))) - 1 + Convert.ToInt32(configs[40]))).ToString();
+                        ticketpos = ((int)((Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 10, 0)) / Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 2, 0))) - 1 + Convert.ToInt32(configs[40]))).ToString();
                         missingpackid = ((int)Convert.ToInt32(configs[40])).ToString();
                     }
                     else
                     {
-                        missingpackid = ((int)((Convert.ToInt32(Lotto_Data.getdata(Ticket2[i5].barcode, "", "", 10, 0)) / Convert.ToInt32(Lotto_Data.getdata(Ticket2[i5].barcode, "", "", 2, 0))) - 1 + Convert.ToInt32(configs[40]))).ToString();
+                        missingpackid = ((int)((Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 10, 0)) / Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 2, 0))) - 1 + Convert.ToInt32(configs[40]))).ToString();
                         ticketpos = ((int)Convert.ToInt32(configs[40])).ToString();
                     }
 
                     // A pack that fails the backward-order check, or any pack when configs[73] is
                     // set, is logged as a bad scan. Its closing position is replaced by the
                     // opening one, so it shows no movement.
-                    if (lotto_fuc.Check_backward_order(Ticket2[i5].barcode, Ticket2[i5].packnumber, Convert.ToBoolean(configs[20])))
+                    if (lotto_fuc.Check_backward_order(Ticket2[i].barcode, Ticket2[i].packnumber, Convert.ToBoolean(configs[20])))
                     {
                         if (!Convert.ToBoolean(configs[73]))
                         {
-                            lotto_fuc.NewPackPos(new TicketCollection(), ticketpos, Lotto_Data.getdata(Ticket2[i5].barcode, "", "", 1, 0), Ticket2[i5], Ticket2[i5].barcode, Ticket2[i5].packnumber, Convert.ToBoolean(configs[20]), Convert.ToInt32(configs[40]), true);
-                            saveTicketstats("Backward position fixed to " + ticketpos, ticketpos, Ticket2[i5].barcode, Ticket2[i5].packnumber);
+                            lotto_fuc.NewPackPos(new TicketCollection(), ticketpos, Lotto_Data.getdata(Ticket2[i].barcode, "", "", 1, 0), Ticket2[i], Ticket2[i].barcode, Ticket2[i].packnumber, Convert.ToBoolean(configs[20]), Convert.ToInt32(configs[40]), true);
+                            saveTicketstats("Backward position fixed to " + ticketpos, ticketpos, Ticket2[i].barcode, Ticket2[i].packnumber);
                             // pos still holds the scanned closing position from before NewPackPos,
                             // and the shift entry keeps it.
-                            Ticket2[i5].position = Convert.ToInt32(pos);
+                            Ticket2[i].position = Convert.ToInt32(pos);
                             // trep 1 fixes only the day report, trep 10 fixes no report, and any
                             // other value fixes the shift report and then the day report.
                             switch (trep)
@@ -897,7 +897,7 @@ public partial class Form1
                             case 1:
                                 if (missingpackid.Length > 0)
                                 {
-                                    FixReport.CorrectPosition(Convert.ToInt32(missingpackid), Ticket2[i5].barcode, Ticket2[i5].packnumber, FixReport.Get_effectID_PosChange(Ticket2[i5].barcode, Ticket2[i5].packnumber, "Day"));
+                                    FixReport.CorrectPosition(Convert.ToInt32(missingpackid), Ticket2[i].barcode, Ticket2[i].packnumber, FixReport.Get_effectID_PosChange(Ticket2[i].barcode, Ticket2[i].packnumber, "Day"));
                                 }
                                 continue;
                             case 10:
@@ -905,33 +905,33 @@ public partial class Form1
                             default:
                                 if (missingpackid.Length > 0)
                                 {
-                                    FixReport.CorrectPosition(Convert.ToInt32(missingpackid), Ticket2[i5].barcode, Ticket2[i5].packnumber, FixReport.Get_effectID_PosChange(Ticket2[i5].barcode, Ticket2[i5].packnumber, "Shift"));
-                                    FixReport.CorrectPosition(Convert.ToInt32(missingpackid), Ticket2[i5].barcode, Ticket2[i5].packnumber, FixReport.Get_effectID_PosChange(Ticket2[i5].barcode, Ticket2[i5].packnumber, "Day"));
+                                    FixReport.CorrectPosition(Convert.ToInt32(missingpackid), Ticket2[i].barcode, Ticket2[i].packnumber, FixReport.Get_effectID_PosChange(Ticket2[i].barcode, Ticket2[i].packnumber, "Shift"));
+                                    FixReport.CorrectPosition(Convert.ToInt32(missingpackid), Ticket2[i].barcode, Ticket2[i].packnumber, FixReport.Get_effectID_PosChange(Ticket2[i].barcode, Ticket2[i].packnumber, "Day"));
                                 }
                                 continue;
                             }
                         }
                         else
                         {
-                            saveTicketstats("Bad closing pos scanned at " + Ticket2[i5].position, ((int)Ticket2[i5].position).ToString(), Ticket2[i5].barcode, Ticket2[i5].packnumber);
-                            Ticket2[i5].position = Ticket[lotto_fuc.getindex(Ticket, Ticket2[i5].barcode + Ticket2[i5].packnumber)].position;
+                            saveTicketstats("Bad closing pos scanned at " + Ticket2[i].position, ((int)Ticket2[i].position).ToString(), Ticket2[i].barcode, Ticket2[i].packnumber);
+                            Ticket2[i].position = Ticket[lotto_fuc.getindex(Ticket, Ticket2[i].barcode + Ticket2[i].packnumber)].position;
                         }
                     }
                     else
                     {
-                        saveTicketstats("Bad closing pos scanned at " + Ticket2[i5].position, ((int)Ticket2[i5].position).ToString(), Ticket2[i5].barcode, Ticket2[i5].packnumber);
-                        Ticket2[i5].position = Ticket[lotto_fuc.getindex(Ticket, Ticket2[i5].barcode + Ticket2[i5].packnumber)].position;
+                        saveTicketstats("Bad closing pos scanned at " + Ticket2[i].position, ((int)Ticket2[i].position).ToString(), Ticket2[i].barcode, Ticket2[i].packnumber);
+                        Ticket2[i].position = Ticket[lotto_fuc.getindex(Ticket, Ticket2[i].barcode + Ticket2[i].packnumber)].position;
                     }
                 }
                 else
                 {
                     // Missed packs take their recorded position into the opening list rather than
                     // the closing one. -10 means no position was recorded.
-                    string ticketpos = xmlmissing.get_position(Ticket2[i5].barcode, Ticket2[i5].packnumber, "Missed");
+                    string ticketpos = xmlmissing.get_position(Ticket2[i].barcode, Ticket2[i].packnumber, "Missed");
                     pos = ticketpos;
                     if (!ticketpos.Equals("-10"))
                     {
-                        Ticket[lotto_fuc.getindex(Ticket, Ticket2[i5].barcode + Ticket2[i5].packnumber)].position = Convert.ToInt32(pos);
+                        Ticket[lotto_fuc.getindex(Ticket, Ticket2[i].barcode + Ticket2[i].packnumber)].position = Convert.ToInt32(pos);
                         continue;
                     }
                     else
@@ -939,7 +939,7 @@ public partial class Form1
 
                         // With no recorded position, the opening entry takes the scanned closing
                         // position, so both agree.
-                        Ticket[lotto_fuc.getindex(Ticket, Ticket2[i5].barcode + Ticket2[i5].packnumber)].position = Ticket2[i5].position;
+                        Ticket[lotto_fuc.getindex(Ticket, Ticket2[i].barcode + Ticket2[i].packnumber)].position = Ticket2[i].position;
                     }
                 }
             }
@@ -958,13 +958,13 @@ public partial class Form1
             {
                 using (TicketCollection tic = new TicketCollection(lotto_fuc.retrieve(FilePath.Get("end2.txt"))))
                 {
-                    for (int i9 = 0; i9 < Ticket2._Mysize; i9++)
+                    for (int i = 0; i < Ticket2._Mysize; i++)
                     {
-                        if (lotto_fuc.same(stoppedticket, Ticket2[i9].barcode + Ticket2[i9].packnumber) == true)
+                        if (lotto_fuc.same(stoppedticket, Ticket2[i].barcode + Ticket2[i].packnumber) == true)
                         {
-                            if (!lotto_fuc.same(Ticket, Ticket2[i9].barcode + Ticket2[i9].packnumber))
+                            if (!lotto_fuc.same(Ticket, Ticket2[i].barcode + Ticket2[i].packnumber))
                             {
-                                ticket tr = lotto_fuc.GetTicket(Ticket2[i9].barcode + Ticket2[i9].packnumber, stoppedticket);
+                                ticket tr = lotto_fuc.GetTicket(Ticket2[i].barcode + Ticket2[i].packnumber, stoppedticket);
                                 // trak ends up holding the last pack re-added here.
                                 trak = tr;
                                 Ticket.insert_n(Ticket._Mysize, 1, tr);
@@ -974,7 +974,7 @@ public partial class Form1
                                 if (trep != 10)
                                 {
                                     tic.insert_n(tic._Mysize, 1, trak);
-                                    lotto_fuc.removeticket(Ticket2[i9].barcode + Ticket2[i9].packnumber, FilePath.Get("stopped.txt"));
+                                    lotto_fuc.removeticket(Ticket2[i].barcode + Ticket2[i].packnumber, FilePath.Get("stopped.txt"));
                                     lotto_fuc.storeticket(tic, FilePath.Get("end2.txt"));
                                 }
                             }
@@ -983,8 +983,8 @@ public partial class Form1
 
                                 if (trep != 10)
                                 {
-                                    lotto_fuc.removeticket(Ticket2[i9].barcode + Ticket2[i9].packnumber, FilePath.Get("stopped.txt"));
-                                    lotto_fuc.removeticket(Ticket2[i9].barcode + Ticket2[i9].packnumber, FilePath.Get("dis.txt"));
+                                    lotto_fuc.removeticket(Ticket2[i].barcode + Ticket2[i].packnumber, FilePath.Get("stopped.txt"));
+                                    lotto_fuc.removeticket(Ticket2[i].barcode + Ticket2[i].packnumber, FilePath.Get("dis.txt"));
                                 }
                             }
                         }
@@ -1010,26 +1010,26 @@ public partial class Form1
 
             // missed.txt is cut down to the packs also listed in backup.txt. Each other entry is
             // logged and removed.
-            for (int i6 = 0; i6 < Ticket4._Mysize; i6++)
+            for (int i = 0; i < Ticket4._Mysize; i++)
             {
-                if (lotto_fuc.same(Ticket6, Ticket4[i6].barcode + Ticket4[i6].packnumber))
+                if (lotto_fuc.same(Ticket6, Ticket4[i].barcode + Ticket4[i].packnumber))
                 {
                     continue;
                 }
-                saveTicketstats("missed ticket was in previous shift", ((int)Ticket4[i6].position).ToString(), Ticket4[i6].barcode, Ticket4[i6].packnumber);
+                saveTicketstats("missed ticket was in previous shift", ((int)Ticket4[i].position).ToString(), Ticket4[i].barcode, Ticket4[i].packnumber);
 
                 TicketIterator last = new TicketIterator();
                 last._Mycont = Ticket4;
                 last._Myoffset = 0;
-                last.move(i6 + 1);
+                last.move(i + 1);
                 TicketIterator first = new TicketIterator();
                 first._Mycont = Ticket4;
                 first._Myoffset = 0;
-                first.move(i6);
-                // Erases the range [i6, i6+1). i6 is then decremented so that the entry moved into
+                first.move(i);
+                // Erases the range [i, i+1). i is then decremented so that the entry moved into
                 // this slot is checked next.
                 Ticket4.erase(first, last);
-                i6--;
+                i--;
             }
             Ticket6.erase_n(0, Ticket6._Mysize);
             lotto_fuc.storeticket(Ticket4, FilePath.Get("missed.txt"));
@@ -1040,16 +1040,16 @@ public partial class Form1
             if (tsize > 0 && trep == 0)
             {
 
-                for (int i6 = 0; i6 < Ticket4._Mysize; i6++)
+                for (int i = 0; i < Ticket4._Mysize; i++)
                 {
 
-                    int id_dif = FixReport.Re_activate_ticket(Ticket[lotto_fuc.getindex(Ticket, Ticket4[i6].barcode + Ticket4[i6].packnumber)].position, FixReport.Get_effectID_Re_activate_Shift(Ticket4[i6].barcode, Ticket4[i6].packnumber));
+                    int id_dif = FixReport.Re_activate_ticket(Ticket[lotto_fuc.getindex(Ticket, Ticket4[i].barcode + Ticket4[i].packnumber)].position, FixReport.Get_effectID_Re_activate_Shift(Ticket4[i].barcode, Ticket4[i].packnumber));
 
                     FixReport.Re_UpdateReport(FixReport.Get_Total(id_dif), FixReport.Get_Profit(id_dif), id_dif);
                 }
-                for (int i6 = 0; i6 < Ticket4._Mysize; i6++)
+                for (int i = 0; i < Ticket4._Mysize; i++)
                 {
-                    int id_dif = FixReport.Re_activate_ticket(Ticket[lotto_fuc.getindex(Ticket, Ticket4[i6].barcode + Ticket4[i6].packnumber)].position, FixReport.Get_effectID_Re_activate(Ticket4[i6].barcode, Ticket4[i6].packnumber));
+                    int id_dif = FixReport.Re_activate_ticket(Ticket[lotto_fuc.getindex(Ticket, Ticket4[i].barcode + Ticket4[i].packnumber)].position, FixReport.Get_effectID_Re_activate(Ticket4[i].barcode, Ticket4[i].packnumber));
 
                     FixReport.Re_UpdateReport(FixReport.Get_Total(id_dif), FixReport.Get_Profit(id_dif), id_dif);
                 }
