@@ -729,7 +729,7 @@ namespace GUI
             Clearvalues();
             DiscontinueActiveMode = 1;
             clearmodes();
-            Ticket7.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("dis.txt")));
+            Ticket7.assign(lotto_fuc.retrieve(FilePath.Get("dis.txt")));
             Dispose(p_Central);
             currentstatus();
             richTextBox1.Focus();

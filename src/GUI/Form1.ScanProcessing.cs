@@ -237,7 +237,7 @@ namespace GUI
 					if (lotto_fuc.same(lotto_fuc.retrieve(FilePath.Get("start.txt")), bar + pack)) {
 						ModSlot5 = 0;
 						DiscontinueActiveMode = 1;
-						Ticket7.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("dis.txt")));
+						Ticket7.assign(lotto_fuc.retrieve(FilePath.Get("dis.txt")));
 					}
 					else {
 						ModSlot5 = 1;
@@ -267,7 +267,7 @@ namespace GUI
 						// to, stored, and emptied again, so it must be empty whenever another step
 						// loads it.
 						Ticket4.erase_n(0, Ticket4._Mysize);
-						Ticket4.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("end2.txt")));
+						Ticket4.assign(lotto_fuc.retrieve(FilePath.Get("end2.txt")));
 						ticket stoppedTicket = lotto_fuc.GetTicket(bar + pack, lotto_fuc.retrieve(FilePath.Get("stopped.txt")));
 						trak = stoppedTicket;
 						Ticket4.insert_n(Ticket4._Mysize, 1, stoppedTicket);
@@ -315,11 +315,11 @@ namespace GUI
 							playsounds("PackDis");
 							saveTicketstats("Pack Removed", pos, bar, pack);
 							Ticket4.erase_n(0, Ticket4._Mysize);
-							Ticket4.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("removed.txt")));
+							Ticket4.assign(lotto_fuc.retrieve(FilePath.Get("removed.txt")));
 							Ticket4.insert_n(Ticket4._Mysize, 1, trak);
 							lotto_fuc.storeticket(Ticket4, FilePath.Get("removed.txt"));
 							Ticket4.erase_n(0, Ticket4._Mysize);
-							Ticket4.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("tremoved.txt")));
+							Ticket4.assign(lotto_fuc.retrieve(FilePath.Get("tremoved.txt")));
 							Ticket4.insert_n(Ticket4._Mysize, 1, trak);
 							lotto_fuc.storeticket(Ticket4, FilePath.Get("tremoved.txt"));
 							Ticket4.erase_n(0, Ticket4._Mysize);
@@ -375,7 +375,7 @@ namespace GUI
 								Ticket7.erase_n(0, Ticket7._Mysize);
 								if (GetStatus(bar, pack).Contains("Stopped")) {
 									saveTicketstats("Stopped at " + pos, pos, bar, pack);
-									Ticket7.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("stopped.txt")));
+									Ticket7.assign(lotto_fuc.retrieve(FilePath.Get("stopped.txt")));
 									Ticket7.insert_n(Ticket7._Mysize, 1, trak);
 									lotto_fuc.storeticket(Ticket7, FilePath.Get("stopped.txt"));
 									Ticket7.erase_n(0, Ticket7._Mysize);
@@ -415,7 +415,7 @@ namespace GUI
 					posfix.label1.Text = "Set new closing position";
 					posfix.label2.Text = "Closing Position";
 					Ticket4.erase_n(0, Ticket4._Mysize);
-					Ticket4.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("NewPackPos.txt")));
+					Ticket4.assign(lotto_fuc.retrieve(FilePath.Get("NewPackPos.txt")));
 					if (!lotto_fuc.same(Ticket4, trak.barcode + trak.packnumber)) {
 						if (!Convert.ToBoolean(configs[20])) {
 							// This default closing position is configs[40] plus tickets per pack,
@@ -460,15 +460,15 @@ namespace GUI
 					missed = 0;
 					try {
 						Ticket4.erase_n(0, Ticket4._Mysize);
-						Ticket4.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("end2.txt")));
+						Ticket4.assign(lotto_fuc.retrieve(FilePath.Get("end2.txt")));
 						if (!lotto_fuc.same(Ticket4, bar + pack)) {
 							Ticket4.insert_n(Ticket4._Mysize, 1, trak);
 							lotto_fuc.storeticket(Ticket4, FilePath.Get("end2.txt"));
 							Ticket4.erase_n(0, Ticket4._Mysize);
-							Ticket4.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("tactive.txt")));
+							Ticket4.assign(lotto_fuc.retrieve(FilePath.Get("tactive.txt")));
 							if (!lotto_fuc.same(Ticket4, bar + pack)) {
 								Ticket4.erase_n(0, Ticket4._Mysize);
-								Ticket4.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("first.txt")));
+								Ticket4.assign(lotto_fuc.retrieve(FilePath.Get("first.txt")));
 								if (Ticket4._Mysize > 0 && !lotto_fuc.same(Ticket4, bar + pack)) {
 									Ticket4.insert_n(Ticket4._Mysize, 1, trak);
 									lotto_fuc.storeticket(Ticket4, FilePath.Get("first.txt"));
@@ -573,7 +573,7 @@ namespace GUI
 					timer1.Stop();
 					textBox1.Text = "THIS TICKET IS NOT IN THE INVENTORY OR NOT IN DATABASE";
 					Ticket4.erase_n(0, Ticket4._Mysize);
-					Ticket4.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("sold.txt")));
+					Ticket4.assign(lotto_fuc.retrieve(FilePath.Get("sold.txt")));
 					// A pack already recorded as sold is treated as a missed ticket rather than as
 					// unknown.
 					if (lotto_fuc.same(Ticket4, bar + pack)) {

@@ -62,7 +62,7 @@ namespace GUI
 				// Ticket4 is used as scratch space. It is emptied, loaded from missed.txt,
 				// appended to, saved back, and emptied again, and it is also cleared at the end of
 				// the method, so it holds nothing once this returns.
-				Ticket4.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("missed.txt")));
+				Ticket4.assign(lotto_fuc.retrieve(FilePath.Get("missed.txt")));
 				// The key is barcode followed by pack number, so a pack already listed in
 				// missed.txt is not stored a second time.
 				if (!lotto_fuc.same(Ticket4, trak.barcode + trak.packnumber))
@@ -627,7 +627,7 @@ namespace GUI
 						.Trim().Length == 0)
 					{
 						/* update table again  */
-						Ticket2.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("end3.txt")));
+						Ticket2.assign(lotto_fuc.retrieve(FilePath.Get("end3.txt")));
 						// GetBoxNumber returns "0" for a pack with no database entry, and such
 						// packs are skipped. currentbox ends up holding the box of the last
 						// matched pack in end3.txt order.
@@ -667,7 +667,7 @@ namespace GUI
 						.Trim().Length == 0)
 					{
 						/* update table again  */
-						Ticket2.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("end4.txt")));
+						Ticket2.assign(lotto_fuc.retrieve(FilePath.Get("end4.txt")));
 						k = "0";
 
 						for (int i = 0; i < Ticket2._Mysize; i++)

@@ -231,7 +231,7 @@ namespace GUI
                                     soldpks.erase_n(0, soldpks._Mysize);
                                     // Sold packs are reloaded from sold.txt on each run, replacing
                                     // the earlier list.
-                                    soldpks.assign((IEnumerable<ticket>)lotto_fuc.retrieve2(FilePath.Get("sold.txt")));
+                                    soldpks.assign(lotto_fuc.retrieve2(FilePath.Get("sold.txt")));
                                     if (Convert.ToBoolean(configs[22]) == true)
                                     {
                                         Lotto_Data.autofixdatabase();
@@ -429,8 +429,8 @@ namespace GUI
                                         {
                                             trep = 0;
                                             end = 1;
-                                            Ticket.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("start.txt")));
-                                            Ticket2.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("end.txt")));
+                                            Ticket.assign(lotto_fuc.retrieve(FilePath.Get("start.txt")));
+                                            Ticket2.assign(lotto_fuc.retrieve(FilePath.Get("end.txt")));
                                             int grt10 = Ticket2._Mysize;
                                             l_count.Text = grt10.ToString();
                                         }

@@ -94,7 +94,7 @@ public partial class Form1
         try
         {
             Ticket.erase_n(0, Ticket._Mysize);
-            Ticket.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("end2.txt")));
+            Ticket.assign(lotto_fuc.retrieve(FilePath.Get("end2.txt")));
             // Box colours are rebuilt only when box tracking (configs[23]) is on.
             if (Convert.ToBoolean(configs[23]) == true)
             {
@@ -299,7 +299,7 @@ public partial class Form1
                 // With no stored current shift the previous start shift is reloaded instead.
                 if (lotto_fuc.currentshiftstat() == true)
                 {
-                    Ticket.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("first.txt")));
+                    Ticket.assign(lotto_fuc.retrieve(FilePath.Get("first.txt")));
                     if (Convert.ToBoolean(configs[23]) == true)
                     {
                         BoxClass.ClearBoxColor();
@@ -869,13 +869,13 @@ public partial class Form1
                     // 50 and missingpackid 1.
                     if (Convert.ToBoolean(configs[20]))
                     {
-                        ticketpos = ((int)((Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 10, 0)) / Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 2, 0))) - 1 + Convert.ToInt32(configs[40]))).ToString();
-                        missingpackid = ((int)Convert.ToInt32(configs[40])).ToString();
+                        ticketpos = ((Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 10, 0)) / Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 2, 0))) - 1 + Convert.ToInt32(configs[40])).ToString();
+                        missingpackid = Convert.ToInt32(configs[40]).ToString();
                     }
                     else
                     {
-                        missingpackid = ((int)((Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 10, 0)) / Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 2, 0))) - 1 + Convert.ToInt32(configs[40]))).ToString();
-                        ticketpos = ((int)Convert.ToInt32(configs[40])).ToString();
+                        missingpackid = ((Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 10, 0)) / Convert.ToInt32(Lotto_Data.getdata(Ticket2[i].barcode, "", "", 2, 0))) - 1 + Convert.ToInt32(configs[40])).ToString();
+                        ticketpos = Convert.ToInt32(configs[40]).ToString();
                     }
 
                     // A pack that fails the backward-order check, or any pack when configs[73] is
@@ -913,13 +913,13 @@ public partial class Form1
                         }
                         else
                         {
-                            saveTicketstats("Bad closing pos scanned at " + Ticket2[i].position, ((int)Ticket2[i].position).ToString(), Ticket2[i].barcode, Ticket2[i].packnumber);
+                            saveTicketstats("Bad closing pos scanned at " + Ticket2[i].position, Ticket2[i].position.ToString(), Ticket2[i].barcode, Ticket2[i].packnumber);
                             Ticket2[i].position = Ticket[lotto_fuc.getindex(Ticket, Ticket2[i].barcode + Ticket2[i].packnumber)].position;
                         }
                     }
                     else
                     {
-                        saveTicketstats("Bad closing pos scanned at " + Ticket2[i].position, ((int)Ticket2[i].position).ToString(), Ticket2[i].barcode, Ticket2[i].packnumber);
+                        saveTicketstats("Bad closing pos scanned at " + Ticket2[i].position, Ticket2[i].position.ToString(), Ticket2[i].barcode, Ticket2[i].packnumber);
                         Ticket2[i].position = Ticket[lotto_fuc.getindex(Ticket, Ticket2[i].barcode + Ticket2[i].packnumber)].position;
                     }
                 }
@@ -1003,10 +1003,10 @@ public partial class Form1
     {
         if (grant == 1 && end == 1 && print == 0)
         {
-            Ticket4.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("missed.txt")));
+            Ticket4.assign(lotto_fuc.retrieve(FilePath.Get("missed.txt")));
 
             Ticket6.erase_n(0, Ticket6._Mysize);
-            Ticket6.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("backup.txt")));
+            Ticket6.assign(lotto_fuc.retrieve(FilePath.Get("backup.txt")));
 
             // missed.txt is cut down to the packs also listed in backup.txt. Each other entry is
             // logged and removed.
@@ -1016,7 +1016,7 @@ public partial class Form1
                 {
                     continue;
                 }
-                saveTicketstats("missed ticket was in previous shift", ((int)Ticket4[i].position).ToString(), Ticket4[i].barcode, Ticket4[i].packnumber);
+                saveTicketstats("missed ticket was in previous shift", Ticket4[i].position.ToString(), Ticket4[i].barcode, Ticket4[i].packnumber);
 
                 TicketIterator last = new TicketIterator();
                 last._Mycont = Ticket4;
