@@ -101,11 +101,11 @@ namespace GUI
                     progressBar1.Value = 0;
                     if (grant == 1)
                     {
-                        int grt0 = 0;
+                        int endTicketCount = 0;
                         // A null Ticket2 counts as zero end-shift tickets.
-                        try { grt0 = Ticket2._Mysize; }
+                        try { endTicketCount = Ticket2._Mysize; }
                         catch (NullReferenceException)
-                        { grt0 = 0; }
+                        { endTicketCount = 0; }
 
                         if (print == 1) { textBox1.Text = "Report already been printed"; }
                         progressBar1.Value = 7;
@@ -119,8 +119,8 @@ namespace GUI
                             box.tslots.Text = configs[17];
                             // Empty slots are configured slots minus scanned end tickets, e.g. 40
                             // slots with 35 scanned gives 5.
-                            box.Slots.Text = Convert.ToString(Convert.ToInt32(configs[17]) - grt0);
-                            if (grt0 == 0 && trep != 10)
+                            box.Slots.Text = Convert.ToString(Convert.ToInt32(configs[17]) - endTicketCount);
+                            if (endTicketCount == 0 && trep != 10)
                             {
                                 textBox1.Text = "Must Scan End Shift Tickets";
                                 playsounds("MustScan");
@@ -128,7 +128,7 @@ namespace GUI
 
                             // A real report needs end-shift mode with at least one end ticket
                             // scanned. A test (trep 10) always proceeds.
-                            if ((end == 1 && grt0 > 0) || trep == 10)
+                            if ((end == 1 && endTicketCount > 0) || trep == 10)
                             {
                                 if (trep != 10)
                                 {
@@ -155,7 +155,7 @@ namespace GUI
                                         {
                                             try
                                             {
-                                                playsentance(Convert.ToInt32(box.activations.Text), Convert.ToInt32(configs[17]) - grt0);
+                                                playsentance(Convert.ToInt32(box.activations.Text), Convert.ToInt32(configs[17]) - endTicketCount);
                                             }
                                             catch (Exception e)
                                             {
@@ -303,7 +303,7 @@ namespace GUI
                                     // flags. The UI is disabled first so no scan or button can
                                     // change them mid-calculation.
                                     wait wt = CreateWait();
-                                    InternalCalculations internalCal = new InternalCalculations(grt0, lineamount, lotdisc, linecash);
+                                    InternalCalculations internalCal = new InternalCalculations(endTicketCount, lineamount, lotdisc, linecash);
                                     CreatCalculations(internalCal);
                                     // Returns only after the worker has ended, so everything below
                                     // sees its final results.
