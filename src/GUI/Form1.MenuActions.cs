@@ -193,8 +193,8 @@ namespace GUI
 
 
 
-                    int f = 0;
-                    int t = 0;
+                    int startCount = 0;
+                    int endCount = 0;
 
                    try
                     {
@@ -218,77 +218,77 @@ namespace GUI
                            Ticket = new TicketCollection(lotto_fuc.retrieve(FilePath.Get("first.txt")));
                             // A null reference while loading is treated as an empty file, with a
                             // count of 0.
-                            f = Ticket._Mysize;
+                            startCount = Ticket._Mysize;
                     }
                     catch (NullReferenceException)
                     {
-                        f = 0;
+                        startCount = 0;
                     }
 
                    try
                     {
                            Ticket2 = new TicketCollection(lotto_fuc.retrieve(FilePath.Get("end2.txt")));
-                          t = Ticket2._Mysize;
+                          endCount = Ticket2._Mysize;
                     }
                     catch (NullReferenceException)
                     {
-                        t = 0;
+                        endCount = 0;
                     }
 
-                    int r = 0;
+                    int activatedCount = 0;
                    try
                     {
                         Ticket5 = new TicketCollection(lotto_fuc.retrieve(FilePath.Get("tactive.txt")));
-                        r = Ticket5._Mysize;
+                        activatedCount = Ticket5._Mysize;
                     }
                     catch (NullReferenceException)
                     {
-                        r = 0;
+                        activatedCount = 0;
                     }
 
-                    int x = 0;
-                    if (f != 0)
+                    int i = 0;
+                    if (startCount != 0)
                     {
                         Ticket = new TicketCollection(lotto_fuc.retrieve(FilePath.Get("first.txt")));
                     }
-                    // The x < r guard skips the loop for an empty activation list, and the break
-                    // at the end stops it after exactly r passes.
-                    if (x < r)
+                    // The i < activatedCount guard skips the loop for an empty activation list, and
+                    // the break at the end stops it after exactly activatedCount passes.
+                    if (i < activatedCount)
                     {
                         for (; ; )
                         {
                             // The entry takes barcode, pack number and position from the
                             // activation record, and fields 1, 2 and 7 from Lotto_Data. Convert
                             // throws if field 2 or 7 is not numeric.
-                            ticket ovr = new ticket(Ticket5[x].barcode, Ticket5[x].packnumber, Ticket5[x].position, Lotto_Data.getdata(Ticket5[x].barcode, "", "", 1, 0), Convert.ToInt32(Lotto_Data.getdata(Ticket5[x].barcode, "", "", 2, 0)), Convert.ToDouble(Lotto_Data.getdata(Ticket5[x].barcode, "", "", 7, 0)));
+                            ticket activated = new ticket(Ticket5[i].barcode, Ticket5[i].packnumber, Ticket5[i].position, Lotto_Data.getdata(Ticket5[i].barcode, "", "", 1, 0), Convert.ToInt32(Lotto_Data.getdata(Ticket5[i].barcode, "", "", 2, 0)), Convert.ToDouble(Lotto_Data.getdata(Ticket5[i].barcode, "", "", 7, 0)));
 
                             // Packs activated today (tactive.txt) are added to the start list only
                             // if their barcode+pack key is not already in it, so a pack is counted
                             // once even if it is in both files.
-                            if (!lotto_fuc.same(Ticket, Ticket5[x].barcode + Ticket5[x].packnumber ))
+                            if (!lotto_fuc.same(Ticket, Ticket5[i].barcode + Ticket5[i].packnumber ))
                             {
-                                Ticket.insert_n(Ticket._Mysize, 1, ovr);
+                                Ticket.insert_n(Ticket._Mysize, 1, activated);
                             }
 
 
-                            x++;
-                            if (x >= r) break;
+                            i++;
+                            if (i >= activatedCount) break;
                         }
                     }
 
 
                     try
                     {
-                        // f is recounted after the merge, so today's activations alone are enough
-                        // to enter end-shift mode even when first.txt was empty.
-                        f = Ticket._Mysize;
+                        // startCount is recounted after the merge, so today's activations alone are
+                        // enough to enter end-shift mode even when first.txt was empty.
+                        startCount = Ticket._Mysize;
                     }
                     catch (NullReferenceException)
                     {
-                        f = 0;
+                        startCount = 0;
                     }
 
-                    if (t != 0)
+                    if (endCount != 0)
                     {
                         Ticket2 = new TicketCollection(lotto_fuc.retrieve(FilePath.Get("end2.txt")));
                     }
@@ -297,7 +297,7 @@ namespace GUI
                     // A non-empty list switches from start to end mode: start 0, end 1, print 0,
                     // and timer2 is restarted with seconds2 at 0. The label shows the start count
                     // and the end2.txt count.
-                    if (f != 0)
+                    if (startCount != 0)
                     {
                         start = 0;
                         trep = 1;
@@ -306,7 +306,7 @@ namespace GUI
                         seconds2 = 0;
                         timer2.Start();
                         button2.Text = "Click Here";
-                        textBox1.Text = "Now click above-------------------->" + "\nCount1|2: "+ (f )+" | " + t;
+                        textBox1.Text = "Now click above-------------------->" + "\nCount1|2: "+ (startCount )+" | " + endCount;
                     }
                     
                     else
