@@ -64,7 +64,6 @@ namespace GUI
         private void Pro_discountinueactivepacks(Box boxes, String pack_id, String pack_num, String pack_pos)
         {
            
-            int int_datainput = 0;
             if (grant == 1)
             {
                 if (start == 1)
@@ -90,24 +89,24 @@ namespace GUI
                         // Integer division runs before the subtraction, so the fraction is dropped
                         // first. For example, field values 3000 and 10 give 3000 / 10 - 1 = 299. A
                         // zero in field 2 throws DivideByZeroException before the dialog opens.
-                        Decimal decimale =
+                        Decimal maxPosition =
                             Convert.ToInt32(Lotto_Data.getdata(pack_id, "", "", 10, 0)) /
                             Convert.ToInt32(Lotto_Data.getdata(pack_id, "", "", 2, 0)) - 1;
-                        posnum.nud_position.Maximum = decimale;
+                        posnum.nud_position.Maximum = maxPosition;
 
                         // The key is pack_id followed by pack_num, so the pack must already be in
                         // Ticket with exactly that concatenated key for the lookup to find it.
-                        Decimal decimale2 = (Convert.ToInt32(Ticket[lotto_fuc.getindex(Ticket,pack_id + pack_num)].position));
-                        posnum.nud_position.Minimum = decimale2;
+                        Decimal minPosition = (Convert.ToInt32(Ticket[lotto_fuc.getindex(Ticket,pack_id + pack_num)].position));
+                        posnum.nud_position.Minimum = minPosition;
 
 
                     }
                     else
                     {                     
-                        Decimal decimale = (Convert.ToInt32(Ticket[lotto_fuc.getindex(Ticket, pack_id + pack_num)].position));
-                        posnum.nud_position.Maximum = decimale;
-                        Decimal decimale2 = int_datainput;
-                        posnum.nud_position.Minimum = decimale2;
+                        Decimal maxPosition = (Convert.ToInt32(Ticket[lotto_fuc.getindex(Ticket, pack_id + pack_num)].position));
+                        posnum.nud_position.Maximum = maxPosition;
+                        Decimal minPosition = 0;
+                        posnum.nud_position.Minimum = minPosition;
                     }
                     if (posnum.ShowDialog() == DialogResult.OK)
                     {
