@@ -296,26 +296,26 @@ namespace GUI
 				this.bar = this.text.Substring(0, idsize);
 				//depends on configs set pack how to get sub string
 				//assigned to pack 
-				int packstu;
+				int posStart;
 				string packn = this.text.Substring(idsize, packsize);
 				this.pack = packn;
 				this.packn = packn;
 
-				packstu = packsize + idsize;
+				posStart = packsize + idsize;
 				// The position is read only when at least three chars follow the pack. Otherwise
 				// pos stays "" and position becomes 0.
-				if (this.text.Length >= packstu + 3) {
+				if (this.text.Length >= posStart + 3) {
 					// "DE" skips one char after the pack when there is one more char than the
 					// position needs (a typed entry has none), "KS" takes the last three chars of
 					// the text, and any other value reads directly after the pack.
-					if (configs[41].Equals("DE") && this.text.Length > packstu + 3) {
-						this.pos = text.Substring(packstu + 1, 3);
+					if (configs[41].Equals("DE") && this.text.Length > posStart + 3) {
+						this.pos = text.Substring(posStart + 1, 3);
 					} else if (this.configs[41].Equals("KS"))
 					{
 						this.pos = text.Substring(text.Length - 3);
 					}
 					else {
-						this.pos = this.text.Substring(packstu, 3);
+						this.pos = this.text.Substring(posStart, 3);
 					}
 				}
 				if (pos.Length > 0) {
@@ -453,50 +453,50 @@ namespace GUI
 		/// A scan of barcodesize length uses the first id/pack pair and a barcodesize2 scan the
 		/// second. Typed input of exactly id+pack+3 chars picks the matching pair.
 		/// </summary>
-		private void Selectbarcode(int value1, int value2, int value3, int value4, int add)
+		private void Selectbarcode(int idsize, int packsize, int idsize2, int packsize2, int extra)
 		{
 			if (richTextBox1.Text.Length == barcodesize)
 			{
-				dividebarcode(value1, value2);
+				dividebarcode(idsize, packsize);
 			}
 			else if (richTextBox1.Text.Length == barcodesize2)
 			{
-				dividebarcode(value3, value4);
+				dividebarcode(idsize2, packsize2);
 			}
-			else if (richTextBox1.Text.Length == barcodesize + add)
+			else if (richTextBox1.Text.Length == barcodesize + extra)
 			{
-				dividebarcode(value1, value2);
+				dividebarcode(idsize, packsize);
 			}
-			else if (richTextBox1.Text.Length == barcodesize2 + add)
+			else if (richTextBox1.Text.Length == barcodesize2 + extra)
 			{
-				dividebarcode(value3, value4);
+				dividebarcode(idsize2, packsize2);
 			}
-			else if (manualE == true && richTextBox1.Text.Length == value2 + value1 + 3)
+			else if (manualE == true && richTextBox1.Text.Length == packsize + idsize + 3)
 			{	//depends on where pos is storetd in the barcode and when the barcode is being read
-				dividebarcode(value1, value2);
+				dividebarcode(idsize, packsize);
 			}
-			else if (manualE == true && richTextBox1.Text.Length == value4 + value3 + 3)
+			else if (manualE == true && richTextBox1.Text.Length == packsize2 + idsize2 + 3)
 			{
-				dividebarcode(value3, value4);
+				dividebarcode(idsize2, packsize2);
 			}
 		}
 
 		/// <summary>
 		/// Both configured scan sizes share one layout. Manual input must be id+pack+3 chars.
 		/// </summary>
-		private void Selectbarcode2(int value1, int value2)
+		private void Selectbarcode2(int idsize, int packsize)
 		{
 			if (richTextBox1.Text.Length == barcodesize)
 			{
-				dividebarcode(value1, value2);
+				dividebarcode(idsize, packsize);
 			}
 			else if (richTextBox1.Text.Length == barcodesize2)
 			{
-				dividebarcode(value1, value2);
+				dividebarcode(idsize, packsize);
 			}
-			else if (manualE == true && richTextBox1.Text.Length == value2 + value1 + 3)
+			else if (manualE == true && richTextBox1.Text.Length == packsize + idsize + 3)
 			{	//depends on where pos is storetd in the barcode and when the barcode is being read
-				dividebarcode(value1, value2);
+				dividebarcode(idsize, packsize);
 			}
 		}
 
