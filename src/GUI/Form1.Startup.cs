@@ -609,7 +609,7 @@ namespace GUI
 		critial software malfunctions, this should help restoring data and continuing from where the program stopped*/
 		private void ResolveMemoryIssues()
 		{
-			String f, k;
+			String end3Box, end4Box;
 
 			try
 			{
@@ -631,25 +631,25 @@ namespace GUI
 						// GetBoxNumber returns "0" for a pack with no database entry, and such
 						// packs are skipped. currentbox ends up holding the box of the last
 						// matched pack in end3.txt order.
-						f = "0";
+						end3Box = "0";
 
 						for (int i = 0; i < Ticket2._Mysize; i++)
 						{
 
 							/*  get box numbers of each pack */
-							f = TicketTracker.GetBoxNumber(Ticket2[i].barcode, Ticket2[i].packnumber);
+							end3Box = TicketTracker.GetBoxNumber(Ticket2[i].barcode, Ticket2[i].packnumber);
 
 
 							/*  if pack exist in database */
-							if (!f.Equals("0"))
+							if (!end3Box.Equals("0"))
 							{
-								BoxClass.saveboxnumber(f, Ticket2[i].barcode + Ticket2[i].packnumber);
+								BoxClass.saveboxnumber(end3Box, Ticket2[i].barcode + Ticket2[i].packnumber);
 
 
 								/* scolor box if it was started before shutdown */
-								int precentage = Convert.ToInt32(f);
-								currentbox = precentage;
-								BoxClass.setBoxColor(precentage);
+								int boxNumber = Convert.ToInt32(end3Box);
+								currentbox = boxNumber;
+								BoxClass.setBoxColor(boxNumber);
 							}
 						}
 
@@ -657,8 +657,8 @@ namespace GUI
 				}
 				else if (new System.IO.FileInfo(FilePath.Get("end4.txt")).Length != 0)
 				{
-					/* it holds index value */
-					int value;
+					/* it holds the box number */
+					int boxNumber;
 
 					/* remove white spaces and new line */
 					if (System.IO.File.ReadAllText(FilePath.Get("box.txt"))
@@ -668,25 +668,25 @@ namespace GUI
 					{
 						/* update table again  */
 						Ticket2.assign(lotto_fuc.retrieve(FilePath.Get("end4.txt")));
-						k = "0";
+						end4Box = "0";
 
 						for (int i = 0; i < Ticket2._Mysize; i++)
 						{
 
 							/*  get box numbers of each pack */
-							k = TicketTracker.GetBoxNumber(Ticket2[i].barcode, Ticket2[i].packnumber);
+							end4Box = TicketTracker.GetBoxNumber(Ticket2[i].barcode, Ticket2[i].packnumber);
 
 
 							/*  if pack exist in database */
-							if (!k.Equals("0"))
+							if (!end4Box.Equals("0"))
 							{
-								BoxClass.saveboxnumber(k, Ticket2[i].barcode + Ticket2[i].packnumber);
+								BoxClass.saveboxnumber(end4Box, Ticket2[i].barcode + Ticket2[i].packnumber);
 
 
 								/* scolor box if it was started before shutdown */
-								value = Convert.ToInt32(k);
-								currentbox = value;
-								BoxClass.setBoxColor(value);
+								boxNumber = Convert.ToInt32(end4Box);
+								currentbox = boxNumber;
+								BoxClass.setBoxColor(boxNumber);
 							}
 						}
 
