@@ -364,10 +364,10 @@ namespace GUI {
 				update = true;
 				playsounds("NotFound");
 				if(Globals.GlobalClass.usertype.Equals("Monthly")){
-					string wtf = Ticketdata.GET_Data(bar,configs[41],1);
-					if(wtf != null && wtf.Trim().Length > 0) {
+					string catalogueEntries = Ticketdata.GET_Data(bar,configs[41],1);
+					if(catalogueEntries != null && catalogueEntries.Trim().Length > 0) {
 						MessageBox.Show(bar+"-"+this.pack+"\nThis Ticket is not in the database\nplease update its name & price below\nwhen finish, Scan the ticket again!","No Data",MessageBoxButtons.OK,MessageBoxIcon.Information);
-						var frmcontinue = new GetNewTicket(wtf);
+						var frmcontinue = new GetNewTicket(catalogueEntries);
 						frmcontinue.ShowDialog();
 						if(frmcontinue.TicketSelected == true){
 							// A non-zero total suppresses the final "No Data" message below.
@@ -534,13 +534,13 @@ namespace GUI {
 
 		void AskForVMachine(int mode) {
 			if(Convert.ToBoolean(configs[42]) == true){
-				var frm5 = new VendingMachine();
+				var vendingDialog = new VendingMachine();
 				if(mode == 1) {
-					frm5.l_Message.Text = "Activate to a box click 'YES'\nclick 'NO' for Vending Machine";
+					vendingDialog.l_Message.Text = "Activate to a box click 'YES'\nclick 'NO' for Vending Machine";
 				}else if(mode == 2) {
-					frm5.l_Message.Text = "To sellout complete pack click 'YES'\nclick 'NO' for Vending Machine";
+					vendingDialog.l_Message.Text = "To sellout complete pack click 'YES'\nclick 'NO' for Vending Machine";
 				}
-				if (frm5.ShowDialog() == DialogResult.No){
+				if (vendingDialog.ShowDialog() == DialogResult.No){
 					// Machine.txt is updated as read, append, write; Ticket4 is emptied before and
 					// after so it never carries packs between calls.
 					Ticket4.erase(Ticket4.begin(), Ticket4.end());
@@ -550,8 +550,8 @@ namespace GUI {
 					Ticket4.erase(Ticket4.begin(), Ticket4.end());
 					saveTicketstats("Machine",pos,trak.barcode,trak.packnumber);
 				}
-				frm5.Dispose();
-				frm5 = null;
+				vendingDialog.Dispose();
+				vendingDialog = null;
 			}
 		}
 
@@ -623,22 +623,22 @@ namespace GUI {
 			return pos;
 		}
 
-		void PerformMod6(string NME) {
+		void PerformMod6(string newPos) {
 			try {
 				// An empty entry reuses the last scanned position.
-				if(NME.Length == 0) {
-					NME = pos;
+				if(newPos.Length == 0) {
+					newPos = pos;
 				}
 				// Convert.ToInt32 throws on a non-numeric entry; that is caught below and leaves
 				// pos, pack and select unchanged, with no message.
-				if(lotto_fuc.iscorrectpos(bar, Convert.ToInt32(NME), Convert.ToInt32(configs[40])) == true) {
-					Ticket = new cliext.TicketCollection(lotto_fuc.modTicket(Ticket,bar+this.pack,Convert.ToInt32(NME)));
+				if(lotto_fuc.iscorrectpos(bar, Convert.ToInt32(newPos), Convert.ToInt32(configs[40])) == true) {
+					Ticket = new cliext.TicketCollection(lotto_fuc.modTicket(Ticket,bar+this.pack,Convert.ToInt32(newPos)));
 					// start.txt is written before the shift control is changed.
 					lotto_fuc.storeticket(Ticket,FilePath.Get("start.txt"));
-					ChangeOneShiftControl(bar,this.pack,NME);
+					ChangeOneShiftControl(bar,this.pack,newPos);
 					pos = "";
 					this.pack = "";
-					NME = "";
+					newPos = "";
 					val = "";
 					select = 0;
 					textBox1.Text = "TICKET CHANGED";

@@ -47,13 +47,13 @@ namespace GUI
 			textBox1.BackColor = System.Drawing.Color.Yellow;
 
 			/* prompt the user for a clarification in case the scan wasnt misread */
-			MissedTicket ticket_ = new MissedTicket();
+			MissedTicket missedDialog = new MissedTicket();
 			/* display a 16 digits barcode and amount */
-			ticket_.label2.Text = "$" + Lotto_Data.getdata(bar, "", "", 2, 0) + " " + Lotto_Data.getdata(bar, "", "", 1, 0);
+			missedDialog.label2.Text = "$" + Lotto_Data.getdata(bar, "", "", 2, 0) + " " + Lotto_Data.getdata(bar, "", "", 1, 0);
 
 			/* if the barcode was misread then enter the correct barcode
 			else treat it normally as a ticket scanned before start shift to be part of start shift*/
-			if (ticket_.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (missedDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				SetToBox(0);
 
@@ -104,7 +104,7 @@ namespace GUI
 				manualE = false;
 			}
 			/* ticket marked as missed. erase it */
-			ticket_.Dispose();
+			missedDialog.Dispose();
 
 			// timer3 is restarted on both the OK and cancel paths.
 			timer3.Start();
