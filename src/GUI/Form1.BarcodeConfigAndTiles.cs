@@ -157,8 +157,7 @@ namespace GUI
 		/// </summary>
 		private void Count_BackColorChanged(object sender, EventArgs e)
 		{
-			Color col = Color.Yellow;
-			if (l_count.BackColor != col)
+			if (l_count.BackColor != Color.Yellow)
 				l_count.BackColor = Color.Transparent;
 		}
 
@@ -220,22 +219,18 @@ namespace GUI
 				double percentage = (current / limit) * 100;
 				if (percentage >= 25 && percentage <= 50) {
 					btn.BackgroundImage = null;
-					Color col = Color.Olive;
-					btn.BackColor = col;
+					btn.BackColor = Color.Olive;
 				} else if (percentage > 50 && percentage <= 75) {
 					btn.BackgroundImage = null;
-					Color col = Color.Goldenrod;
-					btn.BackColor = col;
+					btn.BackColor = Color.Goldenrod;
 				}
 				else if (percentage > 75 && percentage < 100) {
 					btn.BackgroundImage = null;
-					Color col = Color.DarkGoldenrod;
-					btn.BackColor = col;
+					btn.BackColor = Color.DarkGoldenrod;
 				}
 				else if (percentage >= 100) {
 					btn.BackgroundImage = null;
-					Color col = Color.Red;
-					btn.BackColor = col;
+					btn.BackColor = Color.Red;
 				}
 				else
 				{
@@ -504,7 +499,6 @@ namespace GUI
 		{
 			//Store Config values
 			StreamReader filee = null;
-			Exception exception = null;
 			try {
 				// The list is emptied first, so a failed read leaves configs empty, not stale.
 				configs.erase_n(0, configs._Mysize);
@@ -527,9 +521,8 @@ namespace GUI
 				}
 				catch (Exception br)
 				{
-					exception = br;
 					Processdata.processdata.ConfigLock = 0;
-					MessageBox.Show(exception.Message);
+					MessageBox.Show(br.Message);
 				}
 
 				//Smart Error control 
@@ -574,14 +567,11 @@ namespace GUI
 						ConfigValue.Set_ConfigValue(86, "True");
 					}
 					//Set, and coordinate colors from configs right here 
-					Color config1 = Color.FromArgb(Convert.ToInt32(configs[56]));
-					pictureBox1.BackColor = config1;
+					pictureBox1.BackColor = Color.FromArgb(Convert.ToInt32(configs[56]));
 
-					Color config2 = Color.FromArgb(Convert.ToInt32(configs[57]));
-					pictureBox2.BackColor = config2;
+					pictureBox2.BackColor = Color.FromArgb(Convert.ToInt32(configs[57]));
 
-					Color config3 = Color.FromArgb(Convert.ToInt32(configs[58]));
-					pictureBox3.BackColor = config3;
+					pictureBox3.BackColor = Color.FromArgb(Convert.ToInt32(configs[58]));
 
 					label18.Text = configs[53] + "+ Days old";
 					label19.Text = configs[54] + "+ Days old";
@@ -728,16 +718,14 @@ namespace GUI
 						this.box.minBox = 1;
 						this.box.maxBox = Convert.ToInt32(configs[17]);
 						this.box.button2.Text = "Cancel";
-						Color bottons = Color.FromArgb(255, 128, 128);
-						this.box.button2.BackColor = bottons;
+						this.box.button2.BackColor = Color.FromArgb(255, 128, 128);
 						//to return ok set previous value to the new box 
 						if (this.box.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 						{
 							//change box number in buffer
 							BoxClass.saveboxnumber(this.box.BOX.Text, shift[j].barcode + shift[j].packnumber);
 							boxes.l_box.Font = new Font("Microsoft Sans Serif", 42f, FontStyle.Bold);
-							Color col = Color.Black;
-							boxes.l_box.ForeColor = col;
+							boxes.l_box.ForeColor = Color.Black;
 							boxes.l_box.Text = this.box.BOX.Text;
 
 							//save triggered data to stats

@@ -511,8 +511,7 @@ namespace GUI
             {
                 try
                 {
-                    int a = Ticket._Mysize;
-                    l_count.Text = a.ToString();
+                    l_count.Text = Ticket._Mysize.ToString();
                 }
                 catch (Exception)
                 { l_count.Text = "0"; }
@@ -522,8 +521,7 @@ namespace GUI
             {
                 try
                 {
-                    int a = Ticket2._Mysize;
-                    l_count.Text = a.ToString();
+                    l_count.Text = Ticket2._Mysize.ToString();
                 }
                 catch (Exception)
                 { l_count.Text = "0"; }
@@ -919,7 +917,6 @@ namespace GUI
             {
                 Sys.Reset2.Checked = false;
 
-                string title = this.Text;
                 Sys.textBox1.Text = String.Empty;
 
                 // A full reset empties all data files. It then stores the date in preday.txt and
@@ -958,7 +955,6 @@ namespace GUI
             {
                 Sys.Reset.Checked = false;
 
-                string title = this.Text;
                 Sys.textBox1.Text = String.Empty;
 
                 lotto_fuc.ResetInventory();
@@ -1002,8 +998,7 @@ namespace GUI
 
                     }
                     Sys.LoadConfigs();
-                    SystemConfigPanel s = Sys;
-                    s.DayTabControl.SelectedTab = s.LimitTab;
+                    Sys.DayTabControl.SelectedTab = Sys.LimitTab;
                     // Licence types Monthly and Server unlock the extra options. Trial licences
                     // also lose the listed tabs. Every other type only hides tabControl1.
                     if (!Globals.GlobalClass.usertype.Equals("Monthly") && !Globals.GlobalClass.usertype.Equals("Server"))

@@ -441,9 +441,7 @@ namespace GUI {
 		}
 
 		void autofixboxnumbers (string barcode, string fullbar, int scanposition){
-			string BoxHistory = null;
-			BoxHistory = TicketTracker.Get_BoxHistory("Activated",bar,this.pack);
-			boxhistory = BoxHistory;
+			boxhistory = TicketTracker.Get_BoxHistory("Activated",bar,this.pack);
 			// History without a colon is left alone and no box is set.
 			if(boxhistory.Contains(":") == true){
 				string[] HistoryArray = boxhistory.Split(':');
@@ -458,22 +456,19 @@ namespace GUI {
 					Array.Sort(HistoryArray, (a, b) => Convert.ToInt32(a).CompareTo(Convert.ToInt32(b)));
 					int min = Convert.ToInt32(HistoryArray[0]) - scanposition;
 					if(min < 0) { min = -min;}
-					int val = GetClosestValue(HistoryArray,scanposition, Convert.ToInt32(HistoryArray[0]), 0, HistoryArray.Length-1, min);
-					currentbox = val;
+					currentbox = GetClosestValue(HistoryArray,scanposition, Convert.ToInt32(HistoryArray[0]), 0, HistoryArray.Length-1, min);
 					// A box is only claimed when it is free and not above the highest box number
 					// (configs[17]); if the chosen box is taken, the scan position is tried under
 					// the same rule.
 					if(!BoxClass.isboxset(Ticket2, Convert.ToInt32(currentbox))) {
 						if(currentbox <= Convert.ToInt32(configs[17])) {
-							int num = currentbox;
-							BoxClass.saveboxnumber(num.ToString(),fullbar);
+							BoxClass.saveboxnumber(currentbox.ToString(),fullbar);
 							// currentbox is read back from the stored box list rather than kept
-							// from num.
+							// as it is.
 							currentbox = BoxClass.getbox(bar+this.pack);
 						}
 					}else if(!BoxClass.isboxset(Ticket2, Convert.ToInt32(scanposition))  && scanposition <= Convert.ToInt32(configs[17])) {
-						int num = scanposition;
-						BoxClass.saveboxnumber(num.ToString(), fullbar);
+						BoxClass.saveboxnumber(scanposition.ToString(), fullbar);
 						currentbox = BoxClass.getbox(bar+this.pack);
 					}
 				}
@@ -487,13 +482,12 @@ namespace GUI {
 			if(!Convert.ToBoolean(configs[43])){
 				gcount = 0;
 				animationrun = false;
-				int val = lastbox;
 				// When lastbox equals holdlastbox the graphic keeps that stored offset instead.
-				if(holdlastbox != val){
+				if(holdlastbox != lastbox){
 					// Each box is 100 pixels wide: box 2 gives 200, box 6 gives -200.
 					left = (4 - currentbox) * 100;
 				}else{
-					left = val;
+					left = lastbox;
 				}
 				timer14.Start();
 			}else{
@@ -585,10 +579,8 @@ namespace GUI {
 		}
 
 		void ShowBadPosMessage() {
-			ticket F = trak;
-			int currentpos = GetCurrentTicketPos(F.barcode, F.packnumber);
-			ticket F2 = trak;
-			if(lotto_fuc.Get_DirectPos(F2.barcode,F2.packnumber,currentpos.ToString(), setLastScannedPosfile())) {
+			int currentpos = GetCurrentTicketPos(trak.barcode, trak.packnumber);
+			if(lotto_fuc.Get_DirectPos(trak.barcode,trak.packnumber,currentpos.ToString(), setLastScannedPosfile())) {
 				int ri = 0;
 				// Only the first Box control matching this barcode and pack is marked.
 				while(ri < p_shiftview.Controls.Count) {

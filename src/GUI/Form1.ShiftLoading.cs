@@ -29,8 +29,7 @@ namespace GUI
             timer14.Stop();            
             animationrun = false;
             richTextBox1.Focus();
-            Color backcolor = Color.WhiteSmoke;
-            textBox1.BackColor = backcolor;
+            textBox1.BackColor = Color.WhiteSmoke;
             manualE = false;
             end = 0;
             trep = 0;

@@ -431,8 +431,7 @@ namespace GUI
                                             end = 1;
                                             Ticket.assign(lotto_fuc.retrieve(FilePath.Get("start.txt")));
                                             Ticket2.assign(lotto_fuc.retrieve(FilePath.Get("end.txt")));
-                                            int grt10 = Ticket2._Mysize;
-                                            l_count.Text = grt10.ToString();
+                                            l_count.Text = Ticket2._Mysize.ToString();
                                         }
                                     }
                                     else
@@ -642,8 +641,7 @@ namespace GUI
                         AddThreadControl(75);
                         if (ReportViewer == null) { ReportViewer = new ShowData(); }
                         ReportViewer.ShowReport(true, 0);
-                        int Total = Shifttotal;
-                        lotto_calc.ArchiveReportPdfs(Convert.ToBoolean(configs[18]), Convert.ToBoolean(configs[25]), configs[6], configs[7], configs[8], configs[19], trep, Total.ToString(), Convert.ToBoolean(configs[30]), configs[31], Convert.ToBoolean(configs[33]), configs[34], configs[35], Convert.ToBoolean(configs[23]), configs[84], TodayActiveCount);
+                        lotto_calc.ArchiveReportPdfs(Convert.ToBoolean(configs[18]), Convert.ToBoolean(configs[25]), configs[6], configs[7], configs[8], configs[19], trep, Shifttotal.ToString(), Convert.ToBoolean(configs[30]), configs[31], Convert.ToBoolean(configs[33]), configs[34], configs[35], Convert.ToBoolean(configs[23]), configs[84], TodayActiveCount);
                         AddThreadControl(100);
                     }
                 }
@@ -705,8 +703,7 @@ namespace GUI
                     // is.
                     if (temp_name.Contains("'"))
                     {
-                        string h = LastEntry.Replace("'", ""); LastEntry = h;
-                        string g = h.Replace(",", ""); LastEntry = g; LastEntry = g.Replace("_", "");
+                        LastEntry = LastEntry.Replace("'", "").Replace(",", "").Replace("_", "");
                     }
                     string temp_price = NPE.PackPrice.Text;
                     val = temp_price;

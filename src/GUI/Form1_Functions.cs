@@ -695,9 +695,8 @@ public partial class Form1
         seconds4 = 0;
         timer4.Start();
 
-        System.Drawing.Color white = System.Drawing.Color.White;
 
-        this.richTextBox1.BackColor = white;
+        this.richTextBox1.BackColor = System.Drawing.Color.White;
 
         // During manual entry the typed text is kept.
         if (manualE == false)
@@ -1033,11 +1032,9 @@ public partial class Form1
             }
             Ticket6.erase_n(0, Ticket6._Mysize);
             lotto_fuc.storeticket(Ticket4, FilePath.Get("missed.txt"));
-            TicketCollection mtickets = Ticket4;
-            int tsize = mtickets._Mysize;
             // Missed packs are reactivated only when trep is 0: first across the shift report,
             // then across the day report. Totals are recalculated in every case.
-            if (tsize > 0 && trep == 0)
+            if (Ticket4._Mysize > 0 && trep == 0)
             {
 
                 for (int i = 0; i < Ticket4._Mysize; i++)
