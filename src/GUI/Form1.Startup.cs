@@ -196,29 +196,29 @@ namespace GUI
 			// When Software\Adobe is absent, the lookup falls back to Software\Policies\Adobe. The
 			// result is true only if an "Acrobat Reader" subkey exists under whichever Adobe key
 			// was found.
-			Microsoft.Win32.RegistryKey UninstallKeys = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Adobe");
+			Microsoft.Win32.RegistryKey adobeKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Adobe");
 
 			/* if the current system has windows 64 bit */
-			if (null == UninstallKeys)
+			if (null == adobeKey)
 			{
-				Microsoft.Win32.RegistryKey UninstallKeys2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Policies");
-				if (null == UninstallKeys2)
+				Microsoft.Win32.RegistryKey policiesKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Policies");
+				if (null == policiesKey)
 					adobe = false;
 				else
-					UninstallKeys = UninstallKeys2.OpenSubKey("Adobe");
+					adobeKey = policiesKey.OpenSubKey("Adobe");
 
 				// The parent key is disposed after its child was opened. The child handle is
 				// separate and stays usable.
-				if (UninstallKeys2 != null)
-					UninstallKeys2.Dispose();
+				if (policiesKey != null)
+					policiesKey.Dispose();
 
-				if (UninstallKeys == null)
+				if (adobeKey == null)
 					return adobe;
 			}
 
-			adobe = UninstallKeys.OpenSubKey("Acrobat Reader") == null ? false : true;
+			adobe = adobeKey.OpenSubKey("Acrobat Reader") == null ? false : true;
 
-			UninstallKeys.Dispose();
+			adobeKey.Dispose();
 
 			return adobe;
 		}
@@ -1055,23 +1055,23 @@ namespace GUI
 				{
 					Processdata.processdata.SetFileLock();
 
-					System.IO.StreamReader sw = new System.IO.StreamReader(new System.IO.FileStream(FilePath.Get("Database.txt"),
+					System.IO.StreamReader reader = new System.IO.StreamReader(new System.IO.FileStream(FilePath.Get("Database.txt"),
 						System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read));
-					String temp_adr = sw.ReadToEnd();
+					String databaseText = reader.ReadToEnd();
 					// Single quotes and backslashes are stripped and the file is rewritten. For
 					// example, O'Ne\il is saved as ONeil. FileMode.Create truncates the file
 					// before the write.
-					temp_adr = temp_adr.Replace("'", "");
-					temp_adr = temp_adr.Replace("\\", "");
-					sw.Close();
+					databaseText = databaseText.Replace("'", "");
+					databaseText = databaseText.Replace("\\", "");
+					reader.Close();
 					Processdata.processdata.FileLock = 0;
 
 					Processdata.processdata.SetFileLock();
-					System.IO.StreamWriter sw3 = new System.IO.StreamWriter(new System.IO.FileStream(FilePath.Get("Database.txt"),
+					System.IO.StreamWriter writer = new System.IO.StreamWriter(new System.IO.FileStream(FilePath.Get("Database.txt"),
 						System.IO.FileMode.Create, System.IO.FileAccess.Write));
 
-					sw3.Write(temp_adr);
-					sw3.Close();
+					writer.Write(databaseText);
+					writer.Close();
 					Processdata.processdata.FileLock = 0;
 
 				}
