@@ -522,8 +522,8 @@ namespace GUI
             InternalCalculations ICal = (InternalCalculations)e;
             string deadbeg = null;
             int localitems = 0;
-            int status0 = 0;
-            int status = 0;
+            int startCount = 0;
+            int endCount = 0;
             int status2 = 0;
             int status3 = 0;
             int status4 = 0;
@@ -568,26 +568,26 @@ namespace GUI
                         AddThreadControl(30);
                         try
                         {
-                            status0 = Ticket._Mysize;
+                            startCount = Ticket._Mysize;
                         }
                         catch (NullReferenceException)
                         {
                             NeedsVMachine = true;
                         }
                         // A null or empty start list after activation also counts as missing data.
-                        if (!NeedsVMachine && status0 == 0) { NeedsVMachine = true; }
+                        if (!NeedsVMachine && startCount == 0) { NeedsVMachine = true; }
                         try
                         {
-                            status = Ticket2._Mysize;
+                            endCount = Ticket2._Mysize;
                         }
                         catch (NullReferenceException)
                         {
                         }
                         // Start tickets without end tickets take the calculate4 path. NoDataSecond
                         // is set false, which still lets the totals block below run.
-                        if (NeedsVMachine == false && status == 0)
+                        if (NeedsVMachine == false && endCount == 0)
                         {
-                            lotto_calc.calculate4(Ticket, Ticket3, Ticket4, status2, status4, status0, Convert.ToBoolean(configs[20]), Convert.ToInt32(configs[40]));
+                            lotto_calc.calculate4(Ticket, Ticket3, Ticket4, status2, status4, startCount, Convert.ToBoolean(configs[20]), Convert.ToInt32(configs[40]));
                             NeedsVMachine = true; NoDataSecond = false;
                         }
                     }
@@ -597,7 +597,7 @@ namespace GUI
                     // The status counters and localitems are never changed in this method, so they
                     // are always passed as 0. The bools and ints go by value, so this call cannot
                     // change the caller's flags.
-                    lotto_calc.calculate5(Ticket, Ticket2, Ticket3, Ticket4, status2, status3, status0, status, status4, localitems, NeedsVMachine, NoDataSecond, Convert.ToBoolean(configs[20]), FirstTicketLog, SecondTicketLog, Convert.ToInt32(configs[40]));
+                    lotto_calc.calculate5(Ticket, Ticket2, Ticket3, Ticket4, status2, status3, startCount, endCount, status4, localitems, NeedsVMachine, NoDataSecond, Convert.ToBoolean(configs[20]), FirstTicketLog, SecondTicketLog, Convert.ToInt32(configs[40]));
                 }
                 lotto_calc.SortTickets(Ticket, Ticket2, Ticket3, Convert.ToBoolean(configs[1]), Convert.ToBoolean(configs[2]), Convert.ToBoolean(configs[23]));
                 if (trep != 10)
