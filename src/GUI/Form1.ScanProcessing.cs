@@ -428,8 +428,8 @@ namespace GUI
 						else {
 							// With configs[20] set, the default closing position is one below the
 							// start offset instead.
-							int div = Convert.ToInt32(configs[40]) - 1;
-							posfix.position.Text = div.ToString();
+							int closingPos = Convert.ToInt32(configs[40]) - 1;
+							posfix.position.Text = closingPos.ToString();
 						}
 					}
 					else {
