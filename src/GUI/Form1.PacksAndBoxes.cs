@@ -672,18 +672,16 @@ namespace GUI {
          				if(richTextBox2.Text.Contains("-------------------------------------------------------------") && !richTextBox2.Text.Contains("not found")) {
 							try {
 								char[] fixch = { '_' };
-								string text = trak.barcode;
 								// The box text is a header, a dashed line, then "_" and the
 								// stocked list; Split on '_' keeps everything after that marker,
 								// so the new pack goes on top of the list.
-								richTextBox2.Text = "\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(text)+"\n\n-------------------------------------------------------------\n_"+  text +"-"+ trak.packnumber +"\t\t\t" + "$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0) +"\n"+ richTextBox2.Text.Split(fixch)[1];
+								richTextBox2.Text = "\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(trak.barcode)+"\n\n-------------------------------------------------------------\n_"+  trak.barcode +"-"+ trak.packnumber +"\t\t\t" + "$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0) +"\n"+ richTextBox2.Text.Split(fixch)[1];
 	                        }catch(Exception) {
 	                        	richTextBox2.Text = "";
 								richTextBox2.Text ="\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(trak.barcode)+"\n";
 								richTextBox2.Text = richTextBox2.Text +"\n-------------------------------------------------------------\n_";
-								cliext.TicketCollection LittleTmpTicket = Invent;
-								if(LittleTmpTicket.Count >0) {
-									for(int collective = LittleTmpTicket.Count-1; collective >-1; collective--) {
+								if(Invent.Count >0) {
+									for(int collective = Invent.Count-1; collective >-1; collective--) {
 										richTextBox2.Text +=""+Invent[collective].barcode+"-"+Invent[collective].packnumber+"\t\t\t" + "$"+Lotto_Data.getdata(Invent[collective].barcode,"","",2,0)+" "+Lotto_Data.getdata(Invent[collective].barcode,"","",1,0)+"\n";
 									}
 								}
