@@ -101,11 +101,11 @@ namespace GUI
                     progressBar1.Value = 0;
                     if (grant == 1)
                     {
-                        int grt0 = 0;
+                        int endTicketCount = 0;
                         // A null Ticket2 counts as zero end-shift tickets.
-                        try { grt0 = Ticket2._Mysize; }
+                        try { endTicketCount = Ticket2._Mysize; }
                         catch (NullReferenceException)
-                        { grt0 = 0; }
+                        { endTicketCount = 0; }
 
                         if (print == 1) { textBox1.Text = "Report already been printed"; }
                         progressBar1.Value = 7;
@@ -119,8 +119,8 @@ namespace GUI
                             box.tslots.Text = configs[17];
                             // Empty slots are configured slots minus scanned end tickets, e.g. 40
                             // slots with 35 scanned gives 5.
-                            box.Slots.Text = Convert.ToString(Convert.ToInt32(configs[17]) - grt0);
-                            if (grt0 == 0 && trep != 10)
+                            box.Slots.Text = Convert.ToString(Convert.ToInt32(configs[17]) - endTicketCount);
+                            if (endTicketCount == 0 && trep != 10)
                             {
                                 textBox1.Text = "Must Scan End Shift Tickets";
                                 playsounds("MustScan");
@@ -128,7 +128,7 @@ namespace GUI
 
                             // A real report needs end-shift mode with at least one end ticket
                             // scanned. A test (trep 10) always proceeds.
-                            if ((end == 1 && grt0 > 0) || trep == 10)
+                            if ((end == 1 && endTicketCount > 0) || trep == 10)
                             {
                                 if (trep != 10)
                                 {
@@ -155,7 +155,7 @@ namespace GUI
                                         {
                                             try
                                             {
-                                                playsentance(Convert.ToInt32(box.activations.Text), Convert.ToInt32(configs[17]) - grt0);
+                                                playsentance(Convert.ToInt32(box.activations.Text), Convert.ToInt32(configs[17]) - endTicketCount);
                                             }
                                             catch (Exception e)
                                             {
@@ -231,7 +231,7 @@ namespace GUI
                                     soldpks.erase_n(0, soldpks._Mysize);
                                     // Sold packs are reloaded from sold.txt on each run, replacing
                                     // the earlier list.
-                                    soldpks.assign((IEnumerable<ticket>)lotto_fuc.retrieve2(FilePath.Get("sold.txt")));
+                                    soldpks.assign(lotto_fuc.retrieve2(FilePath.Get("sold.txt")));
                                     if (Convert.ToBoolean(configs[22]) == true)
                                     {
                                         Lotto_Data.autofixdatabase();
@@ -303,7 +303,7 @@ namespace GUI
                                     // flags. The UI is disabled first so no scan or button can
                                     // change them mid-calculation.
                                     wait wt = CreateWait();
-                                    InternalCalculations internalCal = new InternalCalculations(grt0, lineamount, lotdisc, linecash);
+                                    InternalCalculations internalCal = new InternalCalculations(endTicketCount, lineamount, lotdisc, linecash);
                                     CreatCalculations(internalCal);
                                     // Returns only after the worker has ended, so everything below
                                     // sees its final results.
@@ -429,10 +429,9 @@ namespace GUI
                                         {
                                             trep = 0;
                                             end = 1;
-                                            Ticket.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("start.txt")));
-                                            Ticket2.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("end.txt")));
-                                            int grt10 = Ticket2._Mysize;
-                                            l_count.Text = grt10.ToString();
+                                            Ticket.assign(lotto_fuc.retrieve(FilePath.Get("start.txt")));
+                                            Ticket2.assign(lotto_fuc.retrieve(FilePath.Get("end.txt")));
+                                            l_count.Text = Ticket2._Mysize.ToString();
                                         }
                                     }
                                     else
@@ -523,8 +522,8 @@ namespace GUI
             InternalCalculations ICal = (InternalCalculations)e;
             string deadbeg = null;
             int localitems = 0;
-            int status0 = 0;
-            int status = 0;
+            int startCount = 0;
+            int endCount = 0;
             int status2 = 0;
             int status3 = 0;
             int status4 = 0;
@@ -569,26 +568,26 @@ namespace GUI
                         AddThreadControl(30);
                         try
                         {
-                            status0 = Ticket._Mysize;
+                            startCount = Ticket._Mysize;
                         }
                         catch (NullReferenceException)
                         {
                             NeedsVMachine = true;
                         }
                         // A null or empty start list after activation also counts as missing data.
-                        if (!NeedsVMachine && status0 == 0) { NeedsVMachine = true; }
+                        if (!NeedsVMachine && startCount == 0) { NeedsVMachine = true; }
                         try
                         {
-                            status = Ticket2._Mysize;
+                            endCount = Ticket2._Mysize;
                         }
                         catch (NullReferenceException)
                         {
                         }
                         // Start tickets without end tickets take the calculate4 path. NoDataSecond
                         // is set false, which still lets the totals block below run.
-                        if (NeedsVMachine == false && status == 0)
+                        if (NeedsVMachine == false && endCount == 0)
                         {
-                            lotto_calc.calculate4(Ticket, Ticket3, Ticket4, status2, status4, status0, Convert.ToBoolean(configs[20]), Convert.ToInt32(configs[40]));
+                            lotto_calc.calculate4(Ticket, Ticket3, Ticket4, status2, status4, startCount, Convert.ToBoolean(configs[20]), Convert.ToInt32(configs[40]));
                             NeedsVMachine = true; NoDataSecond = false;
                         }
                     }
@@ -598,7 +597,7 @@ namespace GUI
                     // The status counters and localitems are never changed in this method, so they
                     // are always passed as 0. The bools and ints go by value, so this call cannot
                     // change the caller's flags.
-                    lotto_calc.calculate5(Ticket, Ticket2, Ticket3, Ticket4, status2, status3, status0, status, status4, localitems, NeedsVMachine, NoDataSecond, Convert.ToBoolean(configs[20]), FirstTicketLog, SecondTicketLog, Convert.ToInt32(configs[40]));
+                    lotto_calc.calculate5(Ticket, Ticket2, Ticket3, Ticket4, status2, status3, startCount, endCount, status4, localitems, NeedsVMachine, NoDataSecond, Convert.ToBoolean(configs[20]), FirstTicketLog, SecondTicketLog, Convert.ToInt32(configs[40]));
                 }
                 lotto_calc.SortTickets(Ticket, Ticket2, Ticket3, Convert.ToBoolean(configs[1]), Convert.ToBoolean(configs[2]), Convert.ToBoolean(configs[23]));
                 if (trep != 10)
@@ -642,8 +641,7 @@ namespace GUI
                         AddThreadControl(75);
                         if (ReportViewer == null) { ReportViewer = new ShowData(); }
                         ReportViewer.ShowReport(true, 0);
-                        int Total = Shifttotal;
-                        lotto_calc.ArchiveReportPdfs(Convert.ToBoolean(configs[18]), Convert.ToBoolean(configs[25]), configs[6], configs[7], configs[8], configs[19], trep, Total.ToString(), Convert.ToBoolean(configs[30]), configs[31], Convert.ToBoolean(configs[33]), configs[34], configs[35], Convert.ToBoolean(configs[23]), configs[84], TodayActiveCount);
+                        lotto_calc.ArchiveReportPdfs(Convert.ToBoolean(configs[18]), Convert.ToBoolean(configs[25]), configs[6], configs[7], configs[8], configs[19], trep, Shifttotal.ToString(), Convert.ToBoolean(configs[30]), configs[31], Convert.ToBoolean(configs[33]), configs[34], configs[35], Convert.ToBoolean(configs[23]), configs[84], TodayActiveCount);
                         AddThreadControl(100);
                     }
                 }
@@ -688,7 +686,6 @@ namespace GUI
 
         private void changeTicket(NewPackEntry NPE)
         {
-            const bool t = true;
             timer2.Stop();
             bool ct1 = false;
             bool ct2 = false;
@@ -706,8 +703,7 @@ namespace GUI
                     // is.
                     if (temp_name.Contains("'"))
                     {
-                        string h = LastEntry.Replace("'", ""); LastEntry = h;
-                        string g = h.Replace(",", ""); LastEntry = g; LastEntry = g.Replace("_", "");
+                        LastEntry = LastEntry.Replace("'", "").Replace(",", "").Replace("_", "");
                     }
                     string temp_price = NPE.PackPrice.Text;
                     val = temp_price;
@@ -740,7 +736,7 @@ namespace GUI
                         try
                         {
                             if (_user.Equals("master") || _user.Equals("override") || Password.Exist(_user, "Update Inventory"))
-                            { updateinventory.Enabled = t; }
+                            { updateinventory.Enabled = true; }
                         }
                         catch (NullReferenceException)
                         { }
@@ -749,9 +745,9 @@ namespace GUI
                 catch (FormatException)
                 {
                     textBox1.Text = "MUST ENTER A VALUE FOR THE TICKET";
-                    ct1 = t;
+                    ct1 = true;
                 }
-                if (ct1 != t)
+                if (ct1 != true)
                 {
                     // New-ticket names must be six or more characters and not all digits. An
                     // all-digit 14-character entry resets the edit as a bad scan.
@@ -838,7 +834,7 @@ namespace GUI
                             if (!lotto_Inventory.Search(bar, this.pack)) { updatetoinventory(trak, false); }
                             EnterEndShift(trak);
                             currentstatus();
-                            if (end == 1 && Convert.ToBoolean(configs[47]) == t)
+                            if (end == 1 && Convert.ToBoolean(configs[47]) == true)
                             { timer17.Start(); }
                         }
                         else if (inventory == 1)
@@ -850,7 +846,7 @@ namespace GUI
                         closemodbox();
                         textBox1.Text = "Continue Scanning...";
                         if (ModSlot6 == 1) { textBox1.Text = "Ticket Changed"; start = 1; }
-                        if (ct2 == t)
+                        if (ct2 == true)
                         {
                             textBox1.Text = "Must Enter a proper Ticket position";
                             start = 1;
@@ -893,7 +889,6 @@ namespace GUI
 
         private void button5_Click(object sender, EventArgs e)
         {
-            const bool done = true;
             try
             {
                 closemodbox();
@@ -911,7 +906,7 @@ namespace GUI
 
                 // During end shift, timer17 restarts on cancel when configs[47] is on, matching
                 // changeTicket.
-                if (end == 1 && Convert.ToBoolean(configs[47]) == done)
+                if (end == 1 && Convert.ToBoolean(configs[47]) == true)
                 { timer17.Start(); }
             }
             catch (Exception)

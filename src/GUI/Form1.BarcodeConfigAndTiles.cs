@@ -157,8 +157,7 @@ namespace GUI
 		/// </summary>
 		private void Count_BackColorChanged(object sender, EventArgs e)
 		{
-			Color col = Color.Yellow;
-			if (l_count.BackColor != col)
+			if (l_count.BackColor != Color.Yellow)
 				l_count.BackColor = Color.Transparent;
 		}
 
@@ -169,8 +168,7 @@ namespace GUI
 		/// </summary>
 		private void changeButton13Color()
 		{
-			bool TRUE = true;
-			if (Convert.ToBoolean(configs[50]) == TRUE) {
+			if (Convert.ToBoolean(configs[50]) == true) {
 				string buttontext = button13.Text.Replace("Today", "").Trim();
 				if (buttontext.Trim().Length > 0)
 				{
@@ -191,8 +189,7 @@ namespace GUI
 		/// </summary>
 		private void changeButton25Color()
 		{
-			bool TRUE = true;
-			if (Convert.ToBoolean(configs[50]) == TRUE) {
+			if (Convert.ToBoolean(configs[50]) == true) {
 				string buttontext = button25.Text.Replace("This Week", "").Trim();
 				if (buttontext.Trim().Length > 0)
 				{
@@ -222,22 +219,18 @@ namespace GUI
 				double percentage = (current / limit) * 100;
 				if (percentage >= 25 && percentage <= 50) {
 					btn.BackgroundImage = null;
-					Color col = Color.Olive;
-					btn.BackColor = col;
+					btn.BackColor = Color.Olive;
 				} else if (percentage > 50 && percentage <= 75) {
 					btn.BackgroundImage = null;
-					Color col = Color.Goldenrod;
-					btn.BackColor = col;
+					btn.BackColor = Color.Goldenrod;
 				}
 				else if (percentage > 75 && percentage < 100) {
 					btn.BackgroundImage = null;
-					Color col = Color.DarkGoldenrod;
-					btn.BackColor = col;
+					btn.BackColor = Color.DarkGoldenrod;
 				}
 				else if (percentage >= 100) {
 					btn.BackgroundImage = null;
-					Color col = Color.Red;
-					btn.BackColor = col;
+					btn.BackColor = Color.Red;
 				}
 				else
 				{
@@ -298,26 +291,26 @@ namespace GUI
 				this.bar = this.text.Substring(0, idsize);
 				//depends on configs set pack how to get sub string
 				//assigned to pack 
-				int packstu;
+				int posStart;
 				string packn = this.text.Substring(idsize, packsize);
 				this.pack = packn;
 				this.packn = packn;
 
-				packstu = packsize + idsize;
+				posStart = packsize + idsize;
 				// The position is read only when at least three chars follow the pack. Otherwise
 				// pos stays "" and position becomes 0.
-				if (this.text.Length >= packstu + 3) {
+				if (this.text.Length >= posStart + 3) {
 					// "DE" skips one char after the pack when there is one more char than the
 					// position needs (a typed entry has none), "KS" takes the last three chars of
 					// the text, and any other value reads directly after the pack.
-					if (configs[41].Equals("DE") && this.text.Length > packstu + 3) {
-						this.pos = text.Substring(packstu + 1, 3);
+					if (configs[41].Equals("DE") && this.text.Length > posStart + 3) {
+						this.pos = text.Substring(posStart + 1, 3);
 					} else if (this.configs[41].Equals("KS"))
 					{
 						this.pos = text.Substring(text.Length - 3);
 					}
 					else {
-						this.pos = this.text.Substring(packstu, 3);
+						this.pos = this.text.Substring(posStart, 3);
 					}
 				}
 				if (pos.Length > 0) {
@@ -340,17 +333,16 @@ namespace GUI
 		/// </summary>
 		private void accept()
 		{
-			bool TRUE = true;
-			if (configs[14].Equals("6") && Convert.ToBoolean(configs[38]) == TRUE) {
+			if (configs[14].Equals("6") && Convert.ToBoolean(configs[38]) == true) {
 				Selectbarcode2(4, 6);
 			}
-			else if (configs[14].Equals("6") && Convert.ToBoolean(configs[49]) == TRUE) {
+			else if (configs[14].Equals("6") && Convert.ToBoolean(configs[49]) == true) {
 				Selectbarcode2(5, 6);
 			}
-			else if (configs[14].Equals("6") && Convert.ToBoolean(configs[16]) == TRUE) {
+			else if (configs[14].Equals("6") && Convert.ToBoolean(configs[16]) == true) {
 				Selectbarcode2(3, 6);
 			}
-			else if (configs[14].Equals("6") && Convert.ToBoolean(configs[15]) == TRUE)
+			else if (configs[14].Equals("6") && Convert.ToBoolean(configs[15]) == true)
 			{
 				// Auto mode: a barcodesize2 scan uses a 4-char id and a barcodesize scan a 3-char
 				// id. On manual entry, 12 chars (3+6+3) means a 3-char id and any other length a
@@ -362,7 +354,7 @@ namespace GUI
 				else if (size == barcodesize) {
 					Selectbarcode2(3, 6);
 				}
-				else if (manualE == TRUE)
+				else if (manualE == true)
 				{
 					if (size == 12)
 						Selectbarcode2(3, 6);
@@ -370,18 +362,18 @@ namespace GUI
 						Selectbarcode2(4, 6);
 				}
 			}
-			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[38]) == TRUE)
+			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[38]) == true)
 			{
 				Selectbarcode2(4, 5);
 			}
-			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[49]) == TRUE) {
+			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[49]) == true) {
 				Selectbarcode2(5, 5);
 			}
-			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[16]) == TRUE)
+			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[16]) == true)
 			{
 				Selectbarcode2(3, 5);
 			}
-			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[15]) == TRUE)
+			else if (configs[14].Equals("5") && Convert.ToBoolean(configs[15]) == true)
 			{
 				int size = Abarcodesize;
 				if (size == barcodesize2) {
@@ -390,7 +382,7 @@ namespace GUI
 				else if (size == barcodesize) {
 					Selectbarcode2(3, 5);
 				}
-				else if (manualE == TRUE)
+				else if (manualE == true)
 				{
 					// 11 = 3 + 5 + 3, so a 3-char id.
 					if (size == 11)
@@ -399,17 +391,17 @@ namespace GUI
 						Selectbarcode2(4, 5);
 				}
 			}
-			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[16]) == TRUE)
+			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[16]) == true)
 			{
 				Selectbarcode2(3, 7);
 			}
-			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[38]) == TRUE) {
+			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[38]) == true) {
 				Selectbarcode2(4, 7);
 			}
-			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[49]) == TRUE) {
+			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[49]) == true) {
 				Selectbarcode2(5, 7);
 			}
-			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[15]) == TRUE)
+			else if (configs[14].Equals("7") && Convert.ToBoolean(configs[15]) == true)
 			{
 				int size = Abarcodesize;
 				if (size == barcodesize2) {
@@ -418,7 +410,7 @@ namespace GUI
 				else if (size == barcodesize) {
 					Selectbarcode2(3, 7);
 				}
-				else if (manualE == TRUE)
+				else if (manualE == true)
 				{
 					// 13 = 3 + 7 + 3, so a 3-char id.
 					if (size == 13)
@@ -428,25 +420,25 @@ namespace GUI
 				}
 			}
 			///Multisize packs 
-			else if (configs[14].Equals("6-7") && Convert.ToBoolean(configs[16]) == TRUE)
+			else if (configs[14].Equals("6-7") && Convert.ToBoolean(configs[16]) == true)
 			{
 				Selectbarcode(3, 6, 3, 7, 0);
 			}
-			else if (configs[14].Equals("6-7") && Convert.ToBoolean(configs[38]) == TRUE) {
+			else if (configs[14].Equals("6-7") && Convert.ToBoolean(configs[38]) == true) {
 				Selectbarcode(4, 6, 4, 7, 0);
-			} else if (configs[14].Equals("6-7") && Convert.ToBoolean(configs[15]) == TRUE)
+			} else if (configs[14].Equals("6-7") && Convert.ToBoolean(configs[15]) == true)
 			{
 				// Auto mode for "6-7" pairs 6-digit packs with 3-char ids and 7-digit packs with
 				// 4-char ids. "7-6" reverses the pairing.
 				Selectbarcode(3, 6, 4, 7, 0);
 			}
-			else if (configs[14].Equals("7-6") && Convert.ToBoolean(configs[16]) == TRUE)
+			else if (configs[14].Equals("7-6") && Convert.ToBoolean(configs[16]) == true)
 			{
 				Selectbarcode(3, 6, 3, 7, 0);
 			}
-			else if (configs[14].Equals("7-6") && Convert.ToBoolean(configs[38]) == TRUE) {
+			else if (configs[14].Equals("7-6") && Convert.ToBoolean(configs[38]) == true) {
 				Selectbarcode(4, 6, 4, 7, 0);
-			} else if (configs[14].Equals("7-6") && Convert.ToBoolean(configs[15]) == TRUE)
+			} else if (configs[14].Equals("7-6") && Convert.ToBoolean(configs[15]) == true)
 			{
 				Selectbarcode(4, 6, 3, 7, 0);
 			}
@@ -456,61 +448,57 @@ namespace GUI
 		/// A scan of barcodesize length uses the first id/pack pair and a barcodesize2 scan the
 		/// second. Typed input of exactly id+pack+3 chars picks the matching pair.
 		/// </summary>
-		private void Selectbarcode(int value1, int value2, int value3, int value4, int add)
+		private void Selectbarcode(int idsize, int packsize, int idsize2, int packsize2, int extra)
 		{
-			bool TRUE = true;
 			if (richTextBox1.Text.Length == barcodesize)
 			{
-				dividebarcode(value1, value2);
+				dividebarcode(idsize, packsize);
 			}
 			else if (richTextBox1.Text.Length == barcodesize2)
 			{
-				dividebarcode(value3, value4);
+				dividebarcode(idsize2, packsize2);
 			}
-			else if (richTextBox1.Text.Length == barcodesize + add)
+			else if (richTextBox1.Text.Length == barcodesize + extra)
 			{
-				dividebarcode(value1, value2);
+				dividebarcode(idsize, packsize);
 			}
-			else if (richTextBox1.Text.Length == barcodesize2 + add)
+			else if (richTextBox1.Text.Length == barcodesize2 + extra)
 			{
-				dividebarcode(value3, value4);
+				dividebarcode(idsize2, packsize2);
 			}
-			else if (manualE == TRUE && richTextBox1.Text.Length == value2 + value1 + 3)
+			else if (manualE == true && richTextBox1.Text.Length == packsize + idsize + 3)
 			{	//depends on where pos is storetd in the barcode and when the barcode is being read
-				dividebarcode(value1, value2);
+				dividebarcode(idsize, packsize);
 			}
-			else if (manualE == TRUE && richTextBox1.Text.Length == value4 + value3 + 3)
+			else if (manualE == true && richTextBox1.Text.Length == packsize2 + idsize2 + 3)
 			{
-				dividebarcode(value3, value4);
+				dividebarcode(idsize2, packsize2);
 			}
 		}
 
 		/// <summary>
 		/// Both configured scan sizes share one layout. Manual input must be id+pack+3 chars.
 		/// </summary>
-		private void Selectbarcode2(int value1, int value2)
+		private void Selectbarcode2(int idsize, int packsize)
 		{
-			bool TRUE = true;
 			if (richTextBox1.Text.Length == barcodesize)
 			{
-				dividebarcode(value1, value2);
+				dividebarcode(idsize, packsize);
 			}
 			else if (richTextBox1.Text.Length == barcodesize2)
 			{
-				dividebarcode(value1, value2);
+				dividebarcode(idsize, packsize);
 			}
-			else if (manualE == TRUE && richTextBox1.Text.Length == value2 + value1 + 3)
+			else if (manualE == true && richTextBox1.Text.Length == packsize + idsize + 3)
 			{	//depends on where pos is storetd in the barcode and when the barcode is being read
-				dividebarcode(value1, value2);
+				dividebarcode(idsize, packsize);
 			}
 		}
 
 		private void reloadconfig()
 		{
-			bool TRUE = true;
 			//Store Config values
 			StreamReader filee = null;
-			Exception exception = null;
 			try {
 				// The list is emptied first, so a failed read leaves configs empty, not stale.
 				configs.erase_n(0, configs._Mysize);
@@ -533,9 +521,8 @@ namespace GUI
 				}
 				catch (Exception br)
 				{
-					exception = br;
 					Processdata.processdata.ConfigLock = 0;
-					MessageBox.Show(exception.Message);
+					MessageBox.Show(br.Message);
 				}
 
 				//Smart Error control 
@@ -580,14 +567,11 @@ namespace GUI
 						ConfigValue.Set_ConfigValue(86, "True");
 					}
 					//Set, and coordinate colors from configs right here 
-					Color config1 = Color.FromArgb(Convert.ToInt32(configs[56]));
-					pictureBox1.BackColor = config1;
+					pictureBox1.BackColor = Color.FromArgb(Convert.ToInt32(configs[56]));
 
-					Color config2 = Color.FromArgb(Convert.ToInt32(configs[57]));
-					pictureBox2.BackColor = config2;
+					pictureBox2.BackColor = Color.FromArgb(Convert.ToInt32(configs[57]));
 
-					Color config3 = Color.FromArgb(Convert.ToInt32(configs[58]));
-					pictureBox3.BackColor = config3;
+					pictureBox3.BackColor = Color.FromArgb(Convert.ToInt32(configs[58]));
 
 					label18.Text = configs[53] + "+ Days old";
 					label19.Text = configs[54] + "+ Days old";
@@ -607,7 +591,7 @@ namespace GUI
 					this.dayReportToolStripMenuItem.Visible = false;
 				}
 
-				if (Convert.ToBoolean(configs[23]) == TRUE) {
+				if (Convert.ToBoolean(configs[23]) == true) {
 					editBoxToolStripMenuItem.Visible = true;
 					editActivatedBoxToolStripMenuItem.Visible = true;
 					showbox.Visible = true;
@@ -734,16 +718,14 @@ namespace GUI
 						this.box.minBox = 1;
 						this.box.maxBox = Convert.ToInt32(configs[17]);
 						this.box.button2.Text = "Cancel";
-						Color bottons = Color.FromArgb(255, 128, 128);
-						this.box.button2.BackColor = bottons;
+						this.box.button2.BackColor = Color.FromArgb(255, 128, 128);
 						//to return ok set previous value to the new box 
 						if (this.box.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 						{
 							//change box number in buffer
 							BoxClass.saveboxnumber(this.box.BOX.Text, shift[j].barcode + shift[j].packnumber);
 							boxes.l_box.Font = new Font("Microsoft Sans Serif", 42f, FontStyle.Bold);
-							Color col = Color.Black;
-							boxes.l_box.ForeColor = col;
+							boxes.l_box.ForeColor = Color.Black;
 							boxes.l_box.Text = this.box.BOX.Text;
 
 							//save triggered data to stats
@@ -814,8 +796,7 @@ namespace GUI
 			//tempstorage = oldbox
 			//oldbox = newbox
 			//newbox = tempstorage
-			bool TRUE = true;
-			if (this.switchbox == TRUE)
+			if (this.switchbox == true)
 			{
 				Box box;
 				// The click may come from the Box itself or from a label inside it.
@@ -933,8 +914,7 @@ namespace GUI
 					{//used to verify the pack being removed its right one
 						if (box.l_pack.Text.Equals(Remover[j].packnumber) && box.l_id.Text.Equals(Remover[j].barcode))
 						{
-							string str = "";
-							string argument = Remover[j].barcode + "-" + box.l_id.Text + "-" + box.l_pack.Text + "\t\t$" + Lotto_Data.getdata(Remover[j].barcode, str, str, 2, 0) + " " + Lotto_Data.getdata(Remover[j].barcode, str, str, 1, 0);
+							string argument = Remover[j].barcode + "-" + box.l_id.Text + "-" + box.l_pack.Text + "\t\t$" + Lotto_Data.getdata(Remover[j].barcode, "", "", 2, 0) + " " + Lotto_Data.getdata(Remover[j].barcode, "", "", 1, 0);
 							//save history to report and store to data
 							HIST = argument;
 							storehistory(_user + " Pack Remove cancelled\n" + argument);

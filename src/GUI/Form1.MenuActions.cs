@@ -64,7 +64,6 @@ namespace GUI
         private void Pro_discountinueactivepacks(Box boxes, String pack_id, String pack_num, String pack_pos)
         {
            
-            int int_datainput = 0;
             if (grant == 1)
             {
                 if (start == 1)
@@ -87,28 +86,27 @@ namespace GUI
                     if (!Convert.ToBoolean(configs[20]))
                     {
 
-                        string blankstring = "";
                         // Integer division runs before the subtraction, so the fraction is dropped
                         // first. For example, field values 3000 and 10 give 3000 / 10 - 1 = 299. A
                         // zero in field 2 throws DivideByZeroException before the dialog opens.
-                        Decimal decimale =
-                            Convert.ToInt32(Lotto_Data.getdata(pack_id, blankstring,blankstring, 10, 0)) /
-                            Convert.ToInt32(Lotto_Data.getdata(pack_id, blankstring, blankstring, 2, 0)) - 1;
-                        posnum.nud_position.Maximum = decimale;
+                        Decimal maxPosition =
+                            Convert.ToInt32(Lotto_Data.getdata(pack_id, "", "", 10, 0)) /
+                            Convert.ToInt32(Lotto_Data.getdata(pack_id, "", "", 2, 0)) - 1;
+                        posnum.nud_position.Maximum = maxPosition;
 
                         // The key is pack_id followed by pack_num, so the pack must already be in
                         // Ticket with exactly that concatenated key for the lookup to find it.
-                        Decimal decimale2 = (Convert.ToInt32(Ticket[lotto_fuc.getindex(Ticket,pack_id + pack_num)].position));
-                        posnum.nud_position.Minimum = decimale2;
+                        Decimal minPosition = (Convert.ToInt32(Ticket[lotto_fuc.getindex(Ticket,pack_id + pack_num)].position));
+                        posnum.nud_position.Minimum = minPosition;
 
 
                     }
                     else
                     {                     
-                        Decimal decimale = (Convert.ToInt32(Ticket[lotto_fuc.getindex(Ticket, pack_id + pack_num)].position));
-                        posnum.nud_position.Maximum = decimale;
-                        Decimal decimale2 = int_datainput;
-                        posnum.nud_position.Minimum = decimale2;
+                        Decimal maxPosition = (Convert.ToInt32(Ticket[lotto_fuc.getindex(Ticket, pack_id + pack_num)].position));
+                        posnum.nud_position.Maximum = maxPosition;
+                        Decimal minPosition = 0;
+                        posnum.nud_position.Minimum = minPosition;
                     }
                     if (posnum.ShowDialog() == DialogResult.OK)
                     {
@@ -194,8 +192,8 @@ namespace GUI
 
 
 
-                    int f = 0;
-                    int t = 0;
+                    int startCount = 0;
+                    int endCount = 0;
 
                    try
                     {
@@ -219,78 +217,77 @@ namespace GUI
                            Ticket = new TicketCollection(lotto_fuc.retrieve(FilePath.Get("first.txt")));
                             // A null reference while loading is treated as an empty file, with a
                             // count of 0.
-                            f = Ticket._Mysize;
+                            startCount = Ticket._Mysize;
                     }
                     catch (NullReferenceException)
                     {
-                        f = 0;
+                        startCount = 0;
                     }
 
                    try
                     {
                            Ticket2 = new TicketCollection(lotto_fuc.retrieve(FilePath.Get("end2.txt")));
-                          t = Ticket2._Mysize;
+                          endCount = Ticket2._Mysize;
                     }
                     catch (NullReferenceException)
                     {
-                        t = 0;
+                        endCount = 0;
                     }
 
-                    int r = 0;
+                    int activatedCount = 0;
                    try
                     {
                         Ticket5 = new TicketCollection(lotto_fuc.retrieve(FilePath.Get("tactive.txt")));
-                        r = Ticket5._Mysize;
+                        activatedCount = Ticket5._Mysize;
                     }
                     catch (NullReferenceException)
                     {
-                        r = 0;
+                        activatedCount = 0;
                     }
 
-                    int x = 0;
-                    if (f != 0)
+                    int i = 0;
+                    if (startCount != 0)
                     {
                         Ticket = new TicketCollection(lotto_fuc.retrieve(FilePath.Get("first.txt")));
                     }
-                    // The x < r guard skips the loop for an empty activation list, and the break
-                    // at the end stops it after exactly r passes.
-                    if (x < r)
+                    // The i < activatedCount guard skips the loop for an empty activation list, and
+                    // the break at the end stops it after exactly activatedCount passes.
+                    if (i < activatedCount)
                     {
                         for (; ; )
                         {
-                            String blank = "";
                             // The entry takes barcode, pack number and position from the
                             // activation record, and fields 1, 2 and 7 from Lotto_Data. Convert
                             // throws if field 2 or 7 is not numeric.
-                            ticket ovr = new ticket(Ticket5[x].barcode, Ticket5[x].packnumber, Ticket5[x].position, Lotto_Data.getdata(Ticket5[x].barcode, blank, blank, 1, 0), Convert.ToInt32(Lotto_Data.getdata(Ticket5[x].barcode, blank, blank, 2, 0)), Convert.ToDouble(Lotto_Data.getdata(Ticket5[x].barcode, blank, blank, 7, 0)));
+                            ticket activated = new ticket(Ticket5[i].barcode, Ticket5[i].packnumber, Ticket5[i].position, Lotto_Data.getdata(Ticket5[i].barcode, "", "", 1, 0), Convert.ToInt32(Lotto_Data.getdata(Ticket5[i].barcode, "", "", 2, 0)), Convert.ToDouble(Lotto_Data.getdata(Ticket5[i].barcode, "", "", 7, 0)));
 
                             // Packs activated today (tactive.txt) are added to the start list only
                             // if their barcode+pack key is not already in it, so a pack is counted
                             // once even if it is in both files.
-                            if (!lotto_fuc.same(Ticket, Ticket5[x].barcode + Ticket5[x].packnumber ))
+                            if (!lotto_fuc.same(Ticket, Ticket5[i].barcode + Ticket5[i].packnumber ))
                             {
-                                Ticket.insert_n(Ticket._Mysize, 1, ovr);
+                                Ticket.insert_n(Ticket._Mysize, 1, activated);
                             }
 
 
-                            x++;
-                            if (x >= r) break;
+                            i++;
+                            if (i >= activatedCount) break;
                         }
                     }
 
 
                     try
                     {
-                        // f is recounted after the merge, so today's activations alone are enough
-                        // to enter end-shift mode even when first.txt was empty.
-                        f = Ticket._Mysize;
+                        // startCount is recounted after the merge, so today's activations alone are
+                        // enough to enter end-shift mode even when first.txt was empty.
+                        startCount = Ticket._Mysize;
                     }
                     catch (NullReferenceException)
                     {
-                        f = 0;
+                        startCount = 0;
                     }
 
-                    if (t != 0)
+                    if (endCount != 0)
                     {
                         Ticket2 = new TicketCollection(lotto_fuc.retrieve(FilePath.Get("end2.txt")));
                     }
@@ -299,7 +296,7 @@ namespace GUI
                     // A non-empty list switches from start to end mode: start 0, end 1, print 0,
                     // and timer2 is restarted with seconds2 at 0. The label shows the start count
                     // and the end2.txt count.
-                    if (f != 0)
+                    if (startCount != 0)
                     {
                         start = 0;
                         trep = 1;
@@ -308,7 +305,7 @@ namespace GUI
                         seconds2 = 0;
                         timer2.Start();
                         button2.Text = "Click Here";
-                        textBox1.Text = "Now click above-------------------->" + "\nCount1|2: "+ (f )+" | " + t;
+                        textBox1.Text = "Now click above-------------------->" + "\nCount1|2: "+ (startCount )+" | " + endCount;
                     }
                     
                     else
@@ -514,8 +511,7 @@ namespace GUI
             {
                 try
                 {
-                    int a = Ticket._Mysize;
-                    l_count.Text = a.ToString();
+                    l_count.Text = Ticket._Mysize.ToString();
                 }
                 catch (Exception)
                 { l_count.Text = "0"; }
@@ -525,8 +521,7 @@ namespace GUI
             {
                 try
                 {
-                    int a = Ticket2._Mysize;
-                    l_count.Text = a.ToString();
+                    l_count.Text = Ticket2._Mysize.ToString();
                 }
                 catch (Exception)
                 { l_count.Text = "0"; }
@@ -604,7 +599,7 @@ namespace GUI
 
         #region buttons
 
-        private void button1_MouseDown(object sender, MouseEventArgs e)
+        private void button4_MouseDown(object sender, MouseEventArgs e)
         {
 
 
@@ -922,7 +917,6 @@ namespace GUI
             {
                 Sys.Reset2.Checked = false;
 
-                string title = this.Text;
                 Sys.textBox1.Text = String.Empty;
 
                 // A full reset empties all data files. It then stores the date in preday.txt and
@@ -961,7 +955,6 @@ namespace GUI
             {
                 Sys.Reset.Checked = false;
 
-                string title = this.Text;
                 Sys.textBox1.Text = String.Empty;
 
                 lotto_fuc.ResetInventory();
@@ -1005,8 +998,7 @@ namespace GUI
 
                     }
                     Sys.LoadConfigs();
-                    SystemConfigPanel s = Sys;
-                    s.DayTabControl.SelectedTab = s.LimitTab;
+                    Sys.DayTabControl.SelectedTab = Sys.LimitTab;
                     // Licence types Monthly and Server unlock the extra options. Trial licences
                     // also lose the listed tabs. Every other type only hides tabControl1.
                     if (!Globals.GlobalClass.usertype.Equals("Monthly") && !Globals.GlobalClass.usertype.Equals("Server"))
@@ -1114,54 +1106,52 @@ namespace GUI
             }
             else if (grant != 0)
             {
-                // This local named Ticket hides the form's Ticket collection field inside this
-                // block.
-                EditTicketPanel Ticket = new EditTicketPanel();
+                EditTicketPanel editPanel = new EditTicketPanel();
 
-                Ticket.Click_btn_name += new System.EventHandler(this.ChangePackNameClick);
-                Ticket.Click_btn_missed += new System.EventHandler(this.MissingTicketClick);
-                Ticket.Click_btn_price += new System.EventHandler(this.ChangePackPriceClick);
-                Ticket.Click_btn_startposition += new System.EventHandler(this.ChangeTicketPositionClick);
-                Ticket.Click_btn_packvalue += new System.EventHandler(this.ChangePackValueClick);
-                Ticket.Click_btn_closingposition += new System.EventHandler(this.ChangePackClosingPositionClick);
-                Ticket.Click_btn_packrate += new System.EventHandler(this.ChangePackRateClick);
-                Ticket.Click_btn_allrates += new System.EventHandler(this.ChangeAllPackRateClick);
-                Ticket.Click_btn_disactive += new EventHandler(this.DiscontinueActivePacksClick);
-                Ticket.Click_btn_disinactive += new System.EventHandler(this.RemovePackFromInventoryClick);
+                editPanel.Click_btn_name += new System.EventHandler(this.ChangePackNameClick);
+                editPanel.Click_btn_missed += new System.EventHandler(this.MissingTicketClick);
+                editPanel.Click_btn_price += new System.EventHandler(this.ChangePackPriceClick);
+                editPanel.Click_btn_startposition += new System.EventHandler(this.ChangeTicketPositionClick);
+                editPanel.Click_btn_packvalue += new System.EventHandler(this.ChangePackValueClick);
+                editPanel.Click_btn_closingposition += new System.EventHandler(this.ChangePackClosingPositionClick);
+                editPanel.Click_btn_packrate += new System.EventHandler(this.ChangePackRateClick);
+                editPanel.Click_btn_allrates += new System.EventHandler(this.ChangeAllPackRateClick);
+                editPanel.Click_btn_disactive += new EventHandler(this.DiscontinueActivePacksClick);
+                editPanel.Click_btn_disinactive += new System.EventHandler(this.RemovePackFromInventoryClick);
 
-                Ticket.Dock = System.Windows.Forms.DockStyle.Fill;
-                p_Central.Controls.Add(Ticket);
+                editPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+                p_Central.Controls.Add(editPanel);
               
                 // Master and override keep every button. Other users start with all buttons off
                 // and regain them per permission: "Discontinue Packs" enables the two discontinue
                 // buttons, and "Edit Ticket" enables the rest. btn_allrates stays off for them.
                 if (!_user.Equals("master") && !_user.Equals("override"))
                 {
-                    Ticket.btn_allrates.Enabled = false;
-                    Ticket.btn_closingposition.Enabled = false;
-                    Ticket.btn_startposition.Enabled = false;
-                    Ticket.btn_missed.Enabled = false;
-                    Ticket.btn_packrate.Enabled = false;
-                    Ticket.btn_packvalue.Enabled = false;
-                    Ticket.btn_price.Enabled = false;
-                    Ticket.btn_name.Enabled = false;
-                    Ticket.btn_disactive.Enabled = false;
-                    Ticket.btn_disinactive.Enabled = false;
+                    editPanel.btn_allrates.Enabled = false;
+                    editPanel.btn_closingposition.Enabled = false;
+                    editPanel.btn_startposition.Enabled = false;
+                    editPanel.btn_missed.Enabled = false;
+                    editPanel.btn_packrate.Enabled = false;
+                    editPanel.btn_packvalue.Enabled = false;
+                    editPanel.btn_price.Enabled = false;
+                    editPanel.btn_name.Enabled = false;
+                    editPanel.btn_disactive.Enabled = false;
+                    editPanel.btn_disinactive.Enabled = false;
                     if (Password.Exist(_user, "Discontinue Packs"))
                     {
-                        Ticket.btn_disactive.Enabled = true;
-                        Ticket.btn_disinactive.Enabled = true;
+                        editPanel.btn_disactive.Enabled = true;
+                        editPanel.btn_disinactive.Enabled = true;
                     }
 
                     if (Password.Exist(_user, "Edit Ticket"))
                     {
-                        Ticket.btn_closingposition.Enabled = true;
-                        Ticket.btn_startposition.Enabled = true;
-                        Ticket.btn_missed.Enabled = true;
-                        Ticket.btn_packrate.Enabled = true;
-                        Ticket.btn_packvalue.Enabled = true;
-                        Ticket.btn_price.Enabled = true;
-                        Ticket.btn_name.Enabled = true;
+                        editPanel.btn_closingposition.Enabled = true;
+                        editPanel.btn_startposition.Enabled = true;
+                        editPanel.btn_missed.Enabled = true;
+                        editPanel.btn_packrate.Enabled = true;
+                        editPanel.btn_packvalue.Enabled = true;
+                        editPanel.btn_price.Enabled = true;
+                        editPanel.btn_name.Enabled = true;
                     }
                 }
 
@@ -1292,11 +1282,10 @@ namespace GUI
                 String data = pack_id + pack_num;
 
 
-                String blankstring = "";
        
                     // getdata returns the literal "not found" for an unknown id. Only that value
                     // is rejected here, and it produces the same message as a too-short id.
-                    if (!Lotto_Data.getdata(pack_id, blankstring, blankstring, 1, 0).Equals("not found"))
+                    if (!Lotto_Data.getdata(pack_id, "", "", 1, 0).Equals("not found"))
                     {
                         if (lotto_fuc.same(  lotto_fuc.convert2(lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"))), data) == true)
                         {

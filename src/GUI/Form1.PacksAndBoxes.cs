@@ -28,7 +28,6 @@ namespace GUI {
 			frm.Dispose();
 		}
 		void MBP_OkClick(object sender, EventArgs e) {
-			bool dd =true;
 			// The manual panel is expected to be the last control in tlp_central.
 			ManualBarcodePanel MBP = (ManualBarcodePanel)tlp_central.Controls[tlp_central.Controls.Count-1];
 			if(MBP.barcode.Text.Length >= 2){
@@ -47,11 +46,10 @@ namespace GUI {
 				}
 				string barO = MBP.barcode.Text;
 				MBP.barcode.Text = MBP.barcode.Text+MBP.Packnumber.Text;
-				string wtf = "";
 				// Only the barcode part, without the pack number just appended, is checked against
 				// the ticket data.
-				if(!Lotto_Data.getdata(MBP.barcode.Text.Substring(0,barO.Length),wtf,wtf,1,0).Equals("not found")){
-					if(lotto_fuc.same(lotto_fuc.convert2(lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"))), MBP.barcode.Text) == dd) {
+				if(!Lotto_Data.getdata(MBP.barcode.Text.Substring(0,barO.Length),"","",1,0).Equals("not found")){
+					if(lotto_fuc.same(lotto_fuc.convert2(lotto_Inventory.getInventory(FilePath.Get("Inventory.txt"))), MBP.barcode.Text) == true) {
 						// In start or end mode the input is cleared and only packs in stock are
 						// accepted; in other modes the entry is appended even when it is not in
 						// stock.
@@ -82,10 +80,9 @@ namespace GUI {
 		}
 
 		void manualbarcodeentry() {
-			bool upDated = true;
 			// Manual entry is only offered while the scan input is enabled and not in stock-update
 			// mode.
-			if(richTextBox1.Enabled == upDated) {
+			if(richTextBox1.Enabled == true) {
 				if(inventory == 0) {
 					// A zero-width second column means the side panel is hidden, so manual entry
 					// opens; otherwise it closes, and if another side menu still holds the column
@@ -273,9 +270,8 @@ namespace GUI {
 			richTextBox1.Focus();
 		}
 		void notfound() {
-			bool tf = true;
 			// Stopping timer17 in end mode only applies when configs[47] is set.
-			if(end == 1 && Convert.ToBoolean(configs[47]) == tf){
+			if(end == 1 && Convert.ToBoolean(configs[47]) == true){
 				timer17.Stop();
 			}
 			timer1.Stop();
@@ -355,24 +351,23 @@ namespace GUI {
 		}
 		
 		void notfound2() {
-			bool tf = true;
-			if(end == 1 && Convert.ToBoolean(configs[47]) == tf){
+			if(end == 1 && Convert.ToBoolean(configs[47]) == true){
 				timer17.Stop();
 			}
 			timer1.Stop();
 			// With start == 1 the entry panel opens only when configs[39] is set; otherwise the
 			// user is told to update inventory and the scan is dropped.
-			if(end != 1 && (start != 1 || Convert.ToBoolean(configs[39]) == tf)){
+			if(end != 1 && (start != 1 || Convert.ToBoolean(configs[39]) == true)){
 				gntcount = 0;
 				NotFoundFlag = true;
 				timer2.Start();
 				update = true;
 				playsounds("NotFound");
 				if(Globals.GlobalClass.usertype.Equals("Monthly")){
-					string wtf = Ticketdata.GET_Data(bar,configs[41],1);
-					if(wtf != null && wtf.Trim().Length > 0) {
+					string catalogueEntries = Ticketdata.GET_Data(bar,configs[41],1);
+					if(catalogueEntries != null && catalogueEntries.Trim().Length > 0) {
 						MessageBox.Show(bar+"-"+this.pack+"\nThis Ticket is not in the database\nplease update its name & price below\nwhen finish, Scan the ticket again!","No Data",MessageBoxButtons.OK,MessageBoxIcon.Information);
-						var frmcontinue = new GetNewTicket(wtf);
+						var frmcontinue = new GetNewTicket(catalogueEntries);
 						frmcontinue.ShowDialog();
 						if(frmcontinue.TicketSelected == true){
 							// A non-zero total suppresses the final "No Data" message below.
@@ -446,9 +441,7 @@ namespace GUI {
 		}
 
 		void autofixboxnumbers (string barcode, string fullbar, int scanposition){
-			string BoxHistory = null;
-			BoxHistory = TicketTracker.Get_BoxHistory("Activated",bar,this.pack);
-			boxhistory = BoxHistory;
+			boxhistory = TicketTracker.Get_BoxHistory("Activated",bar,this.pack);
 			// History without a colon is left alone and no box is set.
 			if(boxhistory.Contains(":") == true){
 				string[] HistoryArray = boxhistory.Split(':');
@@ -463,22 +456,19 @@ namespace GUI {
 					Array.Sort(HistoryArray, (a, b) => Convert.ToInt32(a).CompareTo(Convert.ToInt32(b)));
 					int min = Convert.ToInt32(HistoryArray[0]) - scanposition;
 					if(min < 0) { min = -min;}
-					int val = GetClosestValue(HistoryArray,scanposition, Convert.ToInt32(HistoryArray[0]), 0, HistoryArray.Length-1, min);
-					currentbox = val;
+					currentbox = GetClosestValue(HistoryArray,scanposition, Convert.ToInt32(HistoryArray[0]), 0, HistoryArray.Length-1, min);
 					// A box is only claimed when it is free and not above the highest box number
 					// (configs[17]); if the chosen box is taken, the scan position is tried under
 					// the same rule.
 					if(!BoxClass.isboxset(Ticket2, Convert.ToInt32(currentbox))) {
 						if(currentbox <= Convert.ToInt32(configs[17])) {
-							int num = currentbox;
-							BoxClass.saveboxnumber(num.ToString(),fullbar);
+							BoxClass.saveboxnumber(currentbox.ToString(),fullbar);
 							// currentbox is read back from the stored box list rather than kept
-							// from num.
+							// as it is.
 							currentbox = BoxClass.getbox(bar+this.pack);
 						}
 					}else if(!BoxClass.isboxset(Ticket2, Convert.ToInt32(scanposition))  && scanposition <= Convert.ToInt32(configs[17])) {
-						int num = scanposition;
-						BoxClass.saveboxnumber(num.ToString(), fullbar);
+						BoxClass.saveboxnumber(scanposition.ToString(), fullbar);
 						currentbox = BoxClass.getbox(bar+this.pack);
 					}
 				}
@@ -492,13 +482,12 @@ namespace GUI {
 			if(!Convert.ToBoolean(configs[43])){
 				gcount = 0;
 				animationrun = false;
-				int val = lastbox;
 				// When lastbox equals holdlastbox the graphic keeps that stored offset instead.
-				if(holdlastbox != val){
+				if(holdlastbox != lastbox){
 					// Each box is 100 pixels wide: box 2 gives 200, box 6 gives -200.
 					left = (4 - currentbox) * 100;
 				}else{
-					left = val;
+					left = lastbox;
 				}
 				timer14.Start();
 			}else{
@@ -507,13 +496,11 @@ namespace GUI {
 		}
 
 		void SetToBox(int mode) {
-			bool et = true;
-			if(Convert.ToBoolean(configs[23]) == et){
+			if(Convert.ToBoolean(configs[23]) == true){
 				// A pack already in a box skips the prompt; only its box is selected and coloured.
 				if(!BoxClass.getboxnumber().Contains(bar+this.pack)){
 					playsounds("BoxNumber");
-					string param = "";
-					box.l_Ticketname.Text = "$"+Lotto_Data.getdata(bar,param,param,2,0)+" "+Lotto_Data.getdata(bar,param,param,1,0);
+					box.l_Ticketname.Text = "$"+Lotto_Data.getdata(bar,"","",2,0)+" "+Lotto_Data.getdata(bar,"","",1,0);
 					box.BOX.Text = "";
 					box.minBox = 1;
 					box.maxBox = Convert.ToInt32(configs[17]);
@@ -540,15 +527,14 @@ namespace GUI {
 		}
 
 		void AskForVMachine(int mode) {
-			bool tff = true;
-			if(Convert.ToBoolean(configs[42]) == tff){
-				var frm5 = new VendingMachine();
+			if(Convert.ToBoolean(configs[42]) == true){
+				var vendingDialog = new VendingMachine();
 				if(mode == 1) {
-					frm5.l_Message.Text = "Activate to a box click 'YES'\nclick 'NO' for Vending Machine";
+					vendingDialog.l_Message.Text = "Activate to a box click 'YES'\nclick 'NO' for Vending Machine";
 				}else if(mode == 2) {
-					frm5.l_Message.Text = "To sellout complete pack click 'YES'\nclick 'NO' for Vending Machine";
+					vendingDialog.l_Message.Text = "To sellout complete pack click 'YES'\nclick 'NO' for Vending Machine";
 				}
-				if (frm5.ShowDialog() == DialogResult.No){
+				if (vendingDialog.ShowDialog() == DialogResult.No){
 					// Machine.txt is updated as read, append, write; Ticket4 is emptied before and
 					// after so it never carries packs between calls.
 					Ticket4.erase(Ticket4.begin(), Ticket4.end());
@@ -558,15 +544,14 @@ namespace GUI {
 					Ticket4.erase(Ticket4.begin(), Ticket4.end());
 					saveTicketstats("Machine",pos,trak.barcode,trak.packnumber);
 				}
-				frm5.Dispose();
-				frm5 = null;
+				vendingDialog.Dispose();
+				vendingDialog = null;
 			}
 		}
 
 		void saveTicketstats(string message, string position, string barcode, string packnumber) {
-			bool tff = true;
 			// Box number 0 is recorded when boxes are turned off.
-			if(Convert.ToBoolean(configs[23]) == tff){
+			if(Convert.ToBoolean(configs[23]) == true){
 				lotto_fuc.savestats(barcode,packnumber,_user,message,position,BoxClass.getbox(barcode+packnumber));
 			} else {
 				lotto_fuc.savestats(barcode,packnumber,_user,message,position,0);
@@ -574,10 +559,9 @@ namespace GUI {
 	    }
 
 		void AskForBox() {
-			bool nm = true;
-			if(Convert.ToBoolean(configs[23]) == nm){
+			if(Convert.ToBoolean(configs[23]) == true){
 				SetToBox(1);
-				if(richTextBox2.Visible == nm){
+				if(richTextBox2.Visible == true){
 					ShowShiftControls();
 				}else{
 					// With boxes on the shift control is placed by box number; without boxes it
@@ -586,7 +570,7 @@ namespace GUI {
 				}
 			}else{
 				AskForVMachine(1);
-				if(richTextBox2.Visible == nm){
+				if(richTextBox2.Visible == true){
 					ShowShiftControls();
 				}else{
 					AddShiftControls(trak, p_shiftview.Controls.Count-1, 0);
@@ -595,10 +579,8 @@ namespace GUI {
 		}
 
 		void ShowBadPosMessage() {
-			ticket F = trak;
-			int currentpos = GetCurrentTicketPos(F.barcode, F.packnumber);
-			ticket F2 = trak;
-			if(lotto_fuc.Get_DirectPos(F2.barcode,F2.packnumber,currentpos.ToString(), setLastScannedPosfile())) {
+			int currentpos = GetCurrentTicketPos(trak.barcode, trak.packnumber);
+			if(lotto_fuc.Get_DirectPos(trak.barcode,trak.packnumber,currentpos.ToString(), setLastScannedPosfile())) {
 				int ri = 0;
 				// Only the first Box control matching this barcode and pack is marked.
 				while(ri < p_shiftview.Controls.Count) {
@@ -633,25 +615,23 @@ namespace GUI {
 			return pos;
 		}
 
-		void PerformMod6(string NME) {
-			bool hm = true;
+		void PerformMod6(string newPos) {
 			try {
 				// An empty entry reuses the last scanned position.
-				if(NME.Length == 0) {
-					NME = pos;
+				if(newPos.Length == 0) {
+					newPos = pos;
 				}
 				// Convert.ToInt32 throws on a non-numeric entry; that is caught below and leaves
 				// pos, pack and select unchanged, with no message.
-				if(lotto_fuc.iscorrectpos(bar, Convert.ToInt32(NME), Convert.ToInt32(configs[40])) == hm) {
-					Ticket = new cliext.TicketCollection(lotto_fuc.modTicket(Ticket,bar+this.pack,Convert.ToInt32(NME)));
+				if(lotto_fuc.iscorrectpos(bar, Convert.ToInt32(newPos), Convert.ToInt32(configs[40])) == true) {
+					Ticket = new cliext.TicketCollection(lotto_fuc.modTicket(Ticket,bar+this.pack,Convert.ToInt32(newPos)));
 					// start.txt is written before the shift control is changed.
 					lotto_fuc.storeticket(Ticket,FilePath.Get("start.txt"));
-					ChangeOneShiftControl(bar,this.pack,NME);
+					ChangeOneShiftControl(bar,this.pack,newPos);
 					pos = "";
 					this.pack = "";
-					string setValuesTo = "";
-					NME = setValuesTo;
-					val = setValuesTo;
+					newPos = "";
+					val = "";
 					select = 0;
 					textBox1.Text = "TICKET CHANGED";
 				}else{
@@ -663,7 +643,6 @@ namespace GUI {
 		
 		void updatetoinventory(ticket trak,  [MarshalAs(UnmanagedType.U1)] bool check)
 		{
-			bool tfx = true;
 			// A pack already recorded as sold goes to the missed-ticket fix instead of being
 			// stocked, unless that fix is already running (missed == 1).
 			if(lotto_fuc.direct_SoldTicket_search(bar, this.pack) && missed != 1) {
@@ -693,34 +672,27 @@ namespace GUI {
          				if(richTextBox2.Text.Contains("-------------------------------------------------------------") && !richTextBox2.Text.Contains("not found")) {
 							try {
 								char[] fixch = { '_' };
-								string text = trak.barcode;
-								string rar = "";
 								// The box text is a header, a dashed line, then "_" and the
 								// stocked list; Split on '_' keeps everything after that marker,
 								// so the new pack goes on top of the list.
-								richTextBox2.Text = "\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,rar,rar,2,0)+" "+Lotto_Data.getdata(trak.barcode,rar,rar,1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(text)+"\n\n-------------------------------------------------------------\n_"+  text +"-"+ trak.packnumber +"\t\t\t" + "$"+Lotto_Data.getdata(trak.barcode,rar,rar,2,0)+" "+Lotto_Data.getdata(trak.barcode,rar,rar,1,0) +"\n"+ richTextBox2.Text.Split(fixch)[1];
+								richTextBox2.Text = "\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(trak.barcode)+"\n\n-------------------------------------------------------------\n_"+  trak.barcode +"-"+ trak.packnumber +"\t\t\t" + "$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0) +"\n"+ richTextBox2.Text.Split(fixch)[1];
 	                        }catch(Exception) {
 	                        	richTextBox2.Text = "";
-	                        	string rar = "";
-								richTextBox2.Text ="\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,rar,rar,2,0)+" "+Lotto_Data.getdata(trak.barcode,rar,rar,1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(trak.barcode)+"\n";
+								richTextBox2.Text ="\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(trak.barcode)+"\n";
 								richTextBox2.Text = richTextBox2.Text +"\n-------------------------------------------------------------\n_";
-								cliext.TicketCollection LittleTmpTicket = Invent;
-								if(LittleTmpTicket.Count >0) {
-									for(int collective = LittleTmpTicket.Count-1; collective >-1; collective--) {
-										rar = "";
-										richTextBox2.Text +=""+Invent[collective].barcode+"-"+Invent[collective].packnumber+"\t\t\t" + "$"+Lotto_Data.getdata(Invent[collective].barcode,rar,rar,2,0)+" "+Lotto_Data.getdata(Invent[collective].barcode,rar,rar,1,0)+"\n";
+								if(Invent.Count >0) {
+									for(int collective = Invent.Count-1; collective >-1; collective--) {
+										richTextBox2.Text +=""+Invent[collective].barcode+"-"+Invent[collective].packnumber+"\t\t\t" + "$"+Lotto_Data.getdata(Invent[collective].barcode,"","",2,0)+" "+Lotto_Data.getdata(Invent[collective].barcode,"","",1,0)+"\n";
 									}
 								}
 	                        }
 	                    }else{
 	                    	richTextBox2.Text = "";
-	                    	string rar = "";
-							richTextBox2.Text ="\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,rar,rar,2,0)+" "+Lotto_Data.getdata(trak.barcode,rar,rar,1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(trak.barcode)+"\n";
+							richTextBox2.Text ="\t\t"+trak.barcode+"-"+trak.packnumber+"\t\t\t$"+Lotto_Data.getdata(trak.barcode,"","",2,0)+" "+Lotto_Data.getdata(trak.barcode,"","",1,0)+"\t\tCount = "+lotto_Inventory.getpacknumber(trak.barcode)+"\n";
 							richTextBox2.Text = richTextBox2.Text +"\n-------------------------------------------------------------\n_";
 							if(Invent.Count >0) {
 								for(int collective = Invent.Count-1; collective >-1; collective--) {
-									rar = "";
-									richTextBox2.Text +=""+Invent[collective].barcode+"-"+Invent[collective].packnumber+"\t\t\t" + "$"+Lotto_Data.getdata(Invent[collective].barcode,rar,rar,2,0)+" "+Lotto_Data.getdata(Invent[collective].barcode,rar,rar,1,0)+"\n";
+									richTextBox2.Text +=""+Invent[collective].barcode+"-"+Invent[collective].packnumber+"\t\t\t" + "$"+Lotto_Data.getdata(Invent[collective].barcode,"","",2,0)+" "+Lotto_Data.getdata(Invent[collective].barcode,"","",1,0)+"\n";
 								}
 							}
 	                    }
@@ -729,7 +701,7 @@ namespace GUI {
 						need = true;
 						int messagepos = trak.position;
 						if(!check){saveTicketstats("Enter Inventory",messagepos.ToString(),trak.barcode,trak.packnumber);}
-						if(Mod10Pending == tfx){
+						if(Mod10Pending == true){
 							Mod10Pending = false;
 							inventory = 0;
 							// A value of 2 marks the mode that was paused while the pack went into

@@ -47,13 +47,13 @@ namespace GUI
 			textBox1.BackColor = System.Drawing.Color.Yellow;
 
 			/* prompt the user for a clarification in case the scan wasnt misread */
-			MissedTicket ticket_ = new MissedTicket();
+			MissedTicket missedDialog = new MissedTicket();
 			/* display a 16 digits barcode and amount */
-			ticket_.label2.Text = "$" + Lotto_Data.getdata(bar, "", "", 2, 0) + " " + Lotto_Data.getdata(bar, "", "", 1, 0);
+			missedDialog.label2.Text = "$" + Lotto_Data.getdata(bar, "", "", 2, 0) + " " + Lotto_Data.getdata(bar, "", "", 1, 0);
 
 			/* if the barcode was misread then enter the correct barcode
 			else treat it normally as a ticket scanned before start shift to be part of start shift*/
-			if (ticket_.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			if (missedDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				SetToBox(0);
 
@@ -62,7 +62,7 @@ namespace GUI
 				// Ticket4 is used as scratch space. It is emptied, loaded from missed.txt,
 				// appended to, saved back, and emptied again, and it is also cleared at the end of
 				// the method, so it holds nothing once this returns.
-				Ticket4.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("missed.txt")));
+				Ticket4.assign(lotto_fuc.retrieve(FilePath.Get("missed.txt")));
 				// The key is barcode followed by pack number, so a pack already listed in
 				// missed.txt is not stored a second time.
 				if (!lotto_fuc.same(Ticket4, trak.barcode + trak.packnumber))
@@ -104,7 +104,7 @@ namespace GUI
 				manualE = false;
 			}
 			/* ticket marked as missed. erase it */
-			ticket_.Dispose();
+			missedDialog.Dispose();
 
 			// timer3 is restarted on both the OK and cancel paths.
 			timer3.Start();
@@ -196,29 +196,29 @@ namespace GUI
 			// When Software\Adobe is absent, the lookup falls back to Software\Policies\Adobe. The
 			// result is true only if an "Acrobat Reader" subkey exists under whichever Adobe key
 			// was found.
-			Microsoft.Win32.RegistryKey UninstallKeys = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Adobe");
+			Microsoft.Win32.RegistryKey adobeKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Adobe");
 
 			/* if the current system has windows 64 bit */
-			if (null == UninstallKeys)
+			if (null == adobeKey)
 			{
-				Microsoft.Win32.RegistryKey UninstallKeys2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Policies");
-				if (null == UninstallKeys2)
+				Microsoft.Win32.RegistryKey policiesKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Policies");
+				if (null == policiesKey)
 					adobe = false;
 				else
-					UninstallKeys = UninstallKeys2.OpenSubKey("Adobe");
+					adobeKey = policiesKey.OpenSubKey("Adobe");
 
 				// The parent key is disposed after its child was opened. The child handle is
 				// separate and stays usable.
-				if (UninstallKeys2 != null)
-					UninstallKeys2.Dispose();
+				if (policiesKey != null)
+					policiesKey.Dispose();
 
-				if (UninstallKeys == null)
+				if (adobeKey == null)
 					return adobe;
 			}
 
-			adobe = UninstallKeys.OpenSubKey("Acrobat Reader") == null ? false : true;
+			adobe = adobeKey.OpenSubKey("Acrobat Reader") == null ? false : true;
 
-			UninstallKeys.Dispose();
+			adobeKey.Dispose();
 
 			return adobe;
 		}
@@ -609,7 +609,7 @@ namespace GUI
 		critial software malfunctions, this should help restoring data and continuing from where the program stopped*/
 		private void ResolveMemoryIssues()
 		{
-			String f, k;
+			String end3Box, end4Box;
 
 			try
 			{
@@ -619,38 +619,37 @@ namespace GUI
 				suddenly  and tables get empty because system cant update them on the spot*/
 				if (new System.IO.FileInfo(FilePath.Get("end3.txt")).Length != 0)
 				{
-					System.String empty_string = "";
 
 					/* remove white spaces and new line */
 					if (System.IO.File.ReadAllText(FilePath.Get("box.txt"))
-						.Replace("\n", empty_string)
-						.Replace("\r", empty_string)
+						.Replace("\n", "")
+						.Replace("\r", "")
 						.Trim().Length == 0)
 					{
 						/* update table again  */
-						Ticket2.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("end3.txt")));
+						Ticket2.assign(lotto_fuc.retrieve(FilePath.Get("end3.txt")));
 						// GetBoxNumber returns "0" for a pack with no database entry, and such
 						// packs are skipped. currentbox ends up holding the box of the last
 						// matched pack in end3.txt order.
-						f = "0";
+						end3Box = "0";
 
 						for (int i = 0; i < Ticket2._Mysize; i++)
 						{
 
 							/*  get box numbers of each pack */
-							f = TicketTracker.GetBoxNumber(Ticket2[i].barcode, Ticket2[i].packnumber);
+							end3Box = TicketTracker.GetBoxNumber(Ticket2[i].barcode, Ticket2[i].packnumber);
 
 
 							/*  if pack exist in database */
-							if (!f.Equals("0"))
+							if (!end3Box.Equals("0"))
 							{
-								BoxClass.saveboxnumber(f, Ticket2[i].barcode + Ticket2[i].packnumber);
+								BoxClass.saveboxnumber(end3Box, Ticket2[i].barcode + Ticket2[i].packnumber);
 
 
 								/* scolor box if it was started before shutdown */
-								int precentage = Convert.ToInt32(f);
-								currentbox = precentage;
-								BoxClass.setBoxColor(precentage);
+								int boxNumber = Convert.ToInt32(end3Box);
+								currentbox = boxNumber;
+								BoxClass.setBoxColor(boxNumber);
 							}
 						}
 
@@ -658,37 +657,36 @@ namespace GUI
 				}
 				else if (new System.IO.FileInfo(FilePath.Get("end4.txt")).Length != 0)
 				{
-					/* it holds index value */
-					int value;
-					System.String empty_string = "";
+					/* it holds the box number */
+					int boxNumber;
 
 					/* remove white spaces and new line */
 					if (System.IO.File.ReadAllText(FilePath.Get("box.txt"))
-						.Replace("\n", empty_string)
-						.Replace("\r", empty_string)
+						.Replace("\n", "")
+						.Replace("\r", "")
 						.Trim().Length == 0)
 					{
 						/* update table again  */
-						Ticket2.assign((IEnumerable<ticket>)lotto_fuc.retrieve(FilePath.Get("end4.txt")));
-						k = "0";
+						Ticket2.assign(lotto_fuc.retrieve(FilePath.Get("end4.txt")));
+						end4Box = "0";
 
 						for (int i = 0; i < Ticket2._Mysize; i++)
 						{
 
 							/*  get box numbers of each pack */
-							k = TicketTracker.GetBoxNumber(Ticket2[i].barcode, Ticket2[i].packnumber);
+							end4Box = TicketTracker.GetBoxNumber(Ticket2[i].barcode, Ticket2[i].packnumber);
 
 
 							/*  if pack exist in database */
-							if (!k.Equals("0"))
+							if (!end4Box.Equals("0"))
 							{
-								BoxClass.saveboxnumber(k, Ticket2[i].barcode + Ticket2[i].packnumber);
+								BoxClass.saveboxnumber(end4Box, Ticket2[i].barcode + Ticket2[i].packnumber);
 
 
 								/* scolor box if it was started before shutdown */
-								value = Convert.ToInt32(k);
-								currentbox = value;
-								BoxClass.setBoxColor(value);
+								boxNumber = Convert.ToInt32(end4Box);
+								currentbox = boxNumber;
+								BoxClass.setBoxColor(boxNumber);
 							}
 						}
 
@@ -707,12 +705,11 @@ namespace GUI
 			{
 				if (new System.IO.FileInfo(FilePath.Get("end.txt")).Length != 0)
 				{
-					System.String empty_string = "";
 
 					/* remove white spaces and new line */
 					if (System.IO.File.ReadAllText(FilePath.Get("end2.txt"))
-						.Replace("\n", empty_string)
-						.Replace("\r", empty_string)
+						.Replace("\n", "")
+						.Replace("\r", "")
 						.Trim().Length == 0)
 					{
 
@@ -747,12 +744,11 @@ namespace GUI
 			fix the issue by copying shift and shift files should handle the rest of the fix */
 			try
 			{
-				System.String empty_string = "";
 
 				/* remove white spaces and new line */
 				if ((System.IO.File.ReadAllText(FilePath.Get("Inventory.txt")))
-					.Replace("\n", empty_string)
-					.Replace("\r", empty_string)
+					.Replace("\n", "")
+					.Replace("\r", "")
 					.Trim().Length == 0)
 				{
 					/* we check if there are any customer has shift and shift already exist */
@@ -768,13 +764,12 @@ namespace GUI
 						{
 
 
-							empty_string = "";
 
 							/* remove white spaces and new line */
 							if (System.IO.File.Exists(FilePath.Get("Temp_inventory.txt")) &&
 								(System.IO.File.ReadAllText(FilePath.Get("Temp_inventory.txt")))
-								.Replace("\n", empty_string)
-								.Replace("\r", empty_string)
+								.Replace("\n", "")
+								.Replace("\r", "")
 								.Trim().Length != 0)
 							{
 
@@ -785,11 +780,10 @@ namespace GUI
 
 							else
 							{
-								empty_string = "";
 								/* remove white spaces and new line */
 								if ((System.IO.File.ReadAllText(FilePath.Get("Backup_inventory.txt")))
-									.Replace("\n", empty_string)
-									.Replace("\r", empty_string)
+									.Replace("\n", "")
+									.Replace("\r", "")
 									.Trim().Length != 0)
 								{
 									System.IO.File.Copy(FilePath.Get("Backup_inventory.txt"),
@@ -813,30 +807,26 @@ namespace GUI
 			/* if system hangs while start or shift is updating and therefore it didnt finish start and ended in the mid then */
 			try
 			{
-				System.String empty_string = "";
 
 				/* remove white spaces and new line */
 				if (System.IO.File.ReadAllText(FilePath.Get("end2.txt"))
-					.Replace("\n", empty_string)
-					.Replace("\r", empty_string)
+					.Replace("\n", "")
+					.Replace("\r", "")
 					.Trim().Length == 0)
 				{
-					empty_string = "";
 					if (System.IO.File.ReadAllText(FilePath.Get("start.txt"))
-						.Replace("\n", empty_string)
-						.Replace("\r", empty_string)
+						.Replace("\n", "")
+						.Replace("\r", "")
 						.Trim().Length == 0)
 					{
-						empty_string = "";
 						if (System.IO.File.ReadAllText(FilePath.Get("begin.txt"))
-							.Replace("\n", empty_string)
-							.Replace("\r", empty_string)
+							.Replace("\n", "")
+							.Replace("\r", "")
 							.Trim().Length > 0 && !demo)
 						{
-							empty_string = "";
 							if (System.IO.File.ReadAllText(FilePath.Get("Inventory.txt"))
-								.Replace("\n", empty_string)
-								.Replace("\r", empty_string)
+								.Replace("\n", "")
+								.Replace("\r", "")
 								.Trim().Length > 0)
 							{
 								// Shift files are rebuilt only when end2.txt and start.txt are
@@ -861,22 +851,20 @@ namespace GUI
 				if (System.IO.File.Exists(FilePath.Get("Backup_database.txt")))
 				{
 
-					System.String empty_string = "";
 
 					/* remove white spaces and new line */
 					if (System.IO.File.ReadAllText(FilePath.Get("Database.txt"))
-						.Replace("\n", empty_string)
-						.Replace("\r", empty_string)
+						.Replace("\n", "")
+						.Replace("\r", "")
 						.Trim().Length == 0)
 					{
 						Processdata.processdata.SetFileLock();
 
 
-						empty_string = "";
 						/* remove white spaces and new line */
 						if (System.IO.File.ReadAllText(FilePath.Get("Backup_database.txt"))
-							.Replace("\n", empty_string)
-							.Replace("\r", empty_string)
+							.Replace("\n", "")
+							.Replace("\r", "")
 							.Trim().Length != 0)
 						{
 							System.IO.File.Copy(FilePath.Get("Backup_database.txt"),
@@ -1067,23 +1055,23 @@ namespace GUI
 				{
 					Processdata.processdata.SetFileLock();
 
-					System.IO.StreamReader sw = new System.IO.StreamReader(new System.IO.FileStream(FilePath.Get("Database.txt"),
+					System.IO.StreamReader reader = new System.IO.StreamReader(new System.IO.FileStream(FilePath.Get("Database.txt"),
 						System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read));
-					String temp_adr = sw.ReadToEnd();
+					String databaseText = reader.ReadToEnd();
 					// Single quotes and backslashes are stripped and the file is rewritten. For
 					// example, O'Ne\il is saved as ONeil. FileMode.Create truncates the file
 					// before the write.
-					temp_adr = temp_adr.Replace("'", "");
-					temp_adr = temp_adr.Replace("\\", "");
-					sw.Close();
+					databaseText = databaseText.Replace("'", "");
+					databaseText = databaseText.Replace("\\", "");
+					reader.Close();
 					Processdata.processdata.FileLock = 0;
 
 					Processdata.processdata.SetFileLock();
-					System.IO.StreamWriter sw3 = new System.IO.StreamWriter(new System.IO.FileStream(FilePath.Get("Database.txt"),
+					System.IO.StreamWriter writer = new System.IO.StreamWriter(new System.IO.FileStream(FilePath.Get("Database.txt"),
 						System.IO.FileMode.Create, System.IO.FileAccess.Write));
 
-					sw3.Write(temp_adr);
-					sw3.Close();
+					writer.Write(databaseText);
+					writer.Close();
 					Processdata.processdata.FileLock = 0;
 
 				}

@@ -29,8 +29,7 @@ namespace GUI
             timer14.Stop();            
             animationrun = false;
             richTextBox1.Focus();
-            Color backcolor = Color.WhiteSmoke;
-            textBox1.BackColor = backcolor;
+            textBox1.BackColor = Color.WhiteSmoke;
             manualE = false;
             end = 0;
             trep = 0;
@@ -1010,12 +1009,11 @@ namespace GUI
         private void AddShiftControls(ticket pro_tic, int x,int type)
         {
 
-            bool temp = true;
 
             Box pro_uc_box = new Box();
             // configs[23] turns on box mode. Box numbers then come from BoxClass, keyed by barcode
             // + pack number, instead of the list index.
-            if (Convert.ToBoolean(configs[23]) == temp)
+            if (Convert.ToBoolean(configs[23]) == true)
             {
                 //Check To see if The ticket have already been set to a box
                 if (BoxClass.IsSetToBox(pro_tic.barcode + pro_tic.packnumber))
