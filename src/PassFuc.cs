@@ -12,37 +12,36 @@ class PassFuc
     {
 
 
-        const bool True = true;
         bool exist = false;
 
         ManagedVector pass1 = GetPassdata.getpassdata();
 
 
-        int passs1;
+        int count;
 
-        passs1 = pass1._Mysize;
-        if (passs1 != 0)
+        count = pass1._Mysize;
+        if (count != 0)
         {
-            for (int i3 = 0; i3 < passs1; i3++)
+            for (int i = 0; i < count; i++)
             {
-                if (pass1[i3].Name.Equals(n) == True)
+                if (pass1[i].Name.Equals(n))
                 {
-                    if (pass1[i3].Password.Equals(p) == True)
+                    if (pass1[i].Password.Equals(p))
                     {
                         if (stl == 1)
                         {
-                            exist = True;
+                            exist = true;
                             break;
 
 
                         }
                     }
                 }
-                if (pass1[i3].Name.Equals(n) == True)
+                if (pass1[i].Name.Equals(n))
                 {
                     if (stl == 2)
                     {
-                        exist = True;
+                        exist = true;
                         break;
                     }
                 }
