@@ -321,7 +321,7 @@ public class ReportTests : DataFolder
         view.Print2();
 
         string[] jobs = null;
-        for (int i = 0; i < 100 && (jobs = Directory.GetFiles(printed).Except(before).ToArray()).Length == 0; i++) Thread.Sleep(100);
+        for (int i = 0; i < 600 && (jobs = Directory.GetFiles(printed).Except(before).ToArray()).Length == 0; i++) Thread.Sleep(100);
         string pdf = Path.Combine(Root, "printed.pdf");
         Process.Start(new ProcessStartInfo("ps2pdf", "\"" + jobs.Single() + "\" \"" + pdf + "\"") { UseShellExecute = false }).WaitForExit();
         string text = PdfText(pdf);
@@ -406,7 +406,7 @@ public class ReportTests : DataFolder
         view.Print();
 
         string[] jobs = null;
-        for (int i = 0; i < 100 && (jobs = Directory.GetFiles(printed).Except(before).ToArray()).Length == 0; i++) Thread.Sleep(100);
+        for (int i = 0; i < 600 && (jobs = Directory.GetFiles(printed).Except(before).ToArray()).Length == 0; i++) Thread.Sleep(100);
         string pdf = Path.Combine(Root, "printed.pdf");
         Process.Start(new ProcessStartInfo("ps2pdf", "\"" + jobs.Single() + "\" \"" + pdf + "\"") { UseShellExecute = false }).WaitForExit();
         string text = PdfText(pdf);

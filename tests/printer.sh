@@ -10,13 +10,18 @@ if [ "${1:-start}" = stop ]; then
     exit 0
 fi
 mkdir -p "$dir"/{conf/ppd,spool,tmp,cache,state,log,out,bin/backend}
+# Jobs of an earlier server in DIR go: a new server may number its jobs from 1 again, and the test
+# knows a job by its new file name.
+rm -f "$dir"/out/*
 chmod 777 "$dir/tmp" "$dir/out"
 for d in /usr/lib/cups/*; do [ "$(basename "$d")" = backend ] || ln -sfn "$d" "$dir/bin/"; done
 cat > "$dir/bin/backend/tofile" <<'EOF'
 #!/bin/sh
-# CUPS backend: device URI tofile:/folder; each job is written there as job<N>.prn.
+# CUPS backend: device URI tofile:/folder; each job is written there as job<N>.prn, whole (it is
+# written beside the folder first and then moved in).
 [ $# -eq 0 ] && { echo 'direct tofile "Unknown" "Print to a file"'; exit 0; }
-if [ $# -ge 6 ]; then cat "$6"; else cat; fi > "${DEVICE_URI#tofile:}/job$1.prn"
+out="${DEVICE_URI#tofile:}"
+if [ $# -ge 6 ]; then cat "$6"; else cat; fi > "$out/../tmp/job$1.prn" && mv "$out/../tmp/job$1.prn" "$out/job$1.prn"
 EOF
 chmod 700 "$dir/bin/backend/tofile"
 cat > "$dir/conf/cupsd.conf" <<EOF

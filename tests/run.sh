@@ -14,6 +14,9 @@ import sys, xml.etree.ElementTree as ET
 try:
     a = ET.parse(sys.argv[1]).getroot().find("assembly")
     passed, failed = int(a.get("passed")), int(a.get("failed")) + int(a.get("errors", 0))
+    for t in a.iter("test"):
+        if t.get("result") == "Fail":
+            print("FAILED:", t.get("name"), "-", (t.findtext("failure/message") or "").strip()[:300])
 except Exception:
     passed, failed = 0, 1
 print(f"{passed} passed, {failed} failed")
