@@ -2,7 +2,7 @@
 # Builds the program and the tests, runs the tests under Mono and Xvfb, prints "N passed, N failed".
 set -euo pipefail
 cd "$(dirname "$0")/.."
-export MONO_IOMAP=all LANG=en_US.UTF-8 LC_ALL=en_US.UTF-8
+export MONO_IOMAP=all LANG=en_US.UTF-8 LC_ALL=en_US.UTF-8 ALSA_CONFIG_PATH="$PWD/tests/asound.conf"
 dotnet build tests/Tests.csproj -nologo -v q
 runner="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe"
 result="$(mktemp)"
