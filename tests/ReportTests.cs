@@ -124,6 +124,23 @@ public class ReportTests : DataFolder
         }
     }
 
+    /// <summary>
+    /// The text of the one job that <paramref name="print"/> sends to the private CUPS server of
+    /// tests/printer.sh, whose printer writes each job into the "out" folder beside its socket
+    /// (CUPS_SERVER).
+    /// </summary>
+    static string PrintedText(Action print)
+    {
+        string printed = Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER")), "out");
+        string[] before = Directory.GetFiles(printed);
+        print();
+        string[] jobs = null;
+        for (int i = 0; i < 600 && (jobs = Directory.GetFiles(printed).Except(before).ToArray()).Length == 0; i++) Thread.Sleep(100);
+        string pdf = Path.Combine(Root, "printed.pdf");
+        Process.Start(new ProcessStartInfo("ps2pdf", "\"" + jobs.Single() + "\" \"" + pdf + "\"") { UseShellExecute = false }).WaitForExit();
+        return PdfText(pdf);
+    }
+
     /// <summary>Shows a panel in a window (once) and clicks one of its buttons.</summary>
     static void Click(Control panel, string button)
     {
@@ -306,25 +323,15 @@ public class ReportTests : DataFolder
     }
 
     /// <summary>
-    /// Print2 (the print without a dialog) sends the report to the default printer: the private
-    /// CUPS server of tests/printer.sh, whose printer writes each job into the "out" folder beside
-    /// its socket (CUPS_SERVER).
+    /// Print2 (the print without a dialog) sends the report to the default printer.
     /// </summary>
     [Fact]
     public void ReportIsPrintedOnTheDefaultPrinter()
     {
         CloseFirstShift();
-        string printed = Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER")), "out");
-        string[] before = Directory.GetFiles(printed);
         ReportView view = new ReportView();
         view.LoadView(Convert.ToInt32(Reports.GetLastRow()), 1);
-        view.Print2();
-
-        string[] jobs = null;
-        for (int i = 0; i < 600 && (jobs = Directory.GetFiles(printed).Except(before).ToArray()).Length == 0; i++) Thread.Sleep(100);
-        string pdf = Path.Combine(Root, "printed.pdf");
-        Process.Start(new ProcessStartInfo("ps2pdf", "\"" + jobs.Single() + "\" \"" + pdf + "\"") { UseShellExecute = false }).WaitForExit();
-        string text = PdfText(pdf);
+        string text = PrintedText(view.Print2);
         Assert.Contains("Shift Report Corner Mart 12 Main Street", text);
         Assert.Contains("User ID: clerk", text);
         Assert.Contains("1 123-456789 Lucky 7....... 5 12 5 35 2 456-000111 Gold Rush..... 3 8 10 50 ", text);
@@ -395,21 +402,13 @@ public class ReportTests : DataFolder
         view.LoadView(grid, "01/01/2024", "01/31/2024", "150");
         Assert.Contains("Count: 150", PdfText(Viewer));
 
-        string printed = Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER")), "out");
-        string[] before = Directory.GetFiles(printed);
         Dialogs.Answer<Form>(f =>
         {
             All(f).OfType<RadioButton>().Single(r => r.Text == "Pa&ges").Checked = true;
             foreach (TextBox page in All(f).OfType<TextBox>()) page.Text = "2";
             ((Button)f.AcceptButton).PerformClick();
         });
-        view.Print();
-
-        string[] jobs = null;
-        for (int i = 0; i < 600 && (jobs = Directory.GetFiles(printed).Except(before).ToArray()).Length == 0; i++) Thread.Sleep(100);
-        string pdf = Path.Combine(Root, "printed.pdf");
-        Process.Start(new ProcessStartInfo("ps2pdf", "\"" + jobs.Single() + "\" \"" + pdf + "\"") { UseShellExecute = false }).WaitForExit();
-        string text = PdfText(pdf);
+        string text = PrintedText(view.Print);
         Assert.Contains("123-R", text);
         Assert.DoesNotContain("Corner Mart", text);
         Assert.DoesNotContain("Count:", text);
