@@ -15,10 +15,5 @@ namespace cliext
             : base(_Right)
         {	// construct by copying _Right
         }
-
-        public void insert_n(int _Where, int _Count, history _Val)
-        {	// insert _Count * _Val at _Where
-            _Insert_n(_Where, _Count, _Val);
-        }
     }
 }	// namespace cliext

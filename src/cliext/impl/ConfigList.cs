@@ -15,16 +15,6 @@ namespace cliext.impl
         {	// construct by copying _Right
         }
 
-        public void insert_n(int _Where, int _Count, string _Val)
-        {	// insert _Count * _Val at _Where
-            _Insert_n(_Where, _Count, _Val);
-        }
-
-        public void erase_n(int _First, int _Last)
-        {	// erase [_First, _Last)
-            _Erase(_First, _Last);
-        }
-
         public void erase(DbpIterator _First, DbpIterator _Last)
         {	// erase [_First, _Last)
             _Erase(_First._Myoffset, _Last._Myoffset);

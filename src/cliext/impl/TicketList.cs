@@ -32,16 +32,6 @@ namespace cliext.impl
             _Erase(0, _Mysize);
         }
 
-        public void insert_n(int _Where, int _Count, ticket _Val)
-        {	// insert _Count * _Val at _Where
-            _Insert_n(_Where, _Count, _Val);
-        }
-
-        public void erase_n(int _First, int _Last)
-        {	// erase [_First, _Last)
-            _Erase(_First, _Last);
-        }
-
         public void erase(TicketIterator _Where)
         {	// erase element at _Where
             _Erase(_Where._Myoffset, _Where._Myoffset + 1);

@@ -72,6 +72,16 @@ namespace cliext.impl
             _Insert(_Where, _Vals);
         }
 
+        public void insert_n(int _Where, int _Count, TValue _Val)
+        {	// insert _Count * _Val at _Where
+            _Insert_n(_Where, _Count, _Val);
+        }
+
+        public void erase_n(int _First, int _Last)
+        {	// erase [_First, _Last)
+            _Erase(_First, _Last);
+        }
+
         internal void _Erase(int _First, int _Last)
         {	// erase [_First, _Last)
             int _Count = _Last - _First;
