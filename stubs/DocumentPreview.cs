@@ -43,24 +43,25 @@ namespace MigraDoc.Rendering.Forms
 		}
 
 		/// <summary>
-		/// MigraDocCore's DDL reader fails on "MergeRight = n" (it cannot assign that nullable
-		/// value), so those lines are taken out before reading and their values are set again on
-		/// the table cells afterwards, matched by the order of the \cell entries.
+		/// MigraDocCore's DDL reader fails on "MergeRight = n" and "MergeDown = n" (it cannot
+		/// assign those nullable values), so those lines are taken out before reading and their
+		/// values are set again on the table cells afterwards, matched by the order of the \cell
+		/// entries.
 		/// </summary>
 		private static Document ReadDdl(string text)
 		{
-			List<int> merges = new List<int>();
+			List<int[]> merges = new List<int[]>();
 			StringBuilder ddl = new StringBuilder();
 			foreach (string line in text.Split('\n'))
 			{
 				string code = line.Trim();
 				if (code.StartsWith("\\cell"))
 				{
-					merges.Add(0);
+					merges.Add(new int[2]);
 				}
-				else if (code.StartsWith("MergeRight = ") && merges.Count > 0)
+				else if ((code.StartsWith("MergeRight = ") || code.StartsWith("MergeDown = ")) && merges.Count > 0)
 				{
-					merges[merges.Count - 1] = int.Parse(code.Substring(13));
+					merges[merges.Count - 1][code.StartsWith("MergeRight") ? 0 : 1] = int.Parse(code.Substring(code.IndexOf('=') + 2));
 					continue;
 				}
 				ddl.Append(line).Append('\n');
@@ -80,9 +81,13 @@ namespace MigraDoc.Rendering.Forms
 					{
 						for (int i = 0; i < row.Cells.Count && index < merges.Count; i++, index++)
 						{
-							if (merges[index] > 0)
+							if (merges[index][0] > 0)
 							{
-								row.Cells[i].MergeRight = merges[index];
+								row.Cells[i].MergeRight = merges[index][0];
+							}
+							if (merges[index][1] > 0)
+							{
+								row.Cells[i].MergeDown = merges[index][1];
 							}
 						}
 					}

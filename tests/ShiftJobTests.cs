@@ -91,8 +91,11 @@ public class ShiftJobTests : DataFolder
         }
     }
 
-    [Fact]
-    public void ShiftActivatesIntoBoxesClosesAndReportsTheSale()
+    /// <param name="secondBox">"1": both packs in box 1, so the report merges their box cell.</param>
+    [Theory]
+    [InlineData("2")]
+    [InlineData("1")]
+    public void ShiftActivatesIntoBoxesClosesAndReportsTheSale(string secondBox)
     {
         using (var w = OpenShift(true))
         {
@@ -101,10 +104,10 @@ public class ShiftJobTests : DataFolder
             Assert.Equal("Shift in Progress", w.Get<Button>("button4").Text);
             Box("1");
             w.Scan("123456789000" + Z);
-            Box("2");
+            Box(secondBox);
             w.Scan("456111111010" + Z);
             Assert.Equal(1, BoxClass.getbox("123456789"));
-            Assert.Equal(2, BoxClass.getbox("456111111"));
+            Assert.Equal(int.Parse(secondBox), BoxClass.getbox("456111111"));
             Assert.Equal(2, Tiles(w));
             Assert.Equal("Today\n2", w.Get<Button>("button13").Text);
             w.Scan("456111111010" + Z);
@@ -112,7 +115,7 @@ public class ShiftJobTests : DataFolder
             w.Key('a');
             Assert.Equal("Activated Packs", w.Status);
             // A new pack is opened at its first ticket, whatever ticket was scanned.
-            Assert.Matches(@"\n2\s+Gold Rush\.+\s+456-111111\s+0\n", Listing(w));
+            Assert.Matches(@"\n" + secondBox + @"\s+Gold Rush\.+\s+456-111111\s+0\n", Listing(w));
 
             w.Click("button2");
             Assert.Equal("Get Report", w.Get<Button>("button2").Text);
